@@ -1,0 +1,124 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using SELBERO.DTM.UI;
+using CWGuiControls.Container;
+
+namespace SELBERO.DTM.UI.Container
+{
+	/// <summary>
+	/// Summary description for Diagnose.
+	/// </summary>
+	[ProgId("GarriLio.DiagnosisControl")]
+	[Guid("AB22EEBF-ECAA-487B-9967-6D22F05CFF7E")]
+	[ComVisible(true)]
+	public class ctrlDiagnosis : CWGuiControls.Container.CWFDTGuiControlContainer 
+	{
+		private SELBERO.DTM.UI.Controls.ctrlHeaderControl ctrlHeaderControl;
+		private SELBERO.DTM.UI.Display.ctrlDisplayDiagnosis ctrlDisplayDiagnosis;
+
+		/// <summary>
+		/// Runs when the assembly is registered for COM so the host can create this view by its
+		/// ProgId. Further registration is handed to CWFDTGuiContainer.
+		/// </summary>
+		[ComRegisterFunction()]
+		static void ComRegister(System.Type t)
+		{
+			CWFDTGuiContainer.ComRegisterGui(t);
+		}
+
+		/// <summary>
+		/// Counterpart of ComRegister, run when the assembly is unregistered.
+		/// </summary>
+		[ComUnregisterFunction()]
+		static void ComUnregister(System.Type t)
+		{
+			CWFDTGuiContainer.ComUnregisterGui(t);
+		}
+
+
+		private System.ComponentModel.Container components = null;
+
+		public ctrlDiagnosis() : base(false)
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+
+            //dtm Konfig setzen BackColor
+            this.BackColor = SELBERO.DTM.VARIKONTL.DtmConsts.CCOLOR_DEFBACKCOLOR;
+            //OriginalTag fuer die 3 Controls Aktualisieren
+            ctrlHeaderControl.VariableDeviceDescription = VARIKONTL.VAR.LabelDeviceDescription.ToString();
+            // These lines must stay after InitializeComponent. That method sets the description
+            // and name to empty strings and would otherwise overwrite these tags.
+            ctrlHeaderControl.VariableDeviceName = VARIKONTL.VAR.VarDeviceName.ToString();
+            ctrlHeaderControl.VariableDeviceLogo = VARIKONTL.VAR.VarDevicePicture.ToString();
+		}		
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		private void InitializeComponent()
+		{
+            this.ctrlHeaderControl = new SELBERO.DTM.UI.Controls.ctrlHeaderControl();
+            this.ctrlDisplayDiagnosis = new SELBERO.DTM.UI.Display.ctrlDisplayDiagnosis();
+            this.SuspendLayout();
+            // 
+            // ctrlHeaderControl
+            // 
+            this.ctrlHeaderControl.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ctrlHeaderControl.Location = new System.Drawing.Point(0, 0);
+            this.ctrlHeaderControl.Name = "ctrlHeaderControl";
+            this.ctrlHeaderControl.Size = new System.Drawing.Size(456, 100);
+            this.ctrlHeaderControl.TabIndex = 0;
+            this.ctrlHeaderControl.TabStop = false;
+            this.ctrlHeaderControl.VariableDeviceDescription = "";
+            this.ctrlHeaderControl.VariableDeviceName = "";
+            // 
+            // ctrlDisplayDiagnosis
+            // 
+            this.ctrlDisplayDiagnosis.ClipRectangle = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.ctrlDisplayDiagnosis.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ctrlDisplayDiagnosis.Location = new System.Drawing.Point(0, 100);
+            this.ctrlDisplayDiagnosis.Name = "ctrlDisplayDiagnosis";
+            this.ctrlDisplayDiagnosis.Size = new System.Drawing.Size(456, 268);
+            this.ctrlDisplayDiagnosis.TabIndex = 3;
+            this.ctrlDisplayDiagnosis.TabStop = false;
+            this.Controls.Add(this.ctrlDisplayDiagnosis);
+            this.Controls.Add(this.ctrlHeaderControl);
+            this.Name = "ctrlAbout";
+            this.Size = new System.Drawing.Size(456, 372);
+            this.Controls.SetChildIndex(this.ctrlHeaderControl, 0);
+            this.Controls.SetChildIndex(this.ctrlDisplayDiagnosis, 0);
+            this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		protected override void OnLoad(System.EventArgs e)
+		{
+			base.OnLoad(e);
+			
+			// Both children are made visible only after the base load handling has run.
+			ctrlHeaderControl.Visible = true;
+            ctrlDisplayDiagnosis.Visible = true;
+            
+		}
+
+
+	}
+}
