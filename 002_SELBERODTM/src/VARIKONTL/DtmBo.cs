@@ -309,7 +309,7 @@ namespace SELBERO.DTM.VARIKONTL
 				Tracer.TraceIn();
 				// AnalogOutputType "U" shows volts, and every other type, including "I", shows mA.
 				// For example, 4.5 is shown as "4.50 mA".
-				if (GetObject(DATASET.PDS, (int)VAR.VarAnalogOutputType).String == "U")
+				if (GetObject(DATASET.PDS, (int)VAR.VarDeviceAnalogOutputType).String == "U")
 				{
 					GetObject(DATASET.PDS, (int)VAR.VarAnalogOutText).Value = Changed.Float.ToString("0.00") + " V";
 				}
@@ -343,28 +343,31 @@ namespace SELBERO.DTM.VARIKONTL
 				// The AF evaluation objects, their commands and their print entries exist only
 				// when the device supports both AF and PM. Code that touches them must check this
 				// flag first.
-				m_RainblankingFlag = (devdesc.EvaluationSupport == SELBERO.DTM.DeviceDescription.DeviceDesription.enumEvaluationSupport.AFandPM);
+				m_RainblankingFlag = (devdesc.EvaluationSupport == SELBERO.DTM.DeviceDescription.DeviceDesription.enumEvaluationSupport.RainBlanking);
 				
-				AddObjectInt((int)VAR.VarDeviceManufacturer, devdesc.DeviceName, "", PERSISTENT.TRANSIENT, true, null, false);
+				AddObjectInt((int)VAR.VarDeviceName, devdesc.DeviceName, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDevicePicture, devdesc.DevicePicture, "", PERSISTENT.TRANSIENT, true, null, false);
-				AddObjectInt((int)VAR.VarNumDigitalOutput, devdesc.NumDigitalOutput, "", PERSISTENT.TRANSIENT, true, null, false);
-				AddObjectInt((int)VAR.VarAnalogOutputType, devdesc.AnalogOutputType, "", PERSISTENT.TRANSIENT, true, null, false);
-				AddObjectInt((int)VAR.VarMeasurementDistance, devdesc.MeasurementDistance, "", PERSISTENT.TRANSIENT, true, null, false);
+				AddObjectInt((int)VAR.VarDeviceNumOutputDigital, devdesc.NumDigitalOutput, "", PERSISTENT.TRANSIENT, true, null, false);
+				AddObjectInt((int)VAR.VarDeviceAnalogOutputType, devdesc.AnalogOutputType, "", PERSISTENT.TRANSIENT, true, null, false);
+				AddObjectInt((int)VAR.VarDeviceMeasurementDistance, devdesc.MeasurementDistance, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarNoEchoSwitchPoint, (devdesc.NoEchoSwitchPoint ? 1 : 0), "", PERSISTENT.TRANSIENT, true, null, false);
-				AddObjectInt((int)VAR.VarSwitchNegative, (devdesc.SwitchNegativ ? 1 : 0), "", PERSISTENT.TRANSIENT, true, null, false);
+				AddObjectInt((int)VAR.VarSwitchNegativ, (devdesc.SwitchNegativ ? 1 : 0), "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarTeachRangeMin, 0, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarTeachRangeMax, 0, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarSwitchPointLow, 0, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarResetDtmToDefaults, 0, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDTMCommTypeText, "UC-PROG1", "", PERSISTENT.TRANSIENT, true, null, false);
-                AddObjectInt((int)VAR.VarDTMVersion, "1.3.0.0", "", PERSISTENT.TRANSIENT, true, null, false);
-				AddObjectInt((int)VAR.VarDTMDate, DtmConsts.CDEV_DATE.ToShortDateString(), "", PERSISTENT.TRANSIENT, true, null, false);
+                AddObjectInt((int)VAR.VarDtmVersion, "1.3.0.0", "", PERSISTENT.TRANSIENT, true, null, false);
+				AddObjectInt((int)VAR.VarDtmBuildDate, DtmConsts.CDEV_DATE.ToShortDateString(), "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDTMReleaseNote, "", "", PERSISTENT.TRANSIENT, true, null, false);
-				AddObjectInt((int)VAR.VarDeviceVendorNameText, m_Vendor, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
-				AddObjectInt((int)VAR.VarDeviceModelText, devdesc.DeviceName, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
-				AddObjectInt((int)VAR.VarDeviceDescriptionText, GetLangString(VAR.LabelDeviceDescription.ToString(), ""), "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
+				AddObjectInt((int)VAR.VarDeviceManufacturer, m_Vendor, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
+				AddObjectInt((int)VAR.VarDeviceType, devdesc.DeviceName, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
+				AddObjectInt((int)VAR.VarDeviceFunction, GetLangString(VAR.LabelDeviceDescription.ToString(), ""), "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
 				AddObjectInt((int)VAR.VarDevicePartNumber, devdesc.DevicePartnumber, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, false);
 				AddObjectInt((int)VAR.VarDeviceSerial, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
+				AddObjectInt((int)VAR.VarFirmware, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
+				AddObjectInt((int)VAR.VarFirmwareVersion, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
+				AddObjectInt((int)VAR.VarFirmwareDate, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
 				AddObjectInt((int)VAR.VarTag, "", "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnTagChanged), true);
 				AddObjectInt((int)VAR.VarUserCode1, "", "", PERSISTENT.VOLATILE, true, null, true);
 				AddObjectInt((int)VAR.VarUserCode2, "", "", PERSISTENT.VOLATILE, true, null, true);
@@ -382,7 +385,7 @@ namespace SELBERO.DTM.VARIKONTL
 				AddObjectInt((int)VAR.VarDisplayTemperature, "-/-", "°C", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
 				AddObjectInt((int)VAR.VarTemperatureCompensation, 0, "", PERSISTENT.VOLATILE, true, null, true);
 				AddObjectInt((int)VAR.VarWorkingTemperature, 25f, "°C", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.WriteOnlyIfValid, true);
-				AddObjectInt((int)VAR.VarSetAmbientTemperature, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+				AddObjectInt((int)VAR.ButtonSetAmbientTemperature, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
 				AddObjectInt((int)VAR.MenuEvaluation, "", "", PERSISTENT.TRANSIENT, true, null, false);
 				// The object is kept so that the allowed enum values can be limited below. AF
 				// devices allow Standard and AF, and all others allow Standard, PM_M and PM_MM.
@@ -413,8 +416,8 @@ namespace SELBERO.DTM.VARIKONTL
 				AddObjectInt((int)VAR.VarFailureOutputDelayMode, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
 				AddObjectInt((int)VAR.VarFailureOutputOnDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
 				AddObjectInt((int)VAR.VarFailureOutputOffDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
-				AddObjectInt((int)VAR.VarEchoLossOnDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
-				AddObjectInt((int)VAR.VarEchoLossOffDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
+				AddObjectInt((int)VAR.VarNoEchoDelayOnDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
+				AddObjectInt((int)VAR.VarNoEchoDelayOffDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.SaveAlways, true);
 				AddObjectInt((int)VAR.VarNoEchoMode, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.WriteOnlyIfValid, true);
 				AddObjectInt((int)VAR.VarNoEchoOnDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.WriteOnlyIfValid, true);
 				AddObjectInt((int)VAR.VarNoEchoOffDelay, 0, "", PERSISTENT.VOLATILE, true, null, enumReadOnlyHandling.WriteOnlyIfValid, true);
@@ -424,21 +427,21 @@ namespace SELBERO.DTM.VARIKONTL
 				// avoided by the channel checks in OnPersistentDataLoaded.
 				if (devdesc.NumDigitalOutput > 0)
 				{
-					AddObjectInt((int)VAR.Output1SectionText, "", "", PERSISTENT.TRANSIENT, true, null, false);
+					AddObjectInt((int)VAR.MenuOutput1, "", "", PERSISTENT.TRANSIENT, true, null, false);
 					AddObjectInt((int)VAR.VarOutputFunction1, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchType1, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchDistance11, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchDistance21, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
-					AddObjectInt((int)VAR.VarTeachPoint11, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-					AddObjectInt((int)VAR.VarTeachPoint21, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-					AddObjectInt((int)VAR.VarTakeTeachPoint11, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
-					AddObjectInt((int)VAR.VarTakeTeachPoint21, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+					AddObjectInt((int)VAR.VarSwitchDistanceDetermine11, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+					AddObjectInt((int)VAR.VarSwitchDistanceDetermine21, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+					AddObjectInt((int)VAR.ButtonSwitchDistanceDetermine11, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+					AddObjectInt((int)VAR.ButtonSwitchDistanceDetermine21, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
 					AddObjectInt((int)VAR.VarSwitchHysteresis11, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchHysteresis21, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchHysteresisPercent11, 0f, "%", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchHysteresisPercent21, 0f, "%", PERSISTENT.VOLATILE, true, null, true);
-					AddObjectInt((int)VAR.VarHysteresisUnit11, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit11Changed), true);
-					AddObjectInt((int)VAR.VarHysteresisUnit21, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit21Changed), true);
+					AddObjectInt((int)VAR.VarSwitchHysteresisUnit11, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit11Changed), true);
+					AddObjectInt((int)VAR.VarSwitchHysteresisUnit21, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit21Changed), true);
 					AddObjectInt((int)VAR.VarBarrierOffsetNear1, 0, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarBarrierOffsetFar1, 0, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarOutputOnDelay1, 0, "cycles", PERSISTENT.VOLATILE, true, null, true);
@@ -447,21 +450,21 @@ namespace SELBERO.DTM.VARIKONTL
 				
 				if (devdesc.NumDigitalOutput > 1)
 				{
-					AddObjectInt((int)VAR.Output2SectionText, "", "", PERSISTENT.TRANSIENT, true, null, false);
+					AddObjectInt((int)VAR.MenuOutput2, "", "", PERSISTENT.TRANSIENT, true, null, false);
 					AddObjectInt((int)VAR.VarOutputFunction2, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchType2, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchDistance12, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchDistance22, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
-					AddObjectInt((int)VAR.VarTeachPoint12, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-					AddObjectInt((int)VAR.VarTeachPoint22, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-					AddObjectInt((int)VAR.VarTakeTeachPoint12, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
-					AddObjectInt((int)VAR.VarTakeTeachPoint22, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+					AddObjectInt((int)VAR.VarSwitchDistanceDetermine12, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+					AddObjectInt((int)VAR.VarSwitchDistanceDetermine22, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+					AddObjectInt((int)VAR.ButtonSwitchDistanceDetermine12, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+					AddObjectInt((int)VAR.ButtonSwitchDistanceDetermine22, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
 					AddObjectInt((int)VAR.VarSwitchHysteresis12, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchHysteresis22, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchHysteresisPercent12, 0f, "%", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchHysteresisPercent22, 0f, "%", PERSISTENT.VOLATILE, true, null, true);
-					AddObjectInt((int)VAR.VarHysteresisUnit12, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit12Changed), true);
-					AddObjectInt((int)VAR.VarHysteresisUnit22, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit22Changed), true);
+					AddObjectInt((int)VAR.VarSwitchHysteresisUnit12, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit12Changed), true);
+					AddObjectInt((int)VAR.VarSwitchHysteresisUnit22, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnHysteresisUnit22Changed), true);
 					AddObjectInt((int)VAR.VarBarrierOffsetNear2, 0, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarBarrierOffsetFar2, 0, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarOutputOnDelay2, 0, "cycles", PERSISTENT.VOLATILE, true, null, true);
@@ -471,14 +474,14 @@ namespace SELBERO.DTM.VARIKONTL
 				// An empty AnalogOutputType means no analog output.
 				if (devdesc.AnalogOutputType != "")
 				{
-					AddObjectInt((int)VAR.VarAnalogSectionText, "", "", PERSISTENT.TRANSIENT, true, null, false);
+					AddObjectInt((int)VAR.MenuOutputAnalog, "", "", PERSISTENT.TRANSIENT, true, null, false);
 					AddObjectInt((int)VAR.VarOutputFunctionAnalog, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchDistance1Analog, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarSwitchDistance2Analog, 0f, "mm", PERSISTENT.VOLATILE, true, null, true);
-					AddObjectInt((int)VAR.VarTeachPoint1Analog, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-					AddObjectInt((int)VAR.VarTeachPoint2Analog, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-					AddObjectInt((int)VAR.VarTakeTeachPoint1Analog, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
-					AddObjectInt((int)VAR.VarTakeTeachPoint2Analog, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+					AddObjectInt((int)VAR.VarSwitchDistanceDetermine1Analog, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+					AddObjectInt((int)VAR.VarSwitchDistanceDetermine2Analog, 0f, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+					AddObjectInt((int)VAR.ButtonSwitchDistanceDetermine1Analog, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
+					AddObjectInt((int)VAR.ButtonSwitchDistanceDetermine2Analog, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false);
 				}
 				
 				AddObjectInt((int)VAR.MenuSynchronisation, "", "", PERSISTENT.TRANSIENT, true, null, false);
@@ -511,11 +514,13 @@ namespace SELBERO.DTM.VARIKONTL
 				AddObjectInt((int)VAR.VarTeachInput, 0, "", PERSISTENT.VOLATILE, devdesc.TeachInputAvailable, null, true);
 				
 				AddObjectInt((int)VAR.VarDistance, "", "mm", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, "");
-				AddObjectInt((int)VAR.VarTeachRange, 0f, "", PERSISTENT.TRANSIENT, true, new CWGenericBase.ObjectChanged(OnDistanceChanged), enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
-				AddObjectInt((int)VAR.VarSwitchPoint1, 0, "", PERSISTENT.TRANSIENT, devdesc.NumDigitalOutput > 0, null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
-				AddObjectInt((int)VAR.VarSwitchPoint2, 0, "", PERSISTENT.TRANSIENT, devdesc.NumDigitalOutput > 1, null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
+				AddObjectInt((int)VAR.VarDistanceFloat, 0f, "", PERSISTENT.TRANSIENT, true, new CWGenericBase.ObjectChanged(OnDistanceChanged), enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
+				AddObjectInt((int)VAR.VarSwitch1, 0, "", PERSISTENT.TRANSIENT, devdesc.NumDigitalOutput > 0, null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
+				AddObjectInt((int)VAR.VarSwitch2, 0, "", PERSISTENT.TRANSIENT, devdesc.NumDigitalOutput > 1, null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
 				AddObjectInt((int)VAR.VarAnalogOut, 0f, "", PERSISTENT.TRANSIENT, devdesc.AnalogOutputType != "", new CWGenericBase.ObjectChanged(OnAnalogOutChanged), enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
 				AddObjectInt((int)VAR.VarAnalogOutText, "-/-", "", PERSISTENT.TRANSIENT, devdesc.AnalogOutputType != "", null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, "-/-");
+				AddObjectInt((int)VAR.VarAnalogLow, 0, (devdesc.AnalogOutputType == "U" ? "V" : "mA"), PERSISTENT.TRANSIENT, devdesc.AnalogOutputType != "", null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarAnalogHigh, 0, (devdesc.AnalogOutputType == "U" ? "V" : "mA"), PERSISTENT.TRANSIENT, devdesc.AnalogOutputType != "", null, enumReadOnlyHandling.SaveAlways, false, false, 0);
 				AddObjectInt((int)VAR.VarAnalogCurrentEchoMode, 0, "", PERSISTENT.TRANSIENT, devdesc.AnalogOutputType != "", null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
 				AddObjectInt((int)VAR.VarAnalogCurrentHardwareMode, 0, "", PERSISTENT.TRANSIENT, devdesc.AnalogOutputType != "", null, enumReadOnlyHandling.WriteOnlyIfValid, false, false, 0);
 				
@@ -538,22 +543,22 @@ namespace SELBERO.DTM.VARIKONTL
 				AddObjectInt((int)VAR.VarProcessDataText1, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
 				AddObjectInt((int)VAR.VarProcessDataText2, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
 				AddObjectInt((int)VAR.VarProcessDataText3, "-/-", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, "-/-");
-				AddObjectInt((int)VAR.VarProcessData1, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
-				AddObjectInt((int)VAR.VarProcessData2, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
-				AddObjectInt((int)VAR.VarKeysState, 0, "", PERSISTENT.TRANSIENT, devdesc.InputKeysAvailable, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarEchoReceived, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarResultValid, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarLocalControlState, 0, "", PERSISTENT.TRANSIENT, devdesc.InputKeysAvailable, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
 				AddObjectInt((int)VAR.VarTeachInputState, 0, "", PERSISTENT.TRANSIENT, devdesc.TeachInputAvailable, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
-				AddObjectInt((int)VAR.VarProcessData3, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
-				AddObjectInt((int)VAR.VarProcessData4, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
-				AddObjectInt((int)VAR.VarProcessData5, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarNoEchoError, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarSignalError, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
+				AddObjectInt((int)VAR.VarHardwareError, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false, false, 0);
 				
 				AddObjectInt((int)VAR.MenuService, "", "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarLocatorIndication, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
-				AddObjectInt((int)VAR.VarResetFactorySettings, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
+				AddObjectInt((int)VAR.ButtonFactorySettings, 0, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.DenyWriting, false, false, 0);
 				
-				AddObjectInt((int)VAR.VarValidationInfo, "", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.WriteOnlyIfValid, false);
-				AddObjectInt((int)VAR.VarValidationResult, "", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.WriteOnlyIfValid, false);
+				AddObjectInt((int)VAR.VarValidateVariable, "", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.WriteOnlyIfValid, false);
+				AddObjectInt((int)VAR.VarLastValidationFail, "", "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.WriteOnlyIfValid, false);
 				// The validation result is written into these two variables.
-				SetValidationVariables((int)VAR.VarValidationInfo, (int)VAR.VarValidationResult);
+				SetValidationVariables((int)VAR.VarValidateVariable, (int)VAR.VarLastValidationFail);
 				
 				PrintRootMenu rootMenu = new PrintRootMenu(Tracer, VAR.MenuParameter.ToString());
 				PrintMenu overviewMenu = null;
@@ -762,7 +767,7 @@ namespace SELBERO.DTM.VARIKONTL
 
 				// The echo-loss on and off delays are sent as one list in that order.
 				// PrepareDownload fills both from the no-echo settings.
-				AddIntListCmd(UCPROG1CMD.EchoLossDelay, VAR.VarEchoLossOnDelay, true, (int)VAR.VarEchoLossOffDelay);
+				AddIntListCmd(UCPROG1CMD.EchoLossDelay, VAR.VarNoEchoDelayOnDelay, true, (int)VAR.VarNoEchoDelayOffDelay);
 				
 				if (devdesc.NumDigitalOutput > 0)
 				{
@@ -770,8 +775,8 @@ namespace SELBERO.DTM.VARIKONTL
 					AddEnumItemCmd(UCPROG1CMD.SwitchType1, VAR.VarSwitchType1, true, "NO", new string[] {"NC"});
 					AddFloatNECmd(UCPROG1CMD.SwitchDistance11, VAR.VarSwitchDistance11, true);
 					AddFloatNECmd(UCPROG1CMD.SwitchDistance21, VAR.VarSwitchDistance21, true);
-					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis11, (int)VAR.VarHysteresisUnit11, (int)VAR.VarSwitchHysteresis11, (int)VAR.VarSwitchHysteresisPercent11), true);
-					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis21, (int)VAR.VarHysteresisUnit21, (int)VAR.VarSwitchHysteresis21, (int)VAR.VarSwitchHysteresisPercent21), true);
+					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis11, (int)VAR.VarSwitchHysteresisUnit11, (int)VAR.VarSwitchHysteresis11, (int)VAR.VarSwitchHysteresisPercent11), true);
+					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis21, (int)VAR.VarSwitchHysteresisUnit21, (int)VAR.VarSwitchHysteresis21, (int)VAR.VarSwitchHysteresisPercent21), true);
 					AddIntListCmd(UCPROG1CMD.BarrierOffset1, VAR.VarBarrierOffsetNear1, true, (int)VAR.VarBarrierOffsetFar1);
 					AddIntListCmd(UCPROG1CMD.SwitchOnOffDelay1, VAR.VarOutputOnDelay1, true, (int)VAR.VarOutputOffDelay1);
 				}
@@ -782,8 +787,8 @@ namespace SELBERO.DTM.VARIKONTL
 					AddEnumItemCmd(UCPROG1CMD.SwitchType2, VAR.VarSwitchType2, true, "NO", new string[] {"NC"});
 					AddFloatNECmd(UCPROG1CMD.SwitchDistance12, VAR.VarSwitchDistance12, true);
 					AddFloatNECmd(UCPROG1CMD.SwitchDistance22, VAR.VarSwitchDistance22, true);
-					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis12, (int)VAR.VarHysteresisUnit12, (int)VAR.VarSwitchHysteresis12, (int)VAR.VarSwitchHysteresisPercent12), true);
-					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis22, (int)VAR.VarHysteresisUnit22, (int)VAR.VarSwitchHysteresis22, (int)VAR.VarSwitchHysteresisPercent22), true);
+					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis12, (int)VAR.VarSwitchHysteresisUnit12, (int)VAR.VarSwitchHysteresis12, (int)VAR.VarSwitchHysteresisPercent12), true);
+					AddCmd(new UCPROG1HysteresisCmd(this, UCPROG1CMD.Hysteresis22, (int)VAR.VarSwitchHysteresisUnit22, (int)VAR.VarSwitchHysteresis22, (int)VAR.VarSwitchHysteresisPercent22), true);
 					AddIntListCmd(UCPROG1CMD.BarrierOffset2, VAR.VarBarrierOffsetNear2, true, (int)VAR.VarBarrierOffsetFar2);
 					AddIntListCmd(UCPROG1CMD.SwitchOnOffDelay2, VAR.VarOutputOnDelay2, true, (int)VAR.VarOutputOffDelay2);
 				}
@@ -863,16 +868,16 @@ namespace SELBERO.DTM.VARIKONTL
 				// variable ids must match what UCPROG1RDCmd expects, and ProcessData5 comes before
 				// ProcessData4 here.
 				cmd = new UCPROG1RDCmd(this, devdesc.AnalogOutputType, UCPROG1CMD.RDDISP,
-				                      (int)VAR.VarTeachRange,
+				                      (int)VAR.VarDistanceFloat,
 				                      (int)VAR.VarTemperature,
-				                      (int)VAR.VarSwitchPoint1,
-				                      (int)VAR.VarSwitchPoint2,
-				                      (int)VAR.VarProcessData1,
-				                      (int)VAR.VarProcessData2,
-				                      (int)VAR.VarProcessData3,
-				                      (int)VAR.VarProcessData5,
-				                      (int)VAR.VarProcessData4,
-				                      (int)VAR.VarKeysState,
+				                      (int)VAR.VarSwitch1,
+				                      (int)VAR.VarSwitch2,
+				                      (int)VAR.VarEchoReceived,
+				                      (int)VAR.VarResultValid,
+				                      (int)VAR.VarNoEchoError,
+				                      (int)VAR.VarHardwareError,
+				                      (int)VAR.VarSignalError,
+				                      (int)VAR.VarLocalControlState,
 				                      (int)VAR.VarTeachInputState,
 				                      (int)VAR.VarErrorStateText,
 				                      (int)VAR.VarAnalogOut,
@@ -924,20 +929,20 @@ namespace SELBERO.DTM.VARIKONTL
 				{
 					case 1:
 						GetObject(DATASET.PDS, (int)VAR.VarFailureOutputDelayMode).Value = 2;
-						GetObject(DATASET.PDS, (int)VAR.VarEchoLossOffDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOffDelay).Int;
-						GetObject(DATASET.PDS, (int)VAR.VarEchoLossOnDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOnDelay).Int;
+						GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOffDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOffDelay).Int;
+						GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOnDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOnDelay).Int;
 						break;
 					case 2:
 						GetObject(DATASET.PDS, (int)VAR.VarFailureOutputDelayMode).Value = 0;
 						GetObject(DATASET.PDS, (int)VAR.VarFailureOutputOffDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOffDelay).Int;
 						GetObject(DATASET.PDS, (int)VAR.VarFailureOutputOnDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOnDelay).Int;
-						GetObject(DATASET.PDS, (int)VAR.VarEchoLossOffDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOffDelay).Int;
-						GetObject(DATASET.PDS, (int)VAR.VarEchoLossOnDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOnDelay).Int;
+						GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOffDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOffDelay).Int;
+						GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOnDelay).Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOnDelay).Int;
 						break;
 					default:
 						GetObject(DATASET.PDS, (int)VAR.VarFailureOutputDelayMode).Value = 2;
-						GetObject(DATASET.PDS, (int)VAR.VarEchoLossOffDelay).Value = 0;
-						GetObject(DATASET.PDS, (int)VAR.VarEchoLossOnDelay).Value = 0;
+						GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOffDelay).Value = 0;
+						GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOnDelay).Value = 0;
 						break;
 				}
 
@@ -983,7 +988,7 @@ namespace SELBERO.DTM.VARIKONTL
 						CWGenericDataType objUserCode2 = GetObject(DATASET.PDS, (int)VAR.VarUserCode2);
 						objUserCode2.Value = objUserCode2.String.PadLeft(4, '0');
 						break;
-					case (int)VAR.VarSetAmbientTemperature:
+					case (int)VAR.ButtonSetAmbientTemperature:
 						CWGenericDataType objTemperature = GetObject(DATASET.PDS, (int)VAR.VarTemperature);
 						float newTemp = objTemperature.Float;
 
@@ -996,55 +1001,55 @@ namespace SELBERO.DTM.VARIKONTL
 						}
 
 						break;
-					case (int)VAR.VarTakeTeachPoint11:
+					case (int)VAR.ButtonSwitchDistanceDetermine11:
 						// Teach-in copies the current measured distance into the chosen teach
 						// point. A reading of zero or below, meaning no valid echo, leaves the
 						// point unchanged.
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarTeachRange).Float;
+						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
 						if (dtmValue > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarTeachPoint11).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine11).Value = dtmValue;
 						}
 						break;
-					case (int)VAR.VarTakeTeachPoint21:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarTeachRange).Float;
+					case (int)VAR.ButtonSwitchDistanceDetermine21:
+						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
 						if (dtmValue > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarTeachPoint21).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine21).Value = dtmValue;
 						}
 						break;
-					case (int)VAR.VarTakeTeachPoint12:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarTeachRange).Float;
+					case (int)VAR.ButtonSwitchDistanceDetermine12:
+						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
 						if (dtmValue > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarTeachPoint12).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine12).Value = dtmValue;
 						}
 						break;
-					case (int)VAR.VarTakeTeachPoint22:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarTeachRange).Float;
+					case (int)VAR.ButtonSwitchDistanceDetermine22:
+						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
 						if (dtmValue > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarTeachPoint22).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine22).Value = dtmValue;
 						}
 						break;
-					case (int)VAR.VarTakeTeachPoint1Analog:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarTeachRange).Float;
+					case (int)VAR.ButtonSwitchDistanceDetermine1Analog:
+						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
 						if (dtmValue > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarTeachPoint1Analog).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine1Analog).Value = dtmValue;
 						}
 						break;
-					case (int)VAR.VarTakeTeachPoint2Analog:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarTeachRange).Float;
+					case (int)VAR.ButtonSwitchDistanceDetermine2Analog:
+						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
 						if (dtmValue > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarTeachPoint2Analog).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine2Analog).Value = dtmValue;
 						}
 						break;
 					case (int)VAR.VarLocatorIndication:
 						retVal = base.CommModule.TransactionRequest(GetCmd(UCPROG1CMD.LocatorIndication.ToString()).GetWriteTransaction(base.CommModule.CommunicationReference), this);
 						break;
-					case (int)VAR.VarResetFactorySettings:
+					case (int)VAR.ButtonFactorySettings:
 						// The dialog also sets whether a full upload should follow the reset. The
 						// reset is sent through the read transaction of the action command.
 						if (SELBERO.DTM.UI.Forms.frmFactorySettings.ShowDialog(out m_UploadAfterResetFactorySettings, (DtmMain)this.DTMModule))
@@ -1081,20 +1086,20 @@ namespace SELBERO.DTM.VARIKONTL
 		
 		internal void OnPersistentDataLoaded()
 		{
-			int channels = GetObject(DATASET.PDS, (int)VAR.VarNumDigitalOutput).Int;
+			int channels = GetObject(DATASET.PDS, (int)VAR.VarDeviceNumOutputDigital).Int;
 			// After persisted data is loaded, the change handlers are run again so that field
 			// validity matches the stored selections. Only the outputs that exist are handled.
 			OnEvalutationMethodChanged(GetObject(DATASET.PDS, (int)VAR.VarEvaluationMethod));
 			if (channels > 0)
 			{
-				OnHysteresisUnit11Changed(GetObject(DATASET.PDS, (int)VAR.VarHysteresisUnit11));
-				OnHysteresisUnit21Changed(GetObject(DATASET.PDS, (int)VAR.VarHysteresisUnit21));
+				OnHysteresisUnit11Changed(GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisUnit11));
+				OnHysteresisUnit21Changed(GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisUnit21));
 			}
 			
 			if (channels > 1)
 			{
-				OnHysteresisUnit12Changed(GetObject(DATASET.PDS, (int)VAR.VarHysteresisUnit12));
-				OnHysteresisUnit22Changed(GetObject(DATASET.PDS, (int)VAR.VarHysteresisUnit22));
+				OnHysteresisUnit12Changed(GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisUnit12));
+				OnHysteresisUnit22Changed(GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisUnit22));
 			}
 		}
 		
@@ -1144,15 +1149,15 @@ namespace SELBERO.DTM.VARIKONTL
 						// mode 1, on delay 0 and off delay 5.
 						if (GetObject(DATASET.PDS, (int)VAR.VarFailureOutputDelayMode).Int != 0)
 						{
-							if ((GetObject(DATASET.PDS, (int)VAR.VarEchoLossOffDelay).Int == 0) && (GetObject(DATASET.PDS, (int)VAR.VarEchoLossOnDelay).Int == 0))
+							if ((GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOffDelay).Int == 0) && (GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOnDelay).Int == 0))
 							{
 								noEchoMode.Value = 0;
 							}
 							else
 							{
 								noEchoMode.Value = 1;
-								noEchoOffDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarEchoLossOffDelay).Int;
-								noEchoOnDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarEchoLossOnDelay).Int;
+								noEchoOffDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOffDelay).Int;
+								noEchoOnDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoDelayOnDelay).Int;
 							}
 						}
 						else

@@ -8,7 +8,6 @@ using SELBERO.DTM.UCPROG1;
 using SELBERO.DTM.Cmds;
 using SELBERO.DTM.General;
 using System.Windows.Forms;
-using CWBaseSDKControl;
 
 namespace SELBERO.DTM.VARIKONTL
 {
@@ -216,23 +215,23 @@ namespace SELBERO.DTM.VARIKONTL
 
                 // These six reads are always requested after a successful validation, in this
                 // order.
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown5.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown6.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown8.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown7.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown60.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown4.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceSerial.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceFirmware.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceFirmwareVersion.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceFirmwareDate.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.LocatorIndication.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DevicePartnumber.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
 
-                // Mode "I" adds unknown61. Any non-empty mode, "I" included, also adds unknown62,
+                // Mode "I" adds AnalogLow. Any non-empty mode, "I" included, also adds AnalogHigh,
                 // so "I" gets eight reads and an empty mode gets six.
                 if (sActInstanceMode == "I")
                 {
-                    TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown61.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                    TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.AnalogLow.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
                 }
 
                 if (sActInstanceMode != "")
                 {
-                    TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.unknown62.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                    TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.AnalogHigh.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
                 }
             }
         }

@@ -220,6 +220,46 @@ namespace SELBERO.DTM.VARIKONTL
 		VarAmplitudeThreshold1,
 		VarAmplitudeThreshold2,
 		VarFirstEcho,
+		VarResetDtmToDefaults,
+		VarDTMCommTypeText,
+		VarDTMReleaseNote,
+		VarUserDescriptionText,
+		VarTeachRangeMin,
+		VarTeachRangeMax,
+		VarSwitchPointLow,
+		VarAnalogCurrentEchoMode,
+		VarAnalogCurrentHardwareMode,
+		VarErrorState1,
+		VarErrorState2,
+		VarErrorState3,
+		VarErrorState4,
+		VarErrorState5,
+		VarErrorState6,
+		VarErrorState7,
+		VarErrorState8,
+		VarErrorState9,
+		VarErrorState10,
+		VarErrorState11,
+		VarErrorState12,
+		VarErrorStateText,
+		VarProcessDataText1,
+		VarProcessDataText2,
+		VarProcessDataText3,
+		MsgUploadError,
+		MsgDownloadError,
+		MsgConnectError,
+	};
+
+	/// <summary>
+	/// Values of VarEvaluationMethod; the evaluation page shows panel 1 (P fields) for PM_M,
+	/// panel 2 (M fields) for PM_MM and panel 3 (AF fields) for AF.
+	/// </summary>
+	enum enumEvaluationMethodVal
+	{
+		Standard = 0,
+		PM_M = 1,
+		PM_MM = 2,
+		AF = 3,
 	};
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 
 using CWDeviceCTypes;
-using CWDeviceDTMTypes;
 using CWGenericBase;
 using SELBERO.DTM.UCPROG1;
 using SELBERO.DTM.VARIKONTL;

@@ -3,9 +3,6 @@ namespace SELBERO.DTM.UI.Display
 	using System;
 	using System.Windows.Forms;
 	using System.ComponentModel;
-	using SELBERO.DTM.SDK;
-	using SELBERO.DTM.Properties;
-	using CWStdUmcControl;
 	using CWGuiControls;
 	using CWGuiControls.GenericControl;
 	using CWGenericSDKModule;

@@ -2,12 +2,12 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SELBERO.RENLABEX.VARIKONTL;
+using SELBERO.DTM.VARIKONTL;
 
-namespace SELBERO.RENLABEX.UI.Display
+namespace SELBERO.DTM.UI.Display
 {
   [System.Runtime.InteropServices.ComVisible(false)]
-  public class ctrlDisplayLocalControls : SELBERO.RENLABEX.UI.Display.ctrlBaseDisplayControl
+  public class ctrlDisplayLocalControls : SELBERO.DTM.UI.Display.ctrlBaseDisplayControl
   {
     private CWGuiControls.GenericControl.BaseComboBox cmbTeachInput;
     private CWGuiControls.GenericControl.BaseLabel lblCTeachInput;

@@ -1,0 +1,114 @@
+// Stand-in for the DTM framework: the shared definitions (enumerations, function and device-type descriptions).
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Security;
+
+namespace CWBaseDefinitions
+{
+	public enum DATASET { DS_MAIN = 0, PDS = 0, PAC_DATASET = 1, DATASET_2 = 2 }
+	public enum PERSISTENT { TRANSIENT, VOLATILE, PERSISTENT }
+	public enum OBJECT_STATUS { OS_UNCHANGED, OS_CHANGED, OS_MANDATORY_CHANGED, OS_TO_BE_WRITTEN }
+	public enum FDT_STATE { CS_OFFLINE, CS_SIMULATION, CS_ONLINE, CS_READ_FROM_FILE, CS_CONNECTED, CS_DISCONNECTED }
+	public enum TBLOCK_STATE { STATE_STARTED, STATE_FINISHED, STATE_ABORTED }
+	public enum TRANSACTION_TYPE { DATA_READ, DATA_WRITE, VALIDATION, ACTION }
+	public enum TRANSACTION_PRIORITY { NORMAL, HIGH }
+	public enum TBLOCK_ATTRIBUTES { NONE }
+	public enum COMM_ERROR { OK, TIMEOUT, NOT_CONNECTED, INVALID_RESPONSE, DEVICE_ERROR }
+	public enum DTMACCESS { DTM_ACCESS_GUI, DTMAC_CLIENT_SERVER }
+	public enum COMMTYPE { CPT_SERIAL, CT_HARDWARE }
+	public enum LANGUAGE_ID { CEDD_E_ENGLISH = 1033, CEDD_E_GERMAN = 1031 }
+	public enum APPLIDS { APPLID_NONE, APPLID_MAIN_PARAMETER, APPLID_SETTINGS_OVERVIEW, APPLID_DIAGNOSIS_STATUS }
+	public enum STATUS { DOWNLOAD_STATUS_0 }
+	public enum FEATURE { FEATURE_NONE, FEATURE_MODAL, FEATURE_NONMODAL }
+	public enum EXPORT { EXPORT_NONE, EXPORT_ALL }
+	public enum DS_ID : uint { DSID_PARAMETER_ACTIVE_INSTANCE_MODE = 1 }
+
+	/// <summary>One function of the DTM, or a group of functions, as the frame lists them.</summary>
+	public partial class FunctionInfo
+	{
+		public string Name = "";
+		public long Id;
+		public APPLIDS ApplicationId = APPLIDS.APPLID_NONE;
+		public FEATURE Feature = FEATURE.FEATURE_NONE;
+		public DATASET DataSet = DATASET.DS_MAIN;
+		public string ProgId = "";
+		public readonly List<FunctionInfo> Children = new List<FunctionInfo>();
+
+		public void AddStandardFunction(APPLIDS applid, string help, string icon, long id, STATUS status, FEATURE feature, string p1, string p2, DATASET ds, string progid)
+		{
+			Children.Add(new FunctionInfo { Name = applid.ToString(), ApplicationId = applid, Id = id, Feature = feature, DataSet = ds, ProgId = progid ?? "" });
+		}
+
+		public void AddUserFunction(string name, string help, string icon, long id, STATUS status, FEATURE feature, string p1, string p2, DATASET ds)
+		{
+			AddUserFunction(name, help, icon, id, status, feature, p1, p2, ds, "");
+		}
+
+		public void AddUserFunction(string name, string help, string icon, long id, STATUS status, FEATURE feature, string p1, string p2, DATASET ds, string progid)
+		{
+			Children.Add(new FunctionInfo { Name = name, Id = id, Feature = feature, DataSet = ds, ProgId = progid ?? "" });
+		}
+
+		public FunctionInfo CreateFunctionGroup(APPLIDS applid, string help, string icon, STATUS status)
+		{
+			FunctionInfo group = new FunctionInfo { Name = applid.ToString(), ApplicationId = applid, Id = -1 };
+			Children.Add(group);
+			return group;
+		}
+
+		/// <summary>Every function below this node, groups left out.</summary>
+		public List<FunctionInfo> AllFunctions()
+		{
+			List<FunctionInfo> list = new List<FunctionInfo>();
+			foreach (FunctionInfo f in Children)
+			{
+				if (f.Id >= 0) list.Add(f);
+				list.AddRange(f.AllFunctions());
+			}
+			return list;
+		}
+
+		public string ToXml()
+		{
+			StringBuilder sb = new StringBuilder("<FDT xmlns=\"x-schema:FDTSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:Functions>");
+			AppendXml(sb);
+			return sb.Append("</fdt:Functions></FDT>").ToString();
+		}
+
+		private void AppendXml(StringBuilder sb)
+		{
+			foreach (FunctionInfo f in Children)
+			{
+				sb.AppendFormat("<fdt:Function fdt:name=\"{0}\" fdt:id=\"{1}\" fdt:applicationId=\"{2}\" fdt:progId=\"{3}\">", SecurityElement.Escape(f.Name), f.Id, f.ApplicationId, f.ProgId);
+				f.AppendXml(sb);
+				sb.Append("</fdt:Function>");
+			}
+		}
+	}
+
+	/// <summary>One device type that the DTM offers.</summary>
+	public partial class DeviceTypeInfo
+	{
+		public string Name, Vendor, Version, Icon = "";
+		public DateTime Date;
+		public DTMACCESS Access;
+		public readonly List<string> BusCategories = new List<string>();
+		public readonly List<LANGUAGE_ID> Languages = new List<LANGUAGE_ID>();
+
+		public DeviceTypeInfo(string name, string vendor, string p1, string p2, string p3, DTMACCESS access, string version, DateTime date)
+		{
+			Name = name; Vendor = vendor; Access = access; Version = version; Date = date;
+		}
+
+		public void AddBusCategory(string guid, string name, COMMTYPE type) { BusCategories.Add(name); }
+		public void AddLanguage(LANGUAGE_ID id) { Languages.Add(id); }
+		public void SetIcon(string icon) { Icon = icon; }
+	}
+}
+
+namespace CWBaseIdentDefinitions
+{
+	/// <summary>Ids of the header values in DATASET_2.</summary>
+	public enum CDIM { CDIM_SENSORTYPE = 1, CDIM_HEADLINE = 2 }
+}

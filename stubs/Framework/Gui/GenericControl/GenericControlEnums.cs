@@ -1,0 +1,40 @@
+// Stand-in for the DTM framework: CWGuiControls.GenericControl enumerations (label types, enumeration display, handling).
+namespace CWGuiControls.GenericControl
+{
+	/// <summary>What a BaseLabel shows: the variable's label text, its value or its unit.</summary>
+	public enum EnumBaseLabelType
+	{
+		eLabelTypeLabel = 0,
+		eLabelTypeNote = eLabelTypeLabel,
+		Left = eLabelTypeLabel,
+		Array = eLabelTypeLabel,
+		ID = eLabelTypeLabel,
+		lblUsageExtrudedTextStyle97 = eLabelTypeLabel,
+		eLabelTypeValue = 1,
+		eLabelTypeUnit = 2,
+		Right = eLabelTypeUnit,
+		Enumerator = eLabelTypeUnit,
+		lblUsageExtrudedTextStyle98 = eLabelTypeUnit
+	}
+
+	/// <summary>How a BaseComboBox lists the enumeration: the texts, or "value: text".</summary>
+	public enum enumSDKShowEnumItems
+	{
+		ShowEnums_TEXT = 0,
+		ShowAliasName = ShowEnums_TEXT,
+		SDKSWAUTOSENSE = ShowEnums_TEXT,
+		SDKSWNONE = ShowEnums_TEXT,
+		enumSDKShowEnumItemsLabelDescription = ShowEnums_TEXT,
+		ShowEnums_INDEX_AND_TEXT = 1
+	}
+
+	/// <summary>
+	/// Handling of an input control: AllPresettings = editable; SetZero = not applicable (disabled;
+	/// with UseHandling the control also writes 0 to its variable).
+	/// </summary>
+	public enum enumHandling
+	{
+		Handling_AllPresettings = 0,
+		Handling_SetZero = 1
+	}
+}

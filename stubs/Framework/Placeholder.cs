@@ -1,0 +1,1 @@
+namespace CWGenericBase { public class Placeholder {} }
