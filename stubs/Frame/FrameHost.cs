@@ -194,6 +194,7 @@ namespace Frame
 			Dtm.Events.ErrorMessage += text => AddLog("Error: " + text);
 			Dtm.Events.ProgressMessage += text => AddLog("Progress: " + text);
 			Dtm.Events.InvokedFunctionFinished += (id, ok) => AddLog("Function finished (" + id + "): " + ok);
+			Dtm.Events.CommunicationFinished += (operation, ok) => AddLog(operation + " finished: " + ok);
 			Dtm.Delegates.DelegateStateChanged += (oldState, newState) =>
 			{
 				AddLog("State: " + newState);
