@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CWBaseDefinitions;
@@ -55,6 +56,46 @@ namespace SELBERODTM.Tests
 				Thread.Sleep(20);
 			}
 			return true;
+		}
+
+		/// <summary>Acts on the first shown window that matches, from inside the modal loop that shows it.</summary>
+		public static void OnDialog(Func<Form, bool> match, Action<Form> act)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					if (form.Visible && match(form))
+					{
+						timer.Stop();
+						timer.Dispose();
+						act(form);
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		public static Func<Form, bool> Named(string typeName)
+		{
+			return form => form.GetType().Name == typeName;
+		}
+
+		public static void Click(Form form, string button)
+		{
+			((Button)form.Controls.Find(button, true)[0]).PerformClick();
+		}
+
+		/// <summary>Answers the next save dialog with the path, or cancels it when the path is null.</summary>
+		public static void SaveAs(string path)
+		{
+			OnDialog(form => form.Text == "Save As", form =>
+			{
+				if (path != null) form.Controls.OfType<ComboBox>().ElementAt(1).Text = path;
+				form.Controls.OfType<Button>().First(b => b.Text == (path != null ? "Save" : "Cancel")).PerformClick();
+			});
 		}
 
 		public void Dispose() { Frame.Dispose(); }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace SELBERO.DTM.UCPROG1

@@ -12,7 +12,6 @@ namespace CWGenericBase
 		{
 			Action<string, bool> handler = CommunicationFinished;
 			if (handler != null) handler(operation, result);
-			OnProgressMessage(operation + (result ? " finished" : " failed"));
 		}
 	}
 }

@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SELBERODTM.Tests
+{
+	/// <summary>The jobs that go through a dialog: factory reset, ambient temperature, help, export, export of download commands.</summary>
+	public class DialogTests
+	{
+		private static TestHost Connected(string device)
+		{
+			TestHost host = new TestHost(device);
+			host.Frame.SetCommunication();
+			host.Frame.Connect();
+			Assert.True(host.WaitLog("Connect finished: True"));
+			Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
+			return host;
+		}
+
+		private static string TempFile()
+		{
+			return Path.Combine(Path.GetTempPath(), "dtm" + Guid.NewGuid().ToString("N") + ".txt");
+		}
+
+		[Fact]
+		public void FactoryResetRestoresTheSensorAndUploadsOnlyWhenAsked()
+		{
+			using (TestHost host = Connected(TestHost.TwoSwitch))
+			{
+				host.Frame.Sensor["SD11"] = "999";
+				TestHost.OnDialog(TestHost.Named("frmFactorySettings"), f =>
+				{
+					((CheckBox)f.Controls.Find("chkLoadSensorData", true)[0]).Checked = false;
+					TestHost.Click(f, "btYes");
+				});
+				Assert.True(host.Write("ButtonFactorySettings", 1));
+				Assert.True(TestHost.WaitFor(() => host.Frame.Sensor["SD11"] == "500"));
+				host.Frame.Dtm.CommModule.WaitIdle(5000);
+				Assert.Equal(1166f, host.Obj("VarSwitchDistance11").Float);
+
+				host.Frame.Sensor["SD11"] = "999";
+				TestHost.OnDialog(TestHost.Named("frmFactorySettings"), f => TestHost.Click(f, "btYes"));
+				Assert.True(host.Write("ButtonFactorySettings", 1));
+				Assert.True(TestHost.WaitFor(() => host.Obj("VarSwitchDistance11").Float == 500f));
+
+				host.Frame.Sensor["SD11"] = "999";
+				TestHost.OnDialog(TestHost.Named("frmFactorySettings"), f => TestHost.Click(f, "btNo"));
+				host.Write("ButtonFactorySettings", 1);
+				host.Frame.Dtm.CommModule.WaitIdle(5000);
+				Assert.Equal("999", host.Frame.Sensor["SD11"]);
+			}
+		}
+
+		[Fact]
+		public void AmbientTemperatureOutsideItsRangeIsRefusedAndAValidOneIsWritten()
+		{
+			using (TestHost host = Connected(TestHost.TwoSwitch))
+			{
+				bool refused = false;
+				TestHost.OnDialog(TestHost.Named("frmSetAmbientTemperature"), f =>
+				{
+					f.Controls.Find("txtAmbientTemperature", true)[0].Text = "99";
+					TestHost.OnDialog(m => m != f, m =>
+					{
+						refused = true;
+						m.Close();
+						TestHost.OnDialog(TestHost.Named("frmSetAmbientTemperature"), g =>
+						{
+							g.Controls.Find("txtAmbientTemperature", true)[0].Text = (30.5f).ToString();
+							TestHost.Click(g, "btOK");
+						});
+					});
+					TestHost.Click(f, "btOK");
+				});
+				Assert.True(host.Write("ButtonSetAmbientTemperature", 1));
+				Assert.True(refused);
+				Assert.Equal(30.5f, host.Obj("VarTemperature").Float);
+				Assert.True(TestHost.WaitFor(() => host.Frame.Sensor["TE"] == "30.5"));
+			}
+		}
+
+		[Fact]
+		public void ExportOfDownloadCommandsWritesOneLinePerUploadCommand()
+		{
+			using (TestHost host = new TestHost(TestHost.RainBlanking))
+			{
+				string file = TempFile();
+				host.Write("VarSwitchDistance11", 1500f);
+				TestHost.SaveAs(file);
+				Assert.True(host.Frame.InvokeFunction(201));
+				string[] lines = File.ReadAllLines(file);
+				Assert.Equal("#DEVICE#=" + TestHost.RainBlanking, lines[0]);
+				Assert.StartsWith("#TIME#=" + DateTime.Now.ToString("yyyy/MM/dd"), lines[1]);
+				Assert.Contains("SwitchDistance11=1500", lines);
+				Assert.Contains(lines, l => l.StartsWith("AFC"));
+				Assert.Equal(((System.Collections.ArrayList)typeof(SELBERO.DTM.VARIKONTL.DtmBo).GetProperty("UploadCmdList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(host.Bo)).Count + 2, lines.Length);
+
+				TestHost.SaveAs(null);
+				Assert.False(host.Frame.InvokeFunction(201));
+				Assert.True(host.LogHas("): False"));
+			}
+		}
+
+		[Fact]
+		public void ExportWritesLabelValueAndUnitOfTheInstanceOrNothingWhenCancelled()
+		{
+			using (TestHost host = new TestHost(TestHost.TwoSwitch))
+			{
+				string file = TempFile();
+				TestHost.SaveAs(file);
+				Assert.True(host.Frame.InvokeFunction(200));
+				string text = File.ReadAllText(file);
+				Assert.Contains(host.Bo.GetLabel("VarSwitchDistance11"), text);
+				Assert.Contains("1166", text);
+				Assert.Contains("mm", text);
+
+				string cancelled = TempFile();
+				TestHost.SaveAs(null);
+				Assert.False(host.Frame.InvokeFunction(200));
+				Assert.False(File.Exists(cancelled));
+			}
+		}
+	}
+}
