@@ -111,7 +111,7 @@ namespace SELBERODTM.Tests
 				Assert.Equal(0f, host.Obj("VarDistanceFloat").Float);
 
 				Form form = host.Frame.OpenFunction(120);
-				Assert.True(TestHost.WaitFor(() => host.Obj("VarDistanceFloat").Float == 1234.5f));
+				Assert.True(TestHost.WaitFor(() => host.Obj("VarAnalogOutText").String != "-/-"));
 				Assert.Equal(1234.5f.ToString("0.00"), host.Obj("VarDistance").String);
 				Assert.Equal(8.25f.ToString("0.00") + " mA", host.Obj("VarAnalogOutText").String);
 				Assert.Equal(1, host.Obj("VarSwitch1").Int);

@@ -122,5 +122,36 @@ namespace SELBERODTM.Tests
 				Assert.False(File.Exists(cancelled));
 			}
 		}
+
+		[Fact]
+		public void HelpOpensTheFileOfTheLanguageElseTheDefaultOne()
+		{
+			string bin = Path.Combine(Path.GetTempPath(), "opener" + Guid.NewGuid().ToString("N"));
+			string opened = Path.Combine(bin, "opened.txt");
+			Directory.CreateDirectory(bin);
+			File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+			try
+			{
+				using (TestHost host = new TestHost(TestHost.TwoSwitch))
+				{
+					Assert.True(host.Frame.InvokeFunction(190));
+					Assert.True(TestHost.WaitFor(() => File.Exists(opened)));
+					Assert.EndsWith("VKL2S/Help_409.htm", File.ReadAllLines(opened).Last());
+					Assert.True(host.LogHas("): True"));
+
+					host.Frame.Dtm.SetLanguage(1031);
+					Assert.True(host.Frame.InvokeFunction(190));
+					Assert.True(TestHost.WaitFor(() => File.ReadAllLines(opened).Length == 2));
+					Assert.EndsWith("VKL2S/Help.htm", File.ReadAllLines(opened).Last());
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+		}
 	}
 }

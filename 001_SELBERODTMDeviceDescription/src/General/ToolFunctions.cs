@@ -172,8 +172,14 @@ namespace SELBERO.DTM.General
 				file = file.Replace('\\', Path.DirectorySeparatorChar);
 				if (File.Exists(file))
 				{
+					// Outside Windows the desktop's opener stands for the shell.
 					ProcessStartInfo info = new ProcessStartInfo(file);
 					info.UseShellExecute = true;
+					if (Path.DirectorySeparatorChar == '/')
+					{
+						info = new ProcessStartInfo("xdg-open", "\"" + file + "\"");
+						info.UseShellExecute = false;
+					}
 					Process.Start(info);
 					result = true;
 				}

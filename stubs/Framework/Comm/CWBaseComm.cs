@@ -48,7 +48,7 @@ namespace CWGenericBase
 
 		protected virtual void OnInitialized() { }
 
-		/// <summary>Stops the worker; blocks still queued are dropped.</summary>
+		/// <summary>Stops the worker and forgets the channel and connection; blocks still queued are dropped.</summary>
 		protected virtual void OnRelease()
 		{
 			lock (m_Jobs)
@@ -59,6 +59,7 @@ namespace CWGenericBase
 				Monitor.PulseAll(m_Jobs);
 			}
 			m_Channel = null;
+			m_Reference = null;
 		}
 
 		protected override bool Dispose(bool disposing)

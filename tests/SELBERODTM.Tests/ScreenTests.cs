@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CWGuiControls.GenericControl;
+using SELBERO.DTM.UI.Display;
+using Xunit;
+
+namespace SELBERODTM.Tests
+{
+	/// <summary>Jobs 13 and 14: the screens opened from the function list by their ProgIds.</summary>
+	public class ScreenTests
+	{
+		private static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true).First();
+		}
+
+		private static List<string> TreeTexts(Form form)
+		{
+			List<string> texts = new List<string>();
+			Stack<TreeNode> nodes = new Stack<TreeNode>(Find<TreeView>(form, "tvMenu").Nodes.Cast<TreeNode>());
+			while (nodes.Count > 0)
+			{
+				TreeNode node = nodes.Pop();
+				texts.Add(node.Text);
+				foreach (TreeNode child in node.Nodes) nodes.Push(child);
+			}
+			return texts;
+		}
+
+		private static Form Open(TestHost host, int functionId)
+		{
+			Form form = host.Frame.OpenFunction(functionId);
+			Application.DoEvents();
+			return form;
+		}
+
+		[Fact]
+		public void ParameterTreeHoldsThePagesOfTheDevice()
+		{
+			using (TestHost two = new TestHost(TestHost.TwoSwitch))
+			using (TestHost current = new TestHost(TestHost.SwitchCurrent))
+			{
+				List<string> twoTree = TreeTexts(Open(two, 100));
+				List<string> currentTree = TreeTexts(Open(current, 100));
+				Assert.Contains(two.Bo.GetLabel("MenuOutput2"), twoTree);
+				Assert.Contains(two.Bo.GetLabel("MenuLocalControls"), twoTree);
+				Assert.DoesNotContain(two.Bo.GetLabel("MenuOutputAnalog"), twoTree);
+				Assert.Contains(current.Bo.GetLabel("MenuOutputAnalog"), currentTree);
+				Assert.Contains(current.Bo.GetLabel("MenuOutput1"), currentTree);
+				Assert.DoesNotContain(current.Bo.GetLabel("MenuOutput2"), currentTree);
+			}
+		}
+
+		[Fact]
+		public void EditsAreCheckedHeldUntilApplyAndDefaultResets()
+		{
+			using (TestHost host = new TestHost(TestHost.TwoSwitch))
+			{
+				Form form = Open(host, 100);
+				ctrlDisplayOutput output1 = Find<ctrlDisplayOutput>(form, "ctrlDisplayOutput1");
+				BaseTextBox text = Find<BaseTextBox>(output1, "txtSwitchPoint1");
+
+				text.Text = "1500";
+				text.ConfirmValue();
+				Assert.Equal(1166f, host.Obj("VarSwitchDistance11").Float);
+				Find<Button>(form, "btApply").PerformClick();
+				Assert.Equal(1500f, host.Obj("VarSwitchDistance11").Float);
+
+				text.Text = "99999";
+				text.ConfirmValue();
+				Find<Button>(form, "btApply").PerformClick();
+				Assert.Equal(1500f, host.Obj("VarSwitchDistance11").Float);
+				Assert.True(host.LogHas("3500"));
+				Assert.Equal("1500", text.Text);
+
+				Find<Button>(form, "btDefault").PerformClick();
+				Assert.Equal(1166f, host.Obj("VarSwitchDistance11").Float);
+			}
+		}
+
+		[Fact]
+		public void ChoicesSwitchTheFields()
+		{
+			using (TestHost host = new TestHost(TestHost.TwoSwitch))
+			{
+				Form form = Open(host, 100);
+				form.Controls.OfType<CWGuiControls.Container.CWFDTGuiControlContainer>().First().ShowDisplay("MenuOutput1");
+				ctrlDisplayOutput output1 = Find<ctrlDisplayOutput>(form, "ctrlDisplayOutput1");
+				host.Write("VarSwitchHysteresisUnit11", 1);
+				Application.DoEvents();
+				Assert.False(Find<BaseTextBox>(output1, "txtHysteresis1").Visible);
+				Assert.True(Find<BaseTextBox>(output1, "txtHysteresisPercent1").Visible);
+
+				host.Obj("VarDistanceFloat").Value = 812.5f;
+				Find<BaseButton>(output1, "btSwitchPoint1").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(812.5f.ToString(), Find<BaseTextBox>(output1, "txtSwitchPoint1").Text);
+
+				form.Controls.OfType<CWGuiControls.Container.CWFDTGuiControlContainer>().First().ShowDisplay("MenuEvaluation");
+				host.Write("VarEvaluationMethod", 2);
+				Application.DoEvents();
+				ctrlDisplayEvaluation evaluation = Find<ctrlDisplayEvaluation>(form, "ctrlDisplayEvaluation");
+				Assert.True(Find<Panel>(evaluation, "panelEvalutionMethod2").Visible);
+				Assert.False(Find<Panel>(evaluation, "panelEvalutionMethod1").Visible);
+			}
+		}
+
+		private static TestHost Connected(string device)
+		{
+			TestHost host = new TestHost(device);
+			host.Frame.SetCommunication();
+			host.Frame.Connect();
+			Assert.True(host.WaitLog("Connect finished: True"));
+			Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
+			return host;
+		}
+
+		[Fact]
+		public void MeasurementDiagnosisAndAboutShowTheSensorsValues()
+		{
+			using (TestHost host = Connected(TestHost.SwitchCurrent))
+			{
+				host.Frame.Sensor.Distance = 1234.5;
+				host.Frame.Sensor.Switch1 = true;
+				host.Frame.Sensor.HardwareError = true;
+				Form measurement = Open(host, 120);
+				Assert.True(TestHost.WaitFor(() => Find<BaseLabel>(measurement, "lblDistance").Text == 1234.5f.ToString("0.00")));
+				Assert.True(Find<SELBERO.DTM.UI.Controls.ctrlLED>(measurement, "ctrlLEDSwitch1").Lit);
+
+				Form diagnosis = Open(host, 140);
+				Assert.Equal("VKL", Find<Control>(diagnosis, "txtFirmware").Text);
+				Assert.True(TestHost.WaitFor(() => Find<SELBERO.DTM.UI.Controls.ctrlLED>(diagnosis, "ctrlLEDHardwareError").Lit));
+				Assert.False(Find<SELBERO.DTM.UI.Controls.ctrlLED>(diagnosis, "ctrlLEDSignalError").Lit);
+
+				Form about = Open(host, 300);
+				Assert.Equal(TestHost.SwitchCurrent, Find<BaseLabel>(about, "lblDevice").Text);
+				Assert.Equal("1.3.0.0", Find<BaseLabel>(about, "lblVersion").Text);
+
+				Form service = Open(host, 150);
+				host.Frame.Sensor["LI"] = "-";
+				Find<BaseButton>(service, "btLocatorIndication").PerformClick();
+				Assert.True(TestHost.WaitFor(() => host.Frame.Sensor["LI"] == "0"));
+
+				foreach (Form form in new[] { measurement, diagnosis, about, service }) form.Close();
+				Application.DoEvents();
+				Assert.Equal(0, host.Frame.Dtm.ActiveX.OpenCount);
+			}
+		}
+
+		[Fact]
+		public void TrendRecordsSavesAndLoadsTheSamples()
+		{
+			using (TestHost host = Connected(TestHost.TwoSwitch))
+			{
+				host.Frame.Sensor.Distance = 700;
+				Form form = Open(host, 130);
+				ctrlDisplayTrend trend = Find<ctrlDisplayTrend>(form, "ctrlDisplayTrend");
+				Assert.True(TestHost.WaitFor(() => trend.Samples.Count >= 3));
+				Assert.Equal(700f, trend.Samples.Last().Distance);
+
+				string file = Path.Combine(Path.GetTempPath(), "trend" + Guid.NewGuid().ToString("N") + ".csv");
+				TestHost.SaveAs(file);
+				Find<BaseButton>(trend, "btTrendSave").PerformClick();
+				List<TrendSample> saved = trend.Samples.Take(3).ToList();
+				host.Frame.Disconnect();
+				Assert.True(host.WaitLog("Disconnect finished: True"));
+
+				TestHost.OnDialog(f => f.Text == "Open", f =>
+				{
+					f.Controls.OfType<ComboBox>().ElementAt(1).Text = file;
+					f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+				});
+				Find<BaseButton>(trend, "btTrendLoad").PerformClick();
+				Assert.False(trend.FollowMode);
+				for (int i = 0; i < saved.Count; i++)
+				{
+					Assert.Equal(saved[i].Distance, trend.Samples[i].Distance);
+					Assert.Equal(saved[i].Time, trend.Samples[i].Time);
+					Assert.Equal(saved[i].Switch1, trend.Samples[i].Switch1);
+				}
+			}
+		}
+	}
+}
