@@ -1,1 +1,0 @@
-namespace CWGenericBase { public class Placeholder {} }
