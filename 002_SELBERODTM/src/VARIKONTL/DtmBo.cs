@@ -865,8 +865,8 @@ namespace SELBERO.DTM.VARIKONTL
 				}
 				
 				// A single read command fills all the cyclic display variables. The order of the
-				// variable ids must match what UCPROG1RDCmd expects, and ProcessData5 comes before
-				// ProcessData4 here.
+				// variable ids must match what UCPROG1RDCmd expects, and HardwareError comes before
+				// SignalError here.
 				cmd = new UCPROG1RDCmd(this, devdesc.AnalogOutputType, UCPROG1CMD.RDDISP,
 				                      (int)VAR.VarDistanceFloat,
 				                      (int)VAR.VarTemperature,
