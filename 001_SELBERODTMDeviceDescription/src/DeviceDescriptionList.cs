@@ -19,7 +19,6 @@ namespace SELBERO.DTM.DeviceDescription
 		public const string CDEVICELIST_FILE = "DeviceList.xml";
 
 		private ArrayList m_DeviceList = new ArrayList();
-		private string m_DataPath = "";
 
 		/// <summary>
 		/// A missing or unreadable catalogue gives an empty list; the error is traced. The files
@@ -32,17 +31,17 @@ namespace SELBERO.DTM.DeviceDescription
 			{
 				Tracer.TraceIn();
 
-				m_DataPath = WithSeparator(datapath);
+				string path = WithSeparator(datapath);
 				if (alternativepath != null && alternativepath != "" && File.Exists((WithSeparator(alternativepath) + CDEVICELIST_FILE).Replace('\\', Path.DirectorySeparatorChar)))
 				{
-					m_DataPath = WithSeparator(alternativepath);
+					path = WithSeparator(alternativepath);
 				}
 
 				XmlDocument doc = new XmlDocument();
-				doc.Load((m_DataPath + CDEVICELIST_FILE).Replace('\\', Path.DirectorySeparatorChar));
+				doc.Load((path + CDEVICELIST_FILE).Replace('\\', Path.DirectorySeparatorChar));
 				foreach (XmlNode node in doc.DocumentElement.SelectNodes("Device"))
 				{
-					m_DeviceList.Add(new DeviceDesription(Tracer, (XmlElement)node, m_DataPath));
+					m_DeviceList.Add(new DeviceDesription(Tracer, (XmlElement)node, path));
 				}
 
 				Tracer.TraceOut();
@@ -61,14 +60,6 @@ namespace SELBERO.DTM.DeviceDescription
 				return path;
 			}
 			return path + "\\";
-		}
-
-		/// <summary>
-		/// The folder the catalogue was read from, with a trailing separator.
-		/// </summary>
-		public string DataPath
-		{
-			get { return m_DataPath; }
 		}
 
 		/// <summary>

@@ -8,16 +8,17 @@ namespace Frame
 {
 	public class Channel : Jigfdt.Fdt100.IFdtCommunication
 	{
+		private readonly Sensor m_Sensor;
+		/// <summary>The open connection's reference, null when closed.</summary>
+		private string m_Reference;
+
 		public Channel(Sensor sensor)
 		{
-			Sensor = sensor;
+			m_Sensor = sensor;
 		}
 
-		public Sensor Sensor { get; private set; }
 		/// <summary>Not null: the adapter refuses connects with this reason.</summary>
 		public string RefuseReason { get; set; }
-		/// <summary>The open connection's reference, null when closed.</summary>
-		public string CommunicationReference { get; private set; }
 
 		public string ConnectRequest(string requestXml)
 		{
@@ -26,21 +27,21 @@ namespace Frame
 			{
 				answer.SetAttribute("error", RefuseReason);
 			}
-			else if (Sensor.NoAnswer)
+			else if (m_Sensor.NoAnswer)
 			{
 				answer.SetAttribute("error", "No sensor answers at the UC-PROG1 adapter");
 			}
 			else
 			{
-				CommunicationReference = Guid.NewGuid().ToString();
-				answer.SetAttribute("communicationReference", CommunicationReference);
+				m_Reference = Guid.NewGuid().ToString();
+				answer.SetAttribute("communicationReference", m_Reference);
 			}
 			return answer.OuterXml;
 		}
 
 		public string DisconnectRequest(string requestXml)
 		{
-			CommunicationReference = null;
+			m_Reference = null;
 			return Create("DisconnectResponse").OuterXml;
 		}
 
@@ -53,12 +54,12 @@ namespace Frame
 			XmlElement answer = Create("TransactionResponse");
 			string reference = request.GetAttribute("communicationReference");
 			answer.SetAttribute("communicationReference", reference);
-			if (CommunicationReference == null || reference != CommunicationReference)
+			if (m_Reference == null || reference != m_Reference)
 			{
 				answer.SetAttribute("error", "Not connected");
 				return answer.OuterXml;
 			}
-			string response = Sensor.Request(request.GetAttribute("request"));
+			string response = m_Sensor.Request(request.GetAttribute("request"));
 			if (response == null)
 			{
 				Thread.Sleep(int.Parse(request.GetAttribute("timeout")));

@@ -129,10 +129,10 @@ namespace Frame
 			{
 				m_Host.AddLog("Exception: " + ex.Message);
 			}
-			Refresh_();
+			UpdateView();
 		}
 
-		private void Refresh_()
+		private void UpdateView()
 		{
 			try
 			{

@@ -11,10 +11,10 @@ namespace Frame
 {
 	public static class Registration
 	{
-		public const string ClassesRoot = @"Software\Classes";
+		private const string ClassesRoot = @"Software\Classes";
 
 		/// <summary>The public, COM-visible classes of the assembly that carry a ProgId and a Guid.</summary>
-		public static List<Type> ComTypes(Assembly assembly)
+		private static List<Type> ComTypes(Assembly assembly)
 		{
 			List<Type> types = new List<Type>();
 			foreach (Type t in assembly.GetExportedTypes())
@@ -25,7 +25,7 @@ namespace Frame
 			return types;
 		}
 
-		public static string ClsidOf(Type t)
+		private static string ClsidOf(Type t)
 		{
 			return "{" + new Guid(t.GetCustomAttribute<GuidAttribute>().Value).ToString().ToUpper() + "}";
 		}

@@ -53,8 +53,6 @@ namespace Frame
 		public bool NoAnswer { get; set; }
 		/// <summary>The sensor answers unreadable data ("code=#?~").</summary>
 		public bool Garbage { get; set; }
-		/// <summary>The last request text that reached the sensor.</summary>
-		public string LastRequest { get; private set; }
 
 		/// <summary>The value kept for a command code (null when the sensor has no such command).</summary>
 		public string this[string code]
@@ -75,7 +73,6 @@ namespace Frame
 		/// <summary>Answers one request text; null when it answers nothing. "ERR" for an unknown command.</summary>
 		public string Request(string text)
 		{
-			LastRequest = text;
 			if (NoAnswer) return null;
 			bool read = text.EndsWith("?");
 			int pos = text.IndexOf('=');

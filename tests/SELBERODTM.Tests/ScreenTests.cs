@@ -98,6 +98,8 @@ namespace SELBERODTM.Tests
 				Find<BaseButton>(output1, "btSwitchPoint1").PerformClick();
 				Application.DoEvents();
 				Assert.Equal(812.5f.ToString(), Find<BaseTextBox>(output1, "txtSwitchPoint1").Text);
+				Find<Button>(form, "btApply").PerformClick();
+				Assert.Equal(812.5f, host.Obj("VarSwitchDistance11").Float);
 
 				form.Controls.OfType<CWGuiControls.Container.CWFDTGuiControlContainer>().First().ShowDisplay("MenuEvaluation");
 				host.Write("VarEvaluationMethod", 2);

@@ -24,35 +24,19 @@ namespace SELBERO.DTM.General
 		public const string CSECTION_MESSAGES = "MESSAGES";
 
 		/// <summary>
-		/// Text that is not an integer, empty text and null give 0. A decimal number is rounded.
+		/// Text that is not an integer, empty text and null give 0.
 		/// </summary>
 		public static int ToInt(object value)
 		{
 			int result = 0;
-			double dValue;
 
 			if (value is string)
 			{
-				string text = ((string)value).Trim();
-				if (!int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
-				{
-					result = 0;
-					if (double.TryParse(text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dValue))
-					{
-						result = (int)Math.Round(dValue);
-					}
-				}
+				int.TryParse(((string)value).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result);
 			}
 			else if (value != null)
 			{
-				try
-				{
-					result = Convert.ToInt32(value, CultureInfo.InvariantCulture);
-				}
-				catch
-				{
-					result = 0;
-				}
+				result = Convert.ToInt32(value, CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -125,17 +109,7 @@ namespace SELBERO.DTM.General
 		/// </summary>
 		public static string GetLabel(PacResource res, string section, string key, string defaultvalue, string param, bool markmissing)
 		{
-			string text = defaultvalue;
-
-			if (res != null && res.Contains(section, key))
-			{
-				text = res.GetString(section, key, defaultvalue);
-			}
-			else if (markmissing)
-			{
-				text = "#" + key + "#";
-			}
-			return text.Replace("%1", param);
+			return GetLabel(res, section, key, (markmissing ? "#" + key + "#" : defaultvalue)).Replace("%1", param);
 		}
 
 		/// <summary>

@@ -304,10 +304,7 @@ namespace SELBERO.DTM.BusinessObject
 						obj.Status = OBJECT_STATUS.OS_CHANGED;
 					}
 				}
-				if (DTMModule != null)
-				{
-					DTMModule.Events.OnProgressMessage(GetLangStringMsg(msgkey));
-				}
+				DTMModule.Events.OnProgressMessage(GetLangStringMsg(msgkey));
 
 				result = true;
 				Tracer.TraceOut();
@@ -324,10 +321,7 @@ namespace SELBERO.DTM.BusinessObject
 		/// </summary>
 		public void ResetBoValueToBeWrittenState(CWGenericDataType obj)
 		{
-			if (obj != null)
-			{
-				obj.Status = OBJECT_STATUS.OS_UNCHANGED;
-			}
+			obj.Status = OBJECT_STATUS.OS_UNCHANGED;
 		}
 
 		public void ResetBoValueToBeWrittenState(int id)
@@ -516,7 +510,7 @@ namespace SELBERO.DTM.BusinessObject
 
 		public string GetLangString(string key, string defaultvalue)
 		{
-			return ToolFunctions.GetLabel(DTMModule != null ? DTMModule.Resource : null, ToolFunctions.CSECTION_GLOBAL, key, defaultvalue);
+			return ToolFunctions.GetLabel(DTMModule.Resource, ToolFunctions.CSECTION_GLOBAL, key, defaultvalue);
 		}
 
 		/// <summary>
@@ -524,7 +518,7 @@ namespace SELBERO.DTM.BusinessObject
 		/// </summary>
 		public string GetLangStringMsg(string key)
 		{
-			return ToolFunctions.GetLabel(DTMModule != null ? DTMModule.Resource : null, ToolFunctions.CSECTION_MESSAGES, key, "#" + key + "#");
+			return ToolFunctions.GetLabel(DTMModule.Resource, ToolFunctions.CSECTION_MESSAGES, key, "#" + key + "#");
 		}
 
 		public override string GetLabel(string name)
@@ -562,8 +556,8 @@ namespace SELBERO.DTM.BusinessObject
 
 			foreach (CWGenericDataType obj in GetDataSet(DATASET.DS_MAIN))
 			{
-				ObjectInfo info = obj.Tag as ObjectInfo;
-				if (info != null && info.HasHandling && info.Handling == enumReadOnlyHandling.SaveAlways)
+				ObjectInfo info = (ObjectInfo)obj.Tag;
+				if (info.HasHandling && info.Handling == enumReadOnlyHandling.SaveAlways)
 				{
 					table[obj.Name] = Convert.ToString(obj.Value, CultureInfo.InvariantCulture);
 				}

@@ -74,7 +74,7 @@ namespace SELBERO.DTM.BusinessObject
 		/// <summary>
 		/// Writes the lines of ExportToFile to the named file.
 		/// </summary>
-		public void WriteFile(string filename)
+		private void WriteFile(string filename)
 		{
 			Hashtable saved = m_Bo.GetPersistentData();
 

@@ -14,7 +14,7 @@ namespace SELBERO.DTM.Cmds
 	[ComVisible(false)]
 	public class UCPROG1ActionCmd : UCPROG1BaseCmd
 	{
-		public const string CSUCCESS = "OK";
+		private const string CSUCCESS = "OK";
 
 		private string m_SuccessMsg = "";
 		private string m_FailMsg = "";
@@ -37,7 +37,7 @@ namespace SELBERO.DTM.Cmds
 
 			if (result)
 			{
-				Bo.DTMModule.Events.OnProgressMessage(ToolFunctions.GetLabel(Bo.DTMModule.Resource, ToolFunctions.CSECTION_MESSAGES, m_SuccessMsg, "#" + m_SuccessMsg + "#"));
+				Bo.DTMModule.Events.OnProgressMessage(Bo.GetLangStringMsg(m_SuccessMsg));
 			}
 			else
 			{

@@ -22,7 +22,7 @@ namespace SELBERO.DTM.Cmds
 		/// Milliseconds the adapter waits for an answer to a read, and by default to a write.
 		/// </summary>
 		public const int CREADTIMEOUT = 500;
-		public const int CWRITETIMEOUT = 500;
+		private const int CWRITETIMEOUT = 500;
 		protected const char CSEPARATOR = ';';
 
 		private BaseBo m_Bo = null;

@@ -12,7 +12,7 @@ namespace SELBERO.DTM.Cmds
 	[ComVisible(false)]
 	public class UCPROG1FloatNECmd : UCPROG1BaseCmd
 	{
-		public const string CNOECHO = "NE";
+		private const string CNOECHO = "NE";
 
 		private int m_Var = 0;
 

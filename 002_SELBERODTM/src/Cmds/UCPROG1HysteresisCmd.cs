@@ -12,9 +12,9 @@ namespace SELBERO.DTM.Cmds
 	[ComVisible(false)]
 	public class UCPROG1HysteresisCmd : UCPROG1BaseCmd
 	{
-		public const int CUNITPERCENT = 1;
-		public const int CUNITMM = 0;
-		public const string CPERCENT = "%";
+		private const int CUNITPERCENT = 1;
+		private const int CUNITMM = 0;
+		private const string CPERCENT = "%";
 
 		private int m_VarUnit = 0;
 		private int m_VarMM = 0;

@@ -21,7 +21,7 @@ namespace PFUCPROG1Communication
 		/// <summary>
 		/// The sensor's device-ID read, a command outside the business object's list.
 		/// </summary>
-		public const string CDEVICEIDCMD = "ID";
+		private const string CDEVICEIDCMD = "ID";
 
 		private CWBaseDTM m_Dtm = null;
 		private string m_DeviceId = "";

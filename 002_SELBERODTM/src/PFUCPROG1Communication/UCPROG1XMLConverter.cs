@@ -20,7 +20,7 @@ namespace PFUCPROG1Communication
 	[ComVisible(false)]
 	public class UCPROG1XMLConverter : IXMLConverter
 	{
-		public const string CDEVICEERROR = "ERR";
+		private const string CDEVICEERROR = "ERR";
 
 		/// <summary>
 		/// Raised when the adapter refuses the connect or does not answer it.

@@ -107,7 +107,7 @@ namespace SELBERO.DTM.Printing
 		/// <summary>
 		/// &lt;Documentation device="..." name="..." label="..."&gt; with the nested &lt;Menu&gt;
 		/// sections and a &lt;Variable name label value unit/&gt; per valid variable. Empty when
-		/// the DTM has no business object of this kind or the print fails.
+		/// the print fails.
 		/// </summary>
 		public string GetPrintXml(CWBaseDTM dtm)
 		{
@@ -117,24 +117,21 @@ namespace SELBERO.DTM.Printing
 			{
 				Tracer.TraceIn();
 
-				BaseBo bo = dtm.BOModule as BaseBo;
-				if (bo != null)
-				{
-					XmlDocument doc = new XmlDocument();
-					XmlElement root = doc.CreateElement("Documentation");
-					doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
-					doc.AppendChild(root);
-					root.SetAttribute("device", dtm.DtmDeviceName);
-					root.SetAttribute("name", Name);
-					root.SetAttribute("label", bo.GetLabel(Name));
+				BaseBo bo = (BaseBo)dtm.BOModule;
+				XmlDocument doc = new XmlDocument();
+				XmlElement root = doc.CreateElement("Documentation");
+				doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
+				doc.AppendChild(root);
+				root.SetAttribute("device", dtm.DtmDeviceName);
+				root.SetAttribute("name", Name);
+				root.SetAttribute("label", bo.GetLabel(Name));
 
-					// The root's own entries go directly below the document element.
-					foreach (PrintNode node in SubNodes)
-					{
-						node.AppendXml(root, bo);
-					}
-					result = doc.OuterXml;
+				// The root's own entries go directly below the document element.
+				foreach (PrintNode node in SubNodes)
+				{
+					node.AppendXml(root, bo);
 				}
+				result = doc.OuterXml;
 
 				Tracer.TraceOut();
 			}

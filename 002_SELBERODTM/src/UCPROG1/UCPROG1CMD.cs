@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Runtime.InteropServices;
 
 namespace SELBERO.DTM.UCPROG1
@@ -93,30 +92,5 @@ namespace SELBERO.DTM.UCPROG1
 		[UCPROG1Code("FOMVS")] FailureOutputAnalogVoltageSignalMode,
 		[UCPROG1Code("FOMVE")] FailureOutputAnalogVoltageEchoMode,
 		[UCPROG1Code("RD")] RDDISP,
-	}
-
-	/// <summary>
-	/// Looks up the wire code of a command.
-	/// </summary>
-	[ComVisible(false)]
-	public class UCPROG1Codes
-	{
-		private static Hashtable s_Codes = new Hashtable();
-
-		/// <summary>
-		/// The code given to the member, "" for CMD_UNKNOWN.
-		/// </summary>
-		public static string GetCode(UCPROG1CMD cmd)
-		{
-			lock (s_Codes)
-			{
-				if (!s_Codes.ContainsKey(cmd))
-				{
-					UCPROG1CodeAttribute attr = (UCPROG1CodeAttribute)Attribute.GetCustomAttribute(typeof(UCPROG1CMD).GetField(cmd.ToString()), typeof(UCPROG1CodeAttribute));
-					s_Codes[cmd] = (attr != null) ? attr.Code : "";
-				}
-				return (string)s_Codes[cmd];
-			}
-		}
 	}
 }

@@ -63,7 +63,14 @@ namespace SELBERO.DTM.UCPROG1
 		/// </summary>
 		public string Code
 		{
-			get { return (m_Cmd == UCPROG1CMD.CMD_UNKNOWN) ? m_Hashkey : UCPROG1Codes.GetCode(m_Cmd); }
+			get
+			{
+				if (m_Cmd == UCPROG1CMD.CMD_UNKNOWN)
+				{
+					return m_Hashkey;
+				}
+				return ((UCPROG1CodeAttribute)Attribute.GetCustomAttribute(typeof(UCPROG1CMD).GetField(m_Cmd.ToString()), typeof(UCPROG1CodeAttribute))).Code;
+			}
 		}
 
 		/// <summary>

@@ -11,7 +11,8 @@ namespace CWGenericBase
 {
 	public partial class CommConfiguration
 	{
-		/// <summary>The DTM connects to its device itself (no frame-driven connect sequence).</summary>
+		/// <summary>Set by the DTM: it connects to its device itself. That is the only way this stand-in connects,
+		/// so nothing reads it.</summary>
 		public bool DirectConnect;
 	}
 
@@ -37,9 +38,9 @@ namespace CWGenericBase
 		public IXMLConverter SetXMLConverter { set { m_Converter = value; } }
 		/// <summary>The reference of the open connection, "" when there is none.</summary>
 		public string CommunicationReference { get { return m_Reference ?? ""; } }
-		public bool IsConnected { get { return m_Reference != null; } }
+		private bool IsConnected { get { return m_Reference != null; } }
 
-		public void Initialize(CWBaseDTM dtm, CWBaseBO bo)
+		internal void Initialize(CWBaseDTM dtm, CWBaseBO bo)
 		{
 			DTMModule = dtm;
 			BOModule = bo;
@@ -68,7 +69,7 @@ namespace CWGenericBase
 			return true;
 		}
 
-		public bool SetChannel(IFdtCommunication channel)
+		internal bool SetChannel(IFdtCommunication channel)
 		{
 			m_Channel = channel;
 			return channel != null;
@@ -91,7 +92,7 @@ namespace CWGenericBase
 
 		/// <summary>Connects over the channel, then runs the validation block; CS_CONNECTED when both succeed.
 		/// Asynchronous: the result arrives as the state change and DtmEvents.CommunicationFinished.</summary>
-		public bool Connect()
+		internal bool Connect()
 		{
 			if (m_Channel == null || m_Converter == null || IsConnected || m_Connecting) return false;
 			m_Connecting = true;
@@ -103,14 +104,14 @@ namespace CWGenericBase
 			return true;
 		}
 
-		public bool Disconnect()
+		internal bool Disconnect()
 		{
 			if (!IsConnected && !m_Connecting) return false;
 			return Post(RunDisconnect);
 		}
 
-		public virtual bool Upload() { return false; }
-		public virtual bool Download() { return false; }
+		internal virtual bool Upload() { return false; }
+		internal virtual bool Download() { return false; }
 
 		/// <summary>The validation block run after the channel connected; false: no validation.</summary>
 		protected virtual bool GetValidationTransactions(ref TransactionQueue TValidation, ref ITransactionCallback TCallback)
@@ -183,7 +184,7 @@ namespace CWGenericBase
 		}
 
 		/// <summary>Runs a block on the worker: STARTED, each transaction in order, then FINISHED, or ABORTED at the
-		/// first transaction that fails (the rest are not sent).</summary>
+		/// first transaction that fails (the rest are not sent). Returns the final state.</summary>
 		protected TBLOCK_STATE RunBlock(TransactionBlock block)
 		{
 			COMM_ERROR error = COMM_ERROR.OK;
@@ -205,9 +206,9 @@ namespace CWGenericBase
 				}
 				error = info.CommError;
 			}
-			block.CommError = error;
-			Notify(block, error == COMM_ERROR.OK ? TBLOCK_STATE.STATE_FINISHED : TBLOCK_STATE.STATE_ABORTED);
-			return block.State;
+			TBLOCK_STATE state = (error == COMM_ERROR.OK) ? TBLOCK_STATE.STATE_FINISHED : TBLOCK_STATE.STATE_ABORTED;
+			Notify(block, state);
+			return state;
 		}
 
 		private void Send(BaseTransactionInfo info)
@@ -232,7 +233,6 @@ namespace CWGenericBase
 
 		private void Notify(TransactionBlock block, TBLOCK_STATE state)
 		{
-			block.State = state;
 			if (block.Callback == null) return;
 			try
 			{
@@ -304,20 +304,17 @@ namespace CWGenericBase
 	/// <summary>The communication module of a device DTM: upload, download and their failures.</summary>
 	public abstract partial class CWBaseDeviceComm : CWBaseComm
 	{
+		/// <summary>gateway: whether the device leads to further devices; the stand-in has none, so it is not kept.</summary>
 		public CWBaseDeviceComm(bool gateway)
 		{
-			IsGateway = gateway;
 		}
 
-		/// <summary>The device is itself a gateway to further devices.</summary>
-		public bool IsGateway { get; private set; }
-
-		public override bool Upload()
+		internal override bool Upload()
 		{
 			return HandleIDtmOnlineParameter_UploadRequest(Guid.NewGuid().ToString(), "");
 		}
 
-		public override bool Download()
+		internal override bool Download()
 		{
 			return HandleIDtmOnlineParameter_DownloadRequest(Guid.NewGuid().ToString(), "");
 		}

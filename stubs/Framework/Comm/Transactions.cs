@@ -68,27 +68,17 @@ namespace CWGenericBase
 	/// <summary>Transactions that run together, in order; the callback hears each answer and the block's states.</summary>
 	public partial class TransactionBlock
 	{
+		/// <summary>priority, attributes, invokeId and name are accepted as the framework's callers pass them;
+		/// blocks run in the order they were requested.</summary>
 		public TransactionBlock(TransactionQueue queue, ITransactionCallback callback, TRANSACTION_TYPE type, TRANSACTION_PRIORITY priority, TBLOCK_ATTRIBUTES attributes, string invokeId, string name)
 		{
 			Queue = queue ?? new TransactionQueue();
 			Callback = callback;
 			Type = type;
-			Priority = priority;
-			Attributes = attributes;
-			InvokeId = invokeId;
-			Name = name;
-			CommError = COMM_ERROR.OK;
 		}
 
 		public TransactionQueue Queue { get; private set; }
 		public ITransactionCallback Callback { get; private set; }
 		public TRANSACTION_TYPE Type { get; private set; }
-		public TRANSACTION_PRIORITY Priority { get; private set; }
-		public TBLOCK_ATTRIBUTES Attributes { get; private set; }
-		public string InvokeId { get; private set; }
-		public string Name { get; private set; }
-		public TBLOCK_STATE State { get; internal set; }
-		/// <summary>The error that aborted the block, OK otherwise.</summary>
-		public COMM_ERROR CommError { get; internal set; }
 	}
 }

@@ -24,7 +24,7 @@ namespace CWGenericBase
 		public CWBaseDTM DTMModule { get { return m_Dtm; } }
 		public CWBaseComm CommModule { get { return m_Comm; } }
 
-		public virtual void Initialize(CWBaseDTM dtm, CWBaseComm comm)
+		internal void Initialize(CWBaseDTM dtm, CWBaseComm comm)
 		{
 			m_Dtm = dtm;
 			m_Comm = comm;
@@ -90,6 +90,7 @@ namespace CWGenericBase
 			return table;
 		}
 
+		/// <summary>Sets each named object of DS_MAIN to its saved text (read as the object's type) and marks it unchanged.</summary>
 		public virtual void SetPersistentData(Hashtable table)
 		{
 			foreach (DictionaryEntry entry in table)
@@ -97,7 +98,7 @@ namespace CWGenericBase
 				CWGenericDataType obj = m_DataSets[DATASET.DS_MAIN].Find((string)entry.Key);
 				if (obj != null)
 				{
-					obj.Value = obj.ValueType == typeof(string) ? entry.Value : CWGenericDataType.Convert(entry.Value, typeof(double));
+					obj.Value = entry.Value;
 					obj.Status = OBJECT_STATUS.OS_UNCHANGED;
 				}
 			}
@@ -112,7 +113,7 @@ namespace CWGenericBase
 		{
 		}
 
-		public void Release()
+		internal void Release()
 		{
 			OnRelease();
 		}

@@ -48,12 +48,14 @@ namespace CWGenericBase
 		public void NotifyChange(bool opened, int functionId, string instanceId)
 		{
 			ActiveXChangeHandler[] handlers;
+			int open;
 			lock (m_Handlers)
 			{
 				m_Open = Math.Max(0, m_Open + (opened ? 1 : -1));
+				open = m_Open;
 				handlers = m_Handlers.ToArray();
 			}
-			foreach (ActiveXChangeHandler h in handlers) h(opened, functionId, instanceId, m_Open);
+			foreach (ActiveXChangeHandler h in handlers) h(opened, functionId, instanceId, open);
 		}
 	}
 
@@ -96,18 +98,17 @@ namespace CWGenericBase
 			m_Components[name] = comp;
 		}
 
-		public IComponent GetComponent(string name) { return Get(name) as IComponent; }
-
-		public object Get(string name)
+		public IComponent GetComponent(string name)
 		{
 			object comp;
-			return m_Components.TryGetValue(name, out comp) ? comp : null;
+			return m_Components.TryGetValue(name, out comp) ? comp as IComponent : null;
 		}
 	}
 
 	public partial class DtmConfiguration
 	{
-		public EXPORT ExportMode = EXPORT.EXPORT_ALL;
+		/// <summary>Set by the DTM (its exports run as its own functions); nothing in the stand-in reads it.</summary>
+		public EXPORT ExportMode;
 	}
 
 	/// <summary>The project topology as far as this DTM sees it: its parent (the communication DTM).</summary>
@@ -131,6 +132,7 @@ namespace CWGenericBase
 		}
 
 		public object GetDtmForSystemTag(string systemTag) { return systemTag == m_ParentTag ? m_ParentDtm : null; }
+		/// <summary>The frame keeps its parent DTM alive itself: nothing is held for the caller.</summary>
 		public void ReleaseDtmForSystemTag(string systemTag) { }
 	}
 
@@ -165,9 +167,9 @@ namespace CWGenericBase
 		public DtmDelegates Delegates { get; private set; }
 		public ActiveXManager ActiveX { get; private set; }
 		public Topology Topology { get; private set; }
-		public PacResource Resource { get; set; }
-		public string DtmDataPath { get; set; }
-		public string DtmDeviceName { get; protected set; }
+		public PacResource Resource { get; internal set; }
+		public string DtmDataPath { get; private set; }
+		public string DtmDeviceName { get; private set; }
 		public string SystemTag { get; private set; }
 		public int LanguageId { get; private set; }
 		public FDT_STATE State { get { return m_State; } }
@@ -191,15 +193,13 @@ namespace CWGenericBase
 			}
 		}
 
-		/// <summary>Opens a key given as "HKEY_…\path"; the classes root is the user's Software\Classes.</summary>
+		/// <summary>Opens a key given as "HKEY_CURRENT_USER\path" or "HKEY_CLASSES_ROOT\path" (the user's Software\Classes).</summary>
 		public static RegistryKey OpenClassKey(string key, bool create)
 		{
 			int pos = key.IndexOf('\\');
-			string hive = key.Substring(0, pos).ToUpperInvariant();
 			string path = key.Substring(pos + 1);
-			if (hive == "HKEY_CLASSES_ROOT") path = "Software\\Classes\\" + path;
-			RegistryKey root = hive == "HKEY_LOCAL_MACHINE" ? Registry.LocalMachine : Registry.CurrentUser;
-			return create ? root.CreateSubKey(path) : root.OpenSubKey(path);
+			if (key.Substring(0, pos).ToUpperInvariant() == "HKEY_CLASSES_ROOT") path = "Software\\Classes\\" + path;
+			return create ? Registry.CurrentUser.CreateSubKey(path) : Registry.CurrentUser.OpenSubKey(path);
 		}
 		#endregion
 
@@ -212,7 +212,8 @@ namespace CWGenericBase
 			return true;
 		}
 
-		public void SetState(FDT_STATE newState)
+		/// <summary>Moves the state and tells DelegateStateChanged (the communication module reports connects here).</summary>
+		internal void SetState(FDT_STATE newState)
 		{
 			FDT_STATE oldState = m_State;
 			m_State = newState;

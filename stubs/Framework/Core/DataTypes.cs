@@ -2,7 +2,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using CWBaseDefinitions;
 
 namespace CWGenericBase
@@ -11,21 +14,22 @@ namespace CWGenericBase
 
 	public partial class CWTracer
 	{
-		/// <summary>The last exception any tracer saw (the frame's log and the tests read it).</summary>
-		public static Exception LastException;
+		/// <summary>Traces that the calling method starts.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void TraceIn() { Write("In: ", new StackFrame(1, false).GetMethod()); }
 
-		public void TraceIn() { }
-		public void TraceOut() { }
+		/// <summary>Traces that the calling method ends.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void TraceOut() { Write("Out: ", new StackFrame(1, false).GetMethod()); }
 
 		public void Exception(TRACE_MODULE module, Exception ex)
 		{
-			LastException = ex;
-			System.Diagnostics.Trace.WriteLine(module + ": " + ex);
+			Trace.WriteLine(module + ": " + ex);
 		}
 
-		public void Message(string text)
+		private static void Write(string text, MethodBase method)
 		{
-			System.Diagnostics.Trace.WriteLine(text);
+			Trace.WriteLine(text + method.DeclaringType + "." + method.Name);
 		}
 	}
 
@@ -55,9 +59,11 @@ namespace CWGenericBase
 
 	public delegate void ObjectChanged(CWGenericDataType Changed);
 
-	/// <summary>One typed variable: value, validity, status, unit, range and enumeration, with change events.</summary>
+	/// <summary>One typed variable (int, float or string, the type of its default): value, validity, status, unit,
+	/// range and enumeration, with a change event.</summary>
 	public partial class CWGenericDataType
 	{
+		private readonly Type m_ValueType;
 		private object m_Value;
 		private bool m_Validity = true;
 
@@ -66,7 +72,6 @@ namespace CWGenericBase
 		public DATASET DataSet;
 		public string Unit;
 		public PERSISTENT Persistent;
-		public object DefaultValue;
 		public bool ReadOnly;
 		public OBJECT_STATUS Status = OBJECT_STATUS.OS_UNCHANGED;
 		public int[] ValidEnums;
@@ -82,11 +87,11 @@ namespace CWGenericBase
 			Name = name;
 			Unit = unit ?? "";
 			Persistent = persistent;
-			DefaultValue = defaultValue ?? "";
-			m_Value = DefaultValue;
+			m_Value = defaultValue ?? "";
+			m_ValueType = m_Value.GetType();
 		}
 
-		public Type ValueType { get { return DefaultValue.GetType(); } }
+		public Type ValueType { get { return m_ValueType; } }
 
 		public object Value
 		{
@@ -118,14 +123,13 @@ namespace CWGenericBase
 		public string String { get { return System.Convert.ToString(m_Value, CultureInfo.CurrentCulture); } }
 		public int Int { get { return (int)Convert(m_Value, typeof(int)); } }
 		public float Float { get { return (float)Convert(m_Value, typeof(float)); } }
-		public bool Bool { get { return (bool)Convert(m_Value, typeof(bool)); } }
 
 		public void SetValidEnums(int[] values)
 		{
 			ValidEnums = values;
 		}
 
-		public void RaiseChanged()
+		private void RaiseChanged()
 		{
 			ObjectChanged handler = OnChanged;
 			if (handler != null)
@@ -134,31 +138,25 @@ namespace CWGenericBase
 			}
 		}
 
-		/// <summary>Converts a value to int, float, string or bool; text is read in the invariant and the current culture.</summary>
+		/// <summary>Converts a value to int, float or string; text is read in the invariant, else the current culture
+		/// (0 when neither reads it).</summary>
 		public static object Convert(object value, Type type)
 		{
 			if (value == null) value = "";
-			if (type == typeof(string)) return value is float ? ((float)value).ToString(CultureInfo.CurrentCulture) : System.Convert.ToString(value, CultureInfo.CurrentCulture);
+			if (type == typeof(string)) return System.Convert.ToString(value, CultureInfo.CurrentCulture);
 			string text = value as string;
 			if (text != null)
 			{
-				text = text.Trim();
 				double d;
-				if (type == typeof(bool))
-				{
-					bool b;
-					if (bool.TryParse(text, out b)) return b;
-				}
-				if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) &&
-				    !double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
+				if (!double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out d) &&
+				    !double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out d))
 				{
 					d = 0;
 				}
 				value = d;
 			}
-			if (type == typeof(int)) return value is bool ? ((bool)value ? 1 : 0) : (int)Math.Round(System.Convert.ToDouble(value, CultureInfo.InvariantCulture));
-			if (type == typeof(float)) return value is bool ? ((bool)value ? 1f : 0f) : System.Convert.ToSingle(value, CultureInfo.InvariantCulture);
-			if (type == typeof(bool)) return value is bool ? value : System.Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0;
+			if (type == typeof(int)) return (int)Math.Round(System.Convert.ToDouble(value, CultureInfo.InvariantCulture));
+			if (type == typeof(float)) return System.Convert.ToSingle(value, CultureInfo.InvariantCulture);
 			return value;
 		}
 	}
@@ -189,9 +187,6 @@ namespace CWGenericBase
 			return (name != null && m_ByName.TryGetValue(name, out obj)) ? obj : null;
 		}
 
-		public bool Contains(int id) { return m_ById.ContainsKey(id); }
-		public void Clear() { m_List.Clear(); m_ById.Clear(); m_ByName.Clear(); }
-		public int Count { get { return m_List.Count; } }
 		public IEnumerator<CWGenericDataType> GetEnumerator() { return m_List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return m_List.GetEnumerator(); }
 	}

@@ -11,37 +11,43 @@ namespace CWDeviceCTypes
 	{
 	}
 
+	/// <summary>The parameters of the instance: its device type and its tag.</summary>
 	public partial class ParameterInfo
 	{
-		public string Name = "", Vendor = "", Version = "", Description = "", Tag = "";
-		public DateTime Date;
-		public readonly List<LANGUAGE_ID> Languages = new List<LANGUAGE_ID>();
-		public readonly List<string> BusCategories = new List<string>();
+		public string Description = "", Tag = "";
+		private string m_Name = "", m_Vendor = "", m_Version = "";
+		private DateTime m_Date;
+		private readonly List<LANGUAGE_ID> m_Languages = new List<LANGUAGE_ID>();
+		private readonly List<string> m_BusCategories = new List<string>();
 
 		public void Initialize(string name, string vendor, DTMACCESS access, string version, DateTime date)
 		{
-			Name = name; Vendor = vendor; Version = version; Date = date;
+			m_Name = name; m_Vendor = vendor; m_Version = version; m_Date = date;
 		}
 
-		public void AddLanguage(LANGUAGE_ID id) { Languages.Add(id); }
-		public void AddBusCategory(string guid, string name, COMMTYPE type) { BusCategories.Add(name); }
+		public void AddLanguage(LANGUAGE_ID id) { m_Languages.Add(id); }
+		public void AddBusCategory(string guid, string name, COMMTYPE type) { m_BusCategories.Add(name); }
 
 		public string ToXml()
 		{
-			return string.Format("<FDT xmlns=\"x-schema:FDTSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:DtmDeviceType fdt:name=\"{0}\" fdt:vendor=\"{1}\" fdt:description=\"{2}\"><fdt:VersionInformation version=\"{3}\" date=\"{4:yyyy-MM-dd}\"/></fdt:DtmDeviceType><DtmDevice fdt:tag=\"{5}\"/></FDT>",
-				SecurityElement.Escape(Name), SecurityElement.Escape(Vendor), SecurityElement.Escape(Description), SecurityElement.Escape(Version), Date, SecurityElement.Escape(Tag ?? ""));
+			StringBuilder sb = new StringBuilder();
+			sb.AppendFormat("<FDT xmlns=\"x-schema:FDTSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:DtmDeviceType fdt:name=\"{0}\" fdt:vendor=\"{1}\" fdt:description=\"{2}\">",
+				SecurityElement.Escape(m_Name), SecurityElement.Escape(m_Vendor), SecurityElement.Escape(Description));
+			DeviceTypeInfo.AppendVersionAndSupport(sb, m_Version, m_Date, m_Languages, m_BusCategories);
+			return sb.AppendFormat("</fdt:DtmDeviceType><DtmDevice fdt:tag=\"{0}\"/></FDT>", SecurityElement.Escape(Tag)).ToString();
 		}
 	}
 
+	/// <summary>The DTM and the device types it offers.</summary>
 	public partial class InformationInfo
 	{
-		public string Name = "", Vendor = "", Version = "";
-		public DateTime Date;
+		private string m_Name = "", m_Vendor = "", m_Version = "";
+		private DateTime m_Date;
 		public readonly List<DeviceTypeInfo> DeviceTypes = new List<DeviceTypeInfo>();
 
 		public void Initialize(string name, string vendor, DTMACCESS access, string version, DateTime date)
 		{
-			Name = name; Vendor = vendor; Version = version; Date = date;
+			m_Name = name; m_Vendor = vendor; m_Version = version; m_Date = date;
 		}
 
 		public void AddDeviceType(DeviceTypeInfo info) { DeviceTypes.Add(info); }
@@ -49,10 +55,11 @@ namespace CWDeviceCTypes
 		public string ToXml()
 		{
 			StringBuilder sb = new StringBuilder();
-			sb.AppendFormat("<FDT xmlns=\"x-schema:FDTSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:DtmInfo fdt:name=\"{0}\" fdt:vendor=\"{1}\" fdt:version=\"{2}\"/><fdt:DtmDeviceTypes>", SecurityElement.Escape(Name), SecurityElement.Escape(Vendor), Version);
+			sb.AppendFormat("<FDT xmlns=\"x-schema:FDTSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:DtmInfo fdt:name=\"{0}\" fdt:vendor=\"{1}\" fdt:version=\"{2}\" fdt:date=\"{3:yyyy-MM-dd}\"/><fdt:DtmDeviceTypes>",
+				SecurityElement.Escape(m_Name), SecurityElement.Escape(m_Vendor), SecurityElement.Escape(m_Version), m_Date);
 			foreach (DeviceTypeInfo d in DeviceTypes)
 			{
-				sb.AppendFormat("<fdt:DtmDeviceType fdt:name=\"{0}\" fdt:vendor=\"{1}\" fdt:version=\"{2}\" fdt:icon=\"{3}\"/>", SecurityElement.Escape(d.Name), SecurityElement.Escape(d.Vendor), d.Version, SecurityElement.Escape(d.Icon));
+				sb.Append(d.ToXml());
 			}
 			return sb.Append("</fdt:DtmDeviceTypes></FDT>").ToString();
 		}

@@ -15,7 +15,6 @@ namespace CWComponentsBase
 
 		public PacResource(string file)
 		{
-			FileName = file;
 			string section = "";
 			foreach (string raw in File.ReadAllLines(file, Encoding.UTF8))
 			{
@@ -31,8 +30,6 @@ namespace CWComponentsBase
 				}
 			}
 		}
-
-		public string FileName { get; private set; }
 
 		public bool Contains(string section, string key)
 		{
@@ -52,12 +49,13 @@ namespace XPComponent.CustomSDK1Manager
 	/// <summary>Starts SDK modules for the DTM it was added to.</summary>
 	public partial class XPCustomManager : IComponent, ICompModuleProvider2
 	{
-		public CWBaseDTM Dtm { get; set; }
-		public readonly Dictionary<string, object> Modules = new Dictionary<string, object>();
+		/// <summary>Set by ComponentList.AddComponent when the manager is added to a DTM.</summary>
+		internal CWBaseDTM Dtm { get; set; }
+		private readonly Dictionary<string, object> m_Modules = new Dictionary<string, object>();
 
 		public bool StartModule(string name, Type type, string param, long flags)
 		{
-			Modules[name] = Activator.CreateInstance(type, Dtm);
+			m_Modules[name] = Activator.CreateInstance(type, Dtm);
 			return true;
 		}
 	}
@@ -73,7 +71,7 @@ namespace CodeWrights.SDKModule.LabelModule
 			dtm.Resource = LoadResource(dtm);
 		}
 
-		public static CWComponentsBase.PacResource LoadResource(CWBaseDTM dtm)
+		internal static CWComponentsBase.PacResource LoadResource(CWBaseDTM dtm)
 		{
 			string file = Path.Combine(dtm.DtmDataPath, "Language_" + dtm.LanguageId.ToString("X") + ".lng");
 			if (!File.Exists(file)) file = Path.Combine(dtm.DtmDataPath, "Language_409.lng");

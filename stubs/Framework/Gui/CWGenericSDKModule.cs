@@ -17,8 +17,6 @@ namespace CWGenericSDKModule
 	public interface IXPComponentManager
 	{
 		void AddComponent(string name, object component);
-		object GetComponent(string name);
-		void RemoveComponent(string name);
 		/// <summary>The DTM of the container (null until it is initialised).</summary>
 		CWBaseDTM Dtm { get; }
 	}
@@ -41,7 +39,6 @@ namespace CWGenericSDKModule
 	/// </summary>
 	public partial class CWSingleObserver : IDisposable
 	{
-		private readonly enumSDKAccessType m_Access;
 		private readonly string m_VariableName;
 		private readonly IXPObserverCallback m_Callback;
 		private readonly int m_Id;
@@ -50,25 +47,19 @@ namespace CWGenericSDKModule
 		private bool m_Reported;
 		private object m_LastReported;
 
+		/// <param name="access">Not used: an observer only reads.</param>
 		public CWSingleObserver(enumSDKAccessType access, string variableName, IXPObserverCallback callback, int id, enumSDKStdAttributeObserver kind)
 		{
-			m_Access = access;
 			m_VariableName = variableName;
 			m_Callback = callback;
 			m_Id = id;
 			m_Kind = kind;
 		}
 
-		public int Id { get { return m_Id; } }
-		public string VariableName { get { return m_VariableName; } }
-		public enumSDKStdAttributeObserver Kind { get { return m_Kind; } }
-
 		/// <summary>Subscribes to the variable of the DTM's BO and reports its current state.</summary>
 		public void Attach(CWBaseDTM dtm)
 		{
 			Detach();
-			if (dtm == null || dtm.BOModule == null)
-				return;
 			m_Variable = dtm.BOModule.GetObjectByName(m_VariableName);
 			if (m_Variable == null)
 				return;
@@ -76,7 +67,7 @@ namespace CWGenericSDKModule
 			Report();
 		}
 
-		public void Detach()
+		private void Detach()
 		{
 			if (m_Variable != null)
 				m_Variable.OnChanged -= OnVariableChanged;
@@ -98,7 +89,7 @@ namespace CWGenericSDKModule
 		private void Report()
 		{
 			CWGenericDataType variable = m_Variable;
-			if (variable == null || m_Callback == null)
+			if (variable == null)
 				return;
 			object current = (m_Kind == enumSDKStdAttributeObserver.READRESULT) ? (object)variable.Validity : variable.Value;
 			lock (this)
@@ -141,14 +132,7 @@ namespace CWGenericSDKModule
 				observer.Attach(m_Dtm);
 		}
 
-		public object GetComponent(string name)
-		{
-			object component;
-			m_Components.TryGetValue(name, out component);
-			return component;
-		}
-
-		public void RemoveComponent(string name)
+		private void RemoveComponent(string name)
 		{
 			object component;
 			if (m_Components.TryGetValue(name, out component))

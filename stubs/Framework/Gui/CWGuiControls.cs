@@ -1,5 +1,4 @@
 // Stand-in for the DTM framework: CWGuiControls – shared delegates, enumerations and interfaces of the GUI controls.
-using CWGenericBase;
 using CWGenericSDKModule;
 using CWGuiControls.Container;
 
@@ -35,10 +34,9 @@ namespace CWGuiControls
 		void InitializeControl(IXPComponentManager componentmanager, IBaseDisplayManager displaymanager, IBaseVariableWriter variablewriter);
 	}
 
-	/// <summary>Shows one display (page) of a container by its name.</summary>
+	/// <summary>The container as shower of its displays (pages); handed to the variable managers.</summary>
 	public interface IBaseDisplayManager
 	{
-		void ShowDisplay(string displayName);
 	}
 
 	/// <summary>A display (page) that the display manager can show by name.</summary>
@@ -47,12 +45,9 @@ namespace CWGuiControls
 		string DisplayName { get; }
 	}
 
-	/// <summary>Where controls write their values (directly into the BO or into the container's pending edits).</summary>
+	/// <summary>The container as writer of its controls' values; handed to the variable managers.</summary>
 	public interface IBaseVariableWriter
 	{
-		bool WriteValue(CWGenericDataType variable, object value);
-		/// <summary>The pending value of the variable, else its value.</summary>
-		object GetValue(CWGenericDataType variable);
 	}
 
 	/// <summary>A control the container binds to the DTM when it is initialised.</summary>

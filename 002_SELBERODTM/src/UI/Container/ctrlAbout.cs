@@ -110,14 +110,5 @@ namespace SELBERO.DTM.UI.Container
 			this.ResumeLayout(false);
 		}
 		#endregion
-
-		protected override void OnLoad(System.EventArgs e)
-		{
-			base.OnLoad(e);
-
-			// Both children are made visible only after the base load handling has run.
-			ctrlHeaderControl.Visible = true;
-			ctrlDisplayAbout.Visible = true;
-		}
 	}
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using CWGuiControls;
 using CWGuiControls.Container;
 using CWGuiControls.GenericControl;
 
@@ -27,7 +24,7 @@ namespace SELBERO.DTM.UI.Container
 		/// <summary>
 		/// Message key passed to the business object when the defaults are restored.
 		/// </summary>
-		public const string CMSG_RESETDEFAULTS = "MsgResetDtmToDefaults";
+		private const string CMSG_RESETDEFAULTS = "MsgResetDtmToDefaults";
 
 		private ctrlHeaderControl						ctrlHeader;
 		private System.Windows.Forms.TreeView			tvMenu;
@@ -164,7 +161,7 @@ namespace SELBERO.DTM.UI.Container
 
 		private void SetButtonTexts()
 		{
-			if(Dtm == null || Dtm.BOModule == null)
+			if(Dtm == null)
 				return;
 
 			Button[] buttons = new Button[] { btClose, btApply, btDiscard, btDefault };
@@ -198,7 +195,7 @@ namespace SELBERO.DTM.UI.Container
 
 		protected void AddTreeItem(string menuVar, int level, string pageVar)
 		{
-			string text = ((Dtm != null && Dtm.BOModule != null) ? Dtm.BOModule.GetLabel(menuVar) : menuVar);
+			string text = (Dtm != null ? Dtm.BOModule.GetLabel(menuVar) : menuVar);
 			TreeNode node = new TreeNode(text);
 			node.Name = menuVar;
 			node.Tag = (pageVar != null ? pageVar : menuVar);
@@ -276,7 +273,6 @@ namespace SELBERO.DTM.UI.Container
 		{
 			btApply.Enabled		= HasPendingValues;
 			btDiscard.Enabled	= HasPendingValues;
-			btDefault.Enabled	= (Dtm != null && Dtm.BOModule is BaseBo);
 		}
 
 		private void btClose_Click(object sender, System.EventArgs e)
@@ -300,13 +296,9 @@ namespace SELBERO.DTM.UI.Container
 
 		private void btDefault_Click(object sender, System.EventArgs e)
 		{
-			BaseBo bo = (Dtm != null ? Dtm.BOModule as BaseBo : null);
-			if(bo != null)
-			{
-				DiscardValues();
-				bo.ResetAllValuesToDefault(CMSG_RESETDEFAULTS);
-				RefreshControls();
-			}
+			DiscardValues();
+			((BaseBo)Dtm.BOModule).ResetAllValuesToDefault(CMSG_RESETDEFAULTS);
+			RefreshControls();
 		}
 		#endregion
 	}

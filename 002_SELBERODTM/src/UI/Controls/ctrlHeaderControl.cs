@@ -25,7 +25,6 @@ namespace SELBERO.DTM.UI.Controls
 		private string							m_VariableDeviceName			= "";
 		private string							m_VariableDeviceDescription		= "";
 		private string							m_VariableDeviceLogo			= "";
-		private string							m_DeviceLogo					= "";
 		private CWFDTGuiControlContainer		m_Container						= null;
 		private CWGenericDataType[]				m_Variables						= new CWGenericDataType[0];
 
@@ -93,40 +92,24 @@ namespace SELBERO.DTM.UI.Controls
 			get { return(m_VariableDeviceLogo); }
 			set { m_VariableDeviceLogo = (value == null ? "" : value); Rebind(); }
 		}
-
-		/// <summary>
-		/// The file of the picture shown ("" or a missing file: no picture).
-		/// </summary>
-		public string DeviceLogo
-		{
-			get { return(m_DeviceLogo); }
-		}
-
-		public string DeviceName
-		{
-			get { return(lblDeviceName.Text); }
-		}
-
-		public string DeviceDescription
-		{
-			get { return(lblDeviceDescription.Text); }
-		}
 		#endregion
 
 		#region public methods
+		/// <summary>
+		/// Shows the picture of the file ("" or a missing file: no picture).
+		/// </summary>
 		public void SetDeviceLogo(string path)
 		{
-			m_DeviceLogo = (path == null ? "" : path);
 			Image old = picDeviceLogo.Image;
 			picDeviceLogo.Image = null;
 			if(old != null)
 			{
 				old.Dispose();
 			}
-			if(m_DeviceLogo != "" && File.Exists(m_DeviceLogo))
+			if(File.Exists(path))
 			{
 				// Loaded from a copy in memory, so the file is not kept open.
-				picDeviceLogo.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_DeviceLogo)));
+				picDeviceLogo.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 			}
 		}
 

@@ -65,7 +65,7 @@ namespace SELBERO.DTM.UI.Display
 		/// <summary>
 		/// Handler the pages attach to their controls: forwards the change to the page's listeners.
 		/// </summary>
-		protected virtual void OnVarChanged(object sender, string variableName, object value)
+		protected void OnVarChanged(object sender, string variableName, object value)
 		{
 			if(OnChanged != null)
 			{

@@ -1,19 +1,22 @@
 using System.ComponentModel;
 
 using CWGuiControls.GenericControl;
+using SELBERO.DTM.VARIKONTL;
 
 namespace SELBERO.DTM.UI.Display
 {
 	/// <summary>
-	/// About page: a headline, the device name, the DTM version and its build date. The container
-	/// names the variables through the four Variable... properties (the designer sets them empty
-	/// first, so the container sets them after its InitializeComponent).
+	/// About page: a headline, the device name (captioned with the label of VarDeviceGroup), the DTM
+	/// version and its build date. The container names the variables through the four Variable...
+	/// properties (the designer sets them empty first, so the container sets them after its
+	/// InitializeComponent).
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class ctrlDisplayAbout : ctrlBaseDisplayControl
 	{
 		private System.ComponentModel.Container components = null;
 		private BaseLabel lblHeadline;
+		private BaseLabel lblCDevice;
 		private BaseLabel lblDevice;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private BaseLabel lblCVersion;
@@ -24,6 +27,8 @@ namespace SELBERO.DTM.UI.Display
 		public ctrlDisplayAbout() : base("", false)
 		{
 			InitializeComponent();
+
+			lblCDevice.VariableName = VAR.VarDeviceGroup.ToString();
 		}
 
 		/// <summary>Label variable of the headline.</summary>
@@ -82,6 +87,7 @@ namespace SELBERO.DTM.UI.Display
 		private void InitializeComponent()
 		{
 			this.lblHeadline = new CWGuiControls.GenericControl.BaseLabel();
+			this.lblCDevice = new CWGuiControls.GenericControl.BaseLabel();
 			this.lblDevice = new CWGuiControls.GenericControl.BaseLabel();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.lblCVersion = new CWGuiControls.GenericControl.BaseLabel();
@@ -101,13 +107,25 @@ namespace SELBERO.DTM.UI.Display
 			this.lblHeadline.Text = "#Information#";
 			this.lblHeadline.VariableName = "";
 			// 
+			// lblCDevice
+			// 
+			this.lblCDevice.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblCDevice.Location = new System.Drawing.Point(12, 48);
+			this.lblCDevice.Name = "lblCDevice";
+			this.lblCDevice.Size = new System.Drawing.Size(152, 24);
+			this.lblCDevice.TabIndex = 7;
+			this.lblCDevice.Text = "#DeviceGroup#";
+			this.lblCDevice.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.lblCDevice.VariableName = "";
+			// 
 			// lblDevice
 			// 
 			this.lblDevice.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblDevice.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeValue;
-			this.lblDevice.Location = new System.Drawing.Point(12, 48);
+			this.lblDevice.Location = new System.Drawing.Point(168, 48);
 			this.lblDevice.Name = "lblDevice";
-			this.lblDevice.Size = new System.Drawing.Size(424, 24);
+			this.lblDevice.Size = new System.Drawing.Size(268, 24);
+			this.lblDevice.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lblDevice.TabIndex = 1;
 			this.lblDevice.Text = "#Device#";
 			this.lblDevice.VariableName = "";
@@ -171,6 +189,7 @@ namespace SELBERO.DTM.UI.Display
 			this.Controls.Add(this.lblCVersion);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.lblDevice);
+			this.Controls.Add(this.lblCDevice);
 			this.Controls.Add(this.lblHeadline);
 			this.Name = "ctrlDisplayAbout";
 			this.Size = new System.Drawing.Size(448, 156);

@@ -5,7 +5,8 @@ namespace SELBERO.DTM.UI.Display
 {
 	/// <summary>
 	/// Distance page: the measured distance (or the no-echo note), the switch states as LEDs, the
-	/// analog output, its range and the temperature, all from the cyclic read.
+	/// analog output and the temperature from the cyclic read, and the analog output's range read
+	/// at connect.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class ctrlDisplayDistance : ctrlBaseDisplayControl
@@ -37,14 +38,15 @@ namespace SELBERO.DTM.UI.Display
 		{
 			InitializeComponent();
 
-			// The designer leaves every VariableName empty, so the bindings follow here. Every value
-			// on this page comes from the cyclic read of the device.
+			// The designer leaves every VariableName empty, so the bindings follow here. The text
+			// variables show the float values of the read (VarDistanceFloat, VarAnalogOut,
+			// VarTemperature) as the business object formats them.
 			lblHeadlineDistance.VariableName = VAR.MenuDistance.ToString();
 			lblCDistance.VariableName = VAR.VarDistance.ToString();
 			lblDistance.VariableName = VAR.VarDistance.ToString();
 			lblDistanceUnit.VariableName = VAR.VarDistance.ToString();
-			// The business object empties the distance text when the device reports no echo; the
-			// note is shown then.
+			// The business object empties the distance text when the device reports no distance
+			// (0: no echo); the note is shown then.
 			lblNoEcho.VariableName = VAR.LabelNoEcho.ToString();
 			lblNoEcho.Visible = false;
 			lblDistance.TextChanged += new System.EventHandler(this.lblDistance_TextChanged);

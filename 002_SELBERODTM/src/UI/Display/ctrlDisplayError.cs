@@ -34,8 +34,10 @@ namespace SELBERO.DTM.UI.Display
 		{
 			InitializeComponent();
 
-			// The designer leaves every VariableName empty, so the bindings follow here. The signal
-			// modes are not shown: the download copies them from the hardware modes.
+			// The designer leaves every VariableName empty, so the bindings follow here. The echo
+			// modes are on the evaluation page (no-echo behaviour). The hardware mode and the signal
+			// modes and delays are not shown: the download derives them from the failure output mode
+			// and the hardware values.
 			lblHeadlineError.VariableName = VAR.MenuError.ToString();
 			lblHeadlineFailureOutput.VariableName = VAR.LabelFailureOutput.ToString();
 			lblCFailureOutputMode.VariableName = VAR.VarFailureOutputMode.ToString();

@@ -29,7 +29,8 @@ namespace SELBERO.DTM.UI.Display
 
 			// The designer leaves every VariableName empty, so the bindings follow here.
 			lblHeadlineTemperature.VariableName = VAR.MenuTemperature.ToString();
-			// The temperature measured by the device is only shown.
+			// The temperature measured by the device (VarTemperature, shown as the text the business
+			// object keeps in VarDisplayTemperature; "-/-" before a read) is only shown.
 			lblCDisplayTemperature.VariableName = VAR.VarDisplayTemperature.ToString();
 			txtDisplayTemperature.VariableName = VAR.VarDisplayTemperature.ToString();
 			lblDisplayTemperatureUnit.VariableName = VAR.VarDisplayTemperature.ToString();

@@ -10,7 +10,6 @@ using CWGenericBase;
 using CWGenericSDKModule;
 using CWGuiControls;
 using CWGuiControls.GenericControl;
-using SELBERO.DTM.General;
 using SELBERO.DTM.VARIKONTL;
 
 namespace SELBERO.DTM.UI.Display
@@ -37,28 +36,26 @@ namespace SELBERO.DTM.UI.Display
 	/// file and loaded back.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public class ctrlDisplayTrend : ctrlBaseDisplayControl, IBaseVariableManager, IXPObserverCallback
+	public class ctrlDisplayTrend : ctrlBaseDisplayControl, IBaseVariableManager
 	{
 		/// <summary>
 		/// Sample period in milliseconds, the period of the cyclic read.
 		/// </summary>
-		public const int CTRENDCYCLETIME = 250;
+		private const int CTRENDCYCLETIME = 250;
 
 		/// <summary>
 		/// Seconds shown at once.
 		/// </summary>
 		private const int CVIEWSPAN = 60;
 
-		private const string CCSVHEADER = "Time,Distance,Temperature,Switch1,Switch2,AnalogOut";
+		private const float CTEMPERATUREMIN = -25;
+		private const float CTEMPERATUREMAX = 75;
 
-		/// <summary>
-		/// The observed variables; the index in this list is the index of the observer id.
-		/// </summary>
-		private static readonly VAR[] m_ObservedVars = new VAR[] { VAR.VarDistanceFloat, VAR.VarTemperature, VAR.VarSwitch1, VAR.VarSwitch2, VAR.VarAnalogOut, VAR.VarDeviceAnalogOutputType, VAR.VarDeviceMeasurementDistance };
+		private const string CCSVHEADER = "Time,Distance,Temperature,Switch1,Switch2,AnalogOut";
 
 		private System.ComponentModel.IContainer components = null;
 		private BaseLabel lblHeadlineTrend;
-		private ctrlTrendChart ctrlChart;
+		private PictureBox picChart;
 		private HScrollBar hsbTime;
 		private BaseLabel lblTrendAD;
 		private BaseLabel lblTrendTEM;
@@ -75,20 +72,14 @@ namespace SELBERO.DTM.UI.Display
 		private BaseButton btTrendFollowMode;
 		private Timer tmrTrend;
 
-		private IXPComponentManager m_ComponentManager = null;
-		private int[] m_ObserverIds = new int[m_ObservedVars.Length];
-
+		private CWBaseDTM m_Dtm = null;
 		private List<TrendSample> m_Samples = new List<TrendSample>();
 		private bool m_FollowMode = true;
 		/// <summary>
-		/// Set by the first value reported while connected; samples are taken only then.
+		/// Seconds from the first sample to the left edge of the view.
 		/// </summary>
-		private bool m_Receiving = false;
-		private float m_Distance = 0;
-		private float m_Temperature = 0;
-		private bool m_Switch1 = false;
-		private bool m_Switch2 = false;
-		private float m_AnalogOut = 0;
+		private int m_ViewStart = 0;
+		private float m_DistanceRange = 1;
 		private string m_AnalogOutputType = "";
 
 		public ctrlDisplayTrend() : base(VAR.MenuTrend.ToString(), false)
@@ -110,17 +101,9 @@ namespace SELBERO.DTM.UI.Display
 			btTrendLoad.VariableName = VAR.ButtonTrendLoad.ToString();
 			btTrendFollowMode.VariableName = VAR.ButtonTrendFollowMode.ToString();
 
-			lblTrendAD.ForeColor = ctrlTrendChart.CCOLOR_DISTANCE;
-			lblTrendTEM.ForeColor = ctrlTrendChart.CCOLOR_TEMPERATURE;
-			lblTrendSS1.ForeColor = ctrlTrendChart.CCOLOR_SWITCH1;
-			lblTrendSS2.ForeColor = ctrlTrendChart.CCOLOR_SWITCH2;
-			lblTrendIOUT.ForeColor = ctrlTrendChart.CCOLOR_ANALOG;
-			lblTrendUOUT.ForeColor = ctrlTrendChart.CCOLOR_ANALOG;
 			lblTrendCycleTime.Text = CTRENDCYCLETIME.ToString() + " ms";
 			tmrTrend.Interval = CTRENDCYCLETIME;
-
-			ctrlChart.Samples = m_Samples;
-			FollowMode = true;
+			SetFollowMode(true);
 		}
 
 		protected override void Dispose( bool disposing )
@@ -140,7 +123,7 @@ namespace SELBERO.DTM.UI.Display
 		{
 			this.components = new System.ComponentModel.Container();
 			this.lblHeadlineTrend = new CWGuiControls.GenericControl.BaseLabel();
-			this.ctrlChart = new SELBERO.DTM.UI.Display.ctrlTrendChart();
+			this.picChart = new System.Windows.Forms.PictureBox();
 			this.hsbTime = new System.Windows.Forms.HScrollBar();
 			this.lblTrendAD = new CWGuiControls.GenericControl.BaseLabel();
 			this.lblTrendTEM = new CWGuiControls.GenericControl.BaseLabel();
@@ -165,79 +148,89 @@ namespace SELBERO.DTM.UI.Display
 			this.lblHeadlineTrend.Location = new System.Drawing.Point(12, 12);
 			this.lblHeadlineTrend.Name = "lblHeadlineTrend";
 			this.lblHeadlineTrend.Size = new System.Drawing.Size(424, 24);
-			this.lblHeadlineTrend.TabIndex = 100;
+			this.lblHeadlineTrend.TabIndex = 0;
 			this.lblHeadlineTrend.Text = "#Trend#";
 			this.lblHeadlineTrend.VariableName = "";
 			// 
-			// ctrlChart
+			// picChart
 			// 
-			this.ctrlChart.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.ctrlChart.Location = new System.Drawing.Point(12, 40);
-			this.ctrlChart.Name = "ctrlChart";
-			this.ctrlChart.Size = new System.Drawing.Size(520, 160);
-			this.ctrlChart.TabIndex = 101;
+			this.picChart.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.picChart.BackColor = System.Drawing.Color.White;
+			this.picChart.Location = new System.Drawing.Point(12, 40);
+			this.picChart.Name = "picChart";
+			this.picChart.Size = new System.Drawing.Size(520, 160);
+			this.picChart.TabIndex = 1;
+			this.picChart.TabStop = false;
+			this.picChart.Paint += new System.Windows.Forms.PaintEventHandler(this.picChart_Paint);
+			this.picChart.Resize += new System.EventHandler(this.picChart_Resize);
 			// 
 			// hsbTime
 			// 
 			this.hsbTime.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.hsbTime.LargeChange = CVIEWSPAN;
 			this.hsbTime.Location = new System.Drawing.Point(12, 200);
 			this.hsbTime.Name = "hsbTime";
 			this.hsbTime.Size = new System.Drawing.Size(520, 16);
-			this.hsbTime.TabIndex = 3;
+			this.hsbTime.TabIndex = 2;
 			this.hsbTime.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hsbTime_Scroll);
 			// 
 			// lblTrendAD
 			// 
 			this.lblTrendAD.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lblTrendAD.ForeColor = System.Drawing.Color.Blue;
 			this.lblTrendAD.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
 			this.lblTrendAD.Location = new System.Drawing.Point(12, 220);
 			this.lblTrendAD.Name = "lblTrendAD";
 			this.lblTrendAD.Size = new System.Drawing.Size(88, 20);
-			this.lblTrendAD.TabIndex = 102;
+			this.lblTrendAD.TabIndex = 3;
 			this.lblTrendAD.Text = "#Distance#";
 			this.lblTrendAD.VariableName = "";
 			// 
 			// lblTrendTEM
 			// 
 			this.lblTrendTEM.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lblTrendTEM.ForeColor = System.Drawing.Color.Red;
 			this.lblTrendTEM.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
 			this.lblTrendTEM.Location = new System.Drawing.Point(100, 220);
 			this.lblTrendTEM.Name = "lblTrendTEM";
 			this.lblTrendTEM.Size = new System.Drawing.Size(88, 20);
-			this.lblTrendTEM.TabIndex = 103;
+			this.lblTrendTEM.TabIndex = 4;
 			this.lblTrendTEM.Text = "#Temperature#";
 			this.lblTrendTEM.VariableName = "";
 			// 
 			// lblTrendSS1
 			// 
 			this.lblTrendSS1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lblTrendSS1.ForeColor = System.Drawing.Color.Green;
 			this.lblTrendSS1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
 			this.lblTrendSS1.Location = new System.Drawing.Point(188, 220);
 			this.lblTrendSS1.Name = "lblTrendSS1";
 			this.lblTrendSS1.Size = new System.Drawing.Size(88, 20);
-			this.lblTrendSS1.TabIndex = 104;
+			this.lblTrendSS1.TabIndex = 5;
 			this.lblTrendSS1.Text = "#SS1#";
 			this.lblTrendSS1.VariableName = "";
 			// 
 			// lblTrendSS2
 			// 
 			this.lblTrendSS2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lblTrendSS2.ForeColor = System.Drawing.Color.DarkOrange;
 			this.lblTrendSS2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
 			this.lblTrendSS2.Location = new System.Drawing.Point(276, 220);
 			this.lblTrendSS2.Name = "lblTrendSS2";
 			this.lblTrendSS2.Size = new System.Drawing.Size(88, 20);
-			this.lblTrendSS2.TabIndex = 105;
+			this.lblTrendSS2.TabIndex = 6;
 			this.lblTrendSS2.Text = "#SS2#";
 			this.lblTrendSS2.VariableName = "";
 			// 
 			// lblTrendIOUT
 			// 
 			this.lblTrendIOUT.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lblTrendIOUT.ForeColor = System.Drawing.Color.Purple;
 			this.lblTrendIOUT.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
 			this.lblTrendIOUT.Location = new System.Drawing.Point(364, 220);
 			this.lblTrendIOUT.Name = "lblTrendIOUT";
 			this.lblTrendIOUT.Size = new System.Drawing.Size(88, 20);
-			this.lblTrendIOUT.TabIndex = 106;
+			this.lblTrendIOUT.TabIndex = 7;
 			this.lblTrendIOUT.Text = "#IOUT#";
 			this.lblTrendIOUT.VariableName = "";
 			this.lblTrendIOUT.Visible = false;
@@ -245,11 +238,12 @@ namespace SELBERO.DTM.UI.Display
 			// lblTrendUOUT
 			// 
 			this.lblTrendUOUT.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lblTrendUOUT.ForeColor = System.Drawing.Color.Purple;
 			this.lblTrendUOUT.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
 			this.lblTrendUOUT.Location = new System.Drawing.Point(364, 220);
 			this.lblTrendUOUT.Name = "lblTrendUOUT";
 			this.lblTrendUOUT.Size = new System.Drawing.Size(88, 20);
-			this.lblTrendUOUT.TabIndex = 107;
+			this.lblTrendUOUT.TabIndex = 8;
 			this.lblTrendUOUT.Text = "#UOUT#";
 			this.lblTrendUOUT.VariableName = "";
 			this.lblTrendUOUT.Visible = false;
@@ -261,7 +255,7 @@ namespace SELBERO.DTM.UI.Display
 			this.lblCTrendCycleTime.Location = new System.Drawing.Point(12, 244);
 			this.lblCTrendCycleTime.Name = "lblCTrendCycleTime";
 			this.lblCTrendCycleTime.Size = new System.Drawing.Size(84, 20);
-			this.lblCTrendCycleTime.TabIndex = 108;
+			this.lblCTrendCycleTime.TabIndex = 9;
 			this.lblCTrendCycleTime.Text = "#CycleTime#";
 			this.lblCTrendCycleTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.lblCTrendCycleTime.VariableName = "";
@@ -272,7 +266,7 @@ namespace SELBERO.DTM.UI.Display
 			this.lblTrendCycleTime.Location = new System.Drawing.Point(100, 244);
 			this.lblTrendCycleTime.Name = "lblTrendCycleTime";
 			this.lblTrendCycleTime.Size = new System.Drawing.Size(60, 20);
-			this.lblTrendCycleTime.TabIndex = 109;
+			this.lblTrendCycleTime.TabIndex = 10;
 			this.lblTrendCycleTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// lblCTrendData
@@ -282,7 +276,7 @@ namespace SELBERO.DTM.UI.Display
 			this.lblCTrendData.Location = new System.Drawing.Point(164, 244);
 			this.lblCTrendData.Name = "lblCTrendData";
 			this.lblCTrendData.Size = new System.Drawing.Size(84, 20);
-			this.lblCTrendData.TabIndex = 110;
+			this.lblCTrendData.TabIndex = 11;
 			this.lblCTrendData.Text = "#Data#";
 			this.lblCTrendData.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.lblCTrendData.VariableName = "";
@@ -293,7 +287,8 @@ namespace SELBERO.DTM.UI.Display
 			this.lblTrendData.Location = new System.Drawing.Point(252, 244);
 			this.lblTrendData.Name = "lblTrendData";
 			this.lblTrendData.Size = new System.Drawing.Size(60, 20);
-			this.lblTrendData.TabIndex = 111;
+			this.lblTrendData.TabIndex = 12;
+			this.lblTrendData.Text = "0";
 			this.lblTrendData.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// btTrendSave
@@ -302,7 +297,7 @@ namespace SELBERO.DTM.UI.Display
 			this.btTrendSave.Location = new System.Drawing.Point(12, 268);
 			this.btTrendSave.Name = "btTrendSave";
 			this.btTrendSave.Size = new System.Drawing.Size(100, 24);
-			this.btTrendSave.TabIndex = 0;
+			this.btTrendSave.TabIndex = 13;
 			this.btTrendSave.Text = "#Save#";
 			this.btTrendSave.VariableName = "";
 			this.btTrendSave.Click += new System.EventHandler(this.btTrendSave_Click);
@@ -313,7 +308,7 @@ namespace SELBERO.DTM.UI.Display
 			this.btTrendLoad.Location = new System.Drawing.Point(116, 268);
 			this.btTrendLoad.Name = "btTrendLoad";
 			this.btTrendLoad.Size = new System.Drawing.Size(100, 24);
-			this.btTrendLoad.TabIndex = 1;
+			this.btTrendLoad.TabIndex = 14;
 			this.btTrendLoad.Text = "#Load#";
 			this.btTrendLoad.VariableName = "";
 			this.btTrendLoad.Click += new System.EventHandler(this.btTrendLoad_Click);
@@ -324,7 +319,7 @@ namespace SELBERO.DTM.UI.Display
 			this.btTrendFollowMode.Location = new System.Drawing.Point(220, 268);
 			this.btTrendFollowMode.Name = "btTrendFollowMode";
 			this.btTrendFollowMode.Size = new System.Drawing.Size(100, 24);
-			this.btTrendFollowMode.TabIndex = 2;
+			this.btTrendFollowMode.TabIndex = 15;
 			this.btTrendFollowMode.Text = "#FollowMode#";
 			this.btTrendFollowMode.VariableName = "";
 			this.btTrendFollowMode.Click += new System.EventHandler(this.btTrendFollowMode_Click);
@@ -349,7 +344,7 @@ namespace SELBERO.DTM.UI.Display
 			this.Controls.Add(this.lblTrendTEM);
 			this.Controls.Add(this.lblTrendAD);
 			this.Controls.Add(this.hsbTime);
-			this.Controls.Add(this.ctrlChart);
+			this.Controls.Add(this.picChart);
 			this.Controls.Add(this.lblHeadlineTrend);
 			this.Name = "ctrlDisplayTrend";
 			this.Size = new System.Drawing.Size(544, 300);
@@ -357,7 +352,6 @@ namespace SELBERO.DTM.UI.Display
 		}
 		#endregion
 
-		#region Recording
 		/// <summary>
 		/// The recorded (or loaded) samples, oldest first.
 		/// </summary>
@@ -378,46 +372,42 @@ namespace SELBERO.DTM.UI.Display
 			{
 				return m_FollowMode;
 			}
-			set
-			{
-				m_FollowMode = value;
-				btTrendFollowMode.BackColor = (m_FollowMode ? SystemColors.ControlDark : SystemColors.Control);
-				btTrendFollowMode.UseVisualStyleBackColor = !m_FollowMode;
-				UpdateView();
-			}
 		}
 
 		/// <summary>
-		/// Adds a sample of the newest values of the cyclic read, stamped with the current time.
+		/// The container hands over the DTM; the device's measurement range and analog output type
+		/// set the scales and the legend, then the recording starts.
 		/// </summary>
-		public void RecordSample()
+		void IBaseVariableManager.InitializeControl(IXPComponentManager componentmanager, IBaseDisplayManager displaymanager, IBaseVariableWriter variablewriter)
 		{
-			TrendSample sample = new TrendSample();
-			sample.Time = DateTime.Now;
-			sample.Distance = m_Distance;
-			sample.Temperature = m_Temperature;
-			sample.Switch1 = m_Switch1;
-			sample.Switch2 = m_Switch2;
-			sample.AnalogOut = m_AnalogOut;
-			m_Samples.Add(sample);
-			UpdateView();
+			m_Dtm = componentmanager.Dtm;
+			m_DistanceRange = m_Dtm.BOModule.GetObjectByName(VAR.VarDeviceMeasurementDistance.ToString()).Float;
+			m_AnalogOutputType = m_Dtm.BOModule.GetObjectByName(VAR.VarDeviceAnalogOutputType.ToString()).String;
+			lblTrendIOUT.Visible = (m_AnalogOutputType == "I");
+			lblTrendUOUT.Visible = (m_AnalogOutputType == "U");
+			tmrTrend.Start();
 		}
 
+		#region Recording
 		/// <summary>
-		/// Samples only while the DTM is connected and the cyclic read has reported values.
+		/// While the DTM is connected, adds a sample of the newest values of the cyclic read,
+		/// stamped with the current time.
 		/// </summary>
 		private void tmrTrend_Tick(object sender, EventArgs e)
 		{
-			CWBaseDTM dtm = (m_ComponentManager != null ? m_ComponentManager.Dtm : null);
-			if (dtm == null || dtm.State != FDT_STATE.CS_CONNECTED)
-			{
-				m_Receiving = false;
+			if (m_Dtm.State != FDT_STATE.CS_CONNECTED)
 				return;
-			}
-			if (m_Receiving)
-			{
-				RecordSample();
-			}
+
+			CWBaseBO bo = m_Dtm.BOModule;
+			TrendSample sample = new TrendSample();
+			sample.Time = DateTime.Now;
+			sample.Distance = bo.GetObjectByName(VAR.VarDistanceFloat.ToString()).Float;
+			sample.Temperature = bo.GetObjectByName(VAR.VarTemperature.ToString()).Float;
+			sample.Switch1 = (bo.GetObjectByName(VAR.VarSwitch1.ToString()).Int != 0);
+			sample.Switch2 = (bo.GetObjectByName(VAR.VarSwitch2.ToString()).Int != 0);
+			sample.AnalogOut = bo.GetObjectByName(VAR.VarAnalogOut.ToString()).Float;
+			m_Samples.Add(sample);
+			UpdateView();
 		}
 		#endregion
 
@@ -426,90 +416,73 @@ namespace SELBERO.DTM.UI.Display
 		/// Writes the samples as CSV: a header line, then one line per sample with the time
 		/// (round-trip format) and the values (invariant culture, switch states as 0/1).
 		/// </summary>
-		public void SaveTrend(string fileName)
-		{
-			using (StreamWriter writer = new StreamWriter(fileName, false))
-			{
-				writer.WriteLine(CCSVHEADER);
-				foreach (TrendSample sample in m_Samples)
-				{
-					writer.WriteLine(string.Join(",", new string[] {
-						sample.Time.ToString("o", CultureInfo.InvariantCulture),
-						sample.Distance.ToString("R", CultureInfo.InvariantCulture),
-						sample.Temperature.ToString("R", CultureInfo.InvariantCulture),
-						(sample.Switch1 ? "1" : "0"),
-						(sample.Switch2 ? "1" : "0"),
-						sample.AnalogOut.ToString("R", CultureInfo.InvariantCulture) }));
-				}
-			}
-		}
-
-		/// <summary>
-		/// Replaces the samples by those of a file written by SaveTrend and shows its beginning
-		/// (follow mode ends). A malformed file throws and leaves the samples unchanged.
-		/// </summary>
-		public void LoadTrend(string fileName)
-		{
-			List<TrendSample> samples = new List<TrendSample>();
-			string[] lines = File.ReadAllLines(fileName);
-			// The first line is the header.
-			for (int i = 1; i < lines.Length; i++)
-			{
-				if (lines[i].Trim() == "")
-					continue;
-				string[] fields = lines[i].Split(',');
-				if (fields.Length != 6)
-					throw new FormatException(fileName + " (" + (i + 1).ToString() + ")");
-				TrendSample sample = new TrendSample();
-				sample.Time = DateTime.Parse(fields[0], CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-				sample.Distance = float.Parse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture);
-				sample.Temperature = float.Parse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture);
-				sample.Switch1 = (fields[3].Trim() == "1");
-				sample.Switch2 = (fields[4].Trim() == "1");
-				sample.AnalogOut = float.Parse(fields[5], NumberStyles.Float, CultureInfo.InvariantCulture);
-				samples.Add(sample);
-			}
-			m_Samples.Clear();
-			m_Samples.AddRange(samples);
-			ctrlChart.ViewStart = (m_Samples.Count > 0 ? m_Samples[0].Time : DateTime.MinValue);
-			FollowMode = false;
-		}
-
 		private void btTrendSave_Click(object sender, EventArgs e)
 		{
 			using (SaveFileDialog dlg = new SaveFileDialog())
 			{
 				dlg.Filter = "CSV (*.csv)|*.csv|*.*|*.*";
 				dlg.DefaultExt = "csv";
-				if (dlg.ShowDialog(this) == DialogResult.OK)
+				if (dlg.ShowDialog(this) != DialogResult.OK)
+					return;
+				try
 				{
-					try
+					using (StreamWriter writer = new StreamWriter(dlg.FileName, false))
 					{
-						SaveTrend(dlg.FileName);
+						writer.WriteLine(CCSVHEADER);
+						foreach (TrendSample sample in m_Samples)
+						{
+							writer.WriteLine(string.Join(",", new string[] {
+								sample.Time.ToString("o", CultureInfo.InvariantCulture),
+								sample.Distance.ToString("R", CultureInfo.InvariantCulture),
+								sample.Temperature.ToString("R", CultureInfo.InvariantCulture),
+								(sample.Switch1 ? "1" : "0"),
+								(sample.Switch2 ? "1" : "0"),
+								sample.AnalogOut.ToString("R", CultureInfo.InvariantCulture) }));
+						}
 					}
-					catch (Exception ex)
-					{
-						ReportError(VAR.ButtonTrendSave, ex);
-					}
+				}
+				catch (Exception ex)
+				{
+					ReportError(VAR.ButtonTrendSave, ex);
 				}
 			}
 		}
 
+		/// <summary>
+		/// Replaces the samples by those of a saved file and shows its beginning (follow mode
+		/// ends). A malformed file is reported and leaves the samples unchanged.
+		/// </summary>
 		private void btTrendLoad_Click(object sender, EventArgs e)
 		{
 			using (OpenFileDialog dlg = new OpenFileDialog())
 			{
 				dlg.Filter = "CSV (*.csv)|*.csv|*.*|*.*";
-				if (dlg.ShowDialog(this) == DialogResult.OK)
+				if (dlg.ShowDialog(this) != DialogResult.OK)
+					return;
+				try
 				{
-					try
+					List<TrendSample> samples = new List<TrendSample>();
+					string[] lines = File.ReadAllLines(dlg.FileName);
+					// The first line is the header.
+					for (int i = 1; i < lines.Length; i++)
 					{
-						LoadTrend(dlg.FileName);
+						string[] fields = lines[i].Split(',');
+						TrendSample sample = new TrendSample();
+						sample.Time = DateTime.Parse(fields[0], CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+						sample.Distance = float.Parse(fields[1], CultureInfo.InvariantCulture);
+						sample.Temperature = float.Parse(fields[2], CultureInfo.InvariantCulture);
+						sample.Switch1 = (fields[3] == "1");
+						sample.Switch2 = (fields[4] == "1");
+						sample.AnalogOut = float.Parse(fields[5], CultureInfo.InvariantCulture);
+						samples.Add(sample);
 					}
-					catch (Exception ex)
-					{
-						ReportError(VAR.ButtonTrendLoad, ex);
-					}
+					m_Samples = samples;
+					m_ViewStart = 0;
+					SetFollowMode(false);
+				}
+				catch (Exception ex)
+				{
+					ReportError(VAR.ButtonTrendLoad, ex);
 				}
 			}
 		}
@@ -520,34 +493,45 @@ namespace SELBERO.DTM.UI.Display
 		/// </summary>
 		private void ReportError(VAR action, Exception ex)
 		{
-			CWBaseDTM dtm = (m_ComponentManager != null ? m_ComponentManager.Dtm : null);
-			if (dtm != null)
-			{
-				dtm.Events.OnErrorMessage(dtm.BOModule.GetLabel(action.ToString()) + ": " + ex.Message);
-			}
+			m_Dtm.Events.OnErrorMessage(m_Dtm.BOModule.GetLabel(action.ToString()) + ": " + ex.Message);
 		}
 		#endregion
 
 		#region View
-		private void btTrendFollowMode_Click(object sender, EventArgs e)
+		private void SetFollowMode(bool followMode)
 		{
-			FollowMode = !FollowMode;
+			m_FollowMode = followMode;
+			btTrendFollowMode.BackColor = (m_FollowMode ? SystemColors.ControlDark : SystemColors.Control);
+			UpdateView();
 		}
 
+		private void btTrendFollowMode_Click(object sender, EventArgs e)
+		{
+			SetFollowMode(!m_FollowMode);
+		}
+
+		/// <summary>
+		/// Moving through the recording ends follow mode.
+		/// </summary>
 		private void hsbTime_Scroll(object sender, ScrollEventArgs e)
 		{
-			// Moving through the recording ends follow mode.
-			if (m_Samples.Count > 0)
+			m_ViewStart = e.NewValue;
+			SetFollowMode(false);
+		}
+
+		private void picChart_Resize(object sender, EventArgs e)
+		{
+			picChart.Invalidate();
+		}
+
+		/// <summary>
+		/// Seconds recorded from the first to the last sample.
+		/// </summary>
+		private int RecordedSeconds
+		{
+			get
 			{
-				ctrlChart.ViewStart = m_Samples[0].Time.AddSeconds(e.NewValue);
-				if (m_FollowMode)
-				{
-					FollowMode = false;
-				}
-				else
-				{
-					ctrlChart.Invalidate();
-				}
+				return (m_Samples.Count > 0 ? (int)Math.Ceiling((m_Samples[m_Samples.Count - 1].Time - m_Samples[0].Time).TotalSeconds) : 0);
 			}
 		}
 
@@ -557,225 +541,89 @@ namespace SELBERO.DTM.UI.Display
 		/// </summary>
 		private void UpdateView()
 		{
-			DateTime first = (m_Samples.Count > 0 ? m_Samples[0].Time : DateTime.MinValue);
-			DateTime last = (m_Samples.Count > 0 ? m_Samples[m_Samples.Count - 1].Time : DateTime.MinValue);
-			int maxStart = (int)Math.Ceiling(Math.Max(0, (last - first).TotalSeconds - CVIEWSPAN));
-
-			if (m_FollowMode || ctrlChart.ViewStart < first)
+			int maxStart = Math.Max(0, RecordedSeconds - CVIEWSPAN);
+			if (m_FollowMode)
 			{
-				ctrlChart.ViewStart = first.AddSeconds(maxStart);
+				m_ViewStart = maxStart;
 			}
-			hsbTime.Value = 0;
-			hsbTime.Minimum = 0;
-			hsbTime.LargeChange = CVIEWSPAN;
 			hsbTime.Maximum = maxStart + CVIEWSPAN - 1;
-			hsbTime.Value = Math.Min(maxStart, Math.Max(0, (int)(ctrlChart.ViewStart - first).TotalSeconds));
-
-			ctrlChart.ViewSpan = CVIEWSPAN;
-			ctrlChart.AnalogOutputType = m_AnalogOutputType;
+			hsbTime.Value = Math.Min(m_ViewStart, maxStart);
 			lblTrendData.Text = m_Samples.Count.ToString();
-			ctrlChart.Invalidate();
+			picChart.Invalidate();
 		}
-		#endregion
 
-		#region Observers
-		void IBaseVariableManager.InitializeControl(IXPComponentManager componentmanager, IBaseDisplayManager displaymanager, IBaseVariableWriter variablewriter)
+		/// <summary>
+		/// Draws the samples of the view: distance (left scale, mm, up to the measurement range),
+		/// temperature (right scale, °C), analog output (0 to 20 mA or 0 to 10 V over the full
+		/// height) and the two switch states as steps in the lower part.
+		/// </summary>
+		private void picChart_Paint(object sender, PaintEventArgs e)
 		{
-			m_ComponentManager = componentmanager;
-			for (int i = 0; i < m_ObservedVars.Length; i++)
+			Graphics g = e.Graphics;
+			Rectangle plot = new Rectangle(48, 8, picChart.Width - 96, picChart.Height - 28);
+
+			for (int i = 0; i <= 4; i++)
 			{
-				m_ObserverIds[i] = SDKComponentObserverDesc.GetNextId();
-				m_ComponentManager.AddComponent(m_ObserverIds[i].ToString(),
-					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.READ
-					, m_ObservedVars[i].ToString()
-					, this, m_ObserverIds[i]
-					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdOnUpdate));
+				float y = plot.Bottom - i * plot.Height / 4f;
+				g.DrawLine(Pens.LightGray, plot.Left, y, plot.Right, y);
+				g.DrawString((m_DistanceRange * i / 4).ToString("0"), Font, Brushes.Black, 0, y - 6);
+				g.DrawString((CTEMPERATUREMIN + (CTEMPERATUREMAX - CTEMPERATUREMIN) * i / 4).ToString("0") + " °C", Font, Brushes.Black, plot.Right + 4, y - 6);
 			}
-			tmrTrend.Start();
-		}
-
-		private delegate void DoOnUpdateDelegate(int iVariable, SDKTYPELIBLib.enumSDKStdAttributeObserver enObserver, object newValue);
-
-		private void DoOnUpdate(int iVariable, SDKTYPELIBLib.enumSDKStdAttributeObserver enObserver, object newValue)
-		{
-			int index = Array.IndexOf(m_ObserverIds, iVariable);
-			if (index < 0)
+			g.DrawRectangle(Pens.Gray, plot);
+			if (m_Samples.Count == 0)
 				return;
 
-			switch (m_ObservedVars[index])
+			DateTime viewStart = m_Samples[0].Time.AddSeconds(m_ViewStart);
+			g.DrawString(viewStart.ToString("HH:mm:ss"), Font, Brushes.Black, plot.Left, plot.Bottom + 2);
+			string end = viewStart.AddSeconds(CVIEWSPAN).ToString("HH:mm:ss");
+			g.DrawString(end, Font, Brushes.Black, plot.Right - g.MeasureString(end, Font).Width, plot.Bottom + 2);
+
+			float analogMax = (m_AnalogOutputType == "U" ? 10 : 20);
+			List<PointF>[] lines = new List<PointF>[5];
+			for (int i = 0; i < lines.Length; i++)
 			{
-				case VAR.VarDistanceFloat:
-					m_Distance = Convert.ToSingle(newValue, CultureInfo.InvariantCulture);
-					break;
-				case VAR.VarTemperature:
-					m_Temperature = Convert.ToSingle(newValue, CultureInfo.InvariantCulture);
-					break;
-				case VAR.VarSwitch1:
-					m_Switch1 = (ToolFunctions.ToInt(newValue) != 0);
-					break;
-				case VAR.VarSwitch2:
-					m_Switch2 = (ToolFunctions.ToInt(newValue) != 0);
-					break;
-				case VAR.VarAnalogOut:
-					m_AnalogOut = Convert.ToSingle(newValue, CultureInfo.InvariantCulture);
-					break;
-				case VAR.VarDeviceAnalogOutputType:
-					// The legend shows current or voltage after the device's analog output type;
-					// a device without analog output shows neither.
-					m_AnalogOutputType = Convert.ToString(newValue, CultureInfo.InvariantCulture);
-					lblTrendIOUT.Visible = (m_AnalogOutputType == "I");
-					lblTrendUOUT.Visible = (m_AnalogOutputType == "U");
-					UpdateView();
-					return;
-				case VAR.VarDeviceMeasurementDistance:
-					ctrlChart.DistanceRange = ToolFunctions.ToInt(newValue);
-					ctrlChart.Invalidate();
-					return;
+				lines[i] = new List<PointF>();
 			}
-
-			// A value of the cyclic read: from now on every cycle is recorded.
-			CWBaseDTM dtm = (m_ComponentManager != null ? m_ComponentManager.Dtm : null);
-			if (dtm != null && dtm.State == FDT_STATE.CS_CONNECTED)
+			foreach (TrendSample sample in m_Samples)
 			{
-				m_Receiving = true;
+				double seconds = (sample.Time - viewStart).TotalSeconds;
+				if (seconds < 0 || seconds > CVIEWSPAN)
+					continue;
+				float x = plot.Left + (float)(seconds / CVIEWSPAN * plot.Width);
+				AddPoint(lines[0], plot, x, sample.Distance / m_DistanceRange, false);
+				AddPoint(lines[1], plot, x, (sample.Temperature - CTEMPERATUREMIN) / (CTEMPERATUREMAX - CTEMPERATUREMIN), false);
+				AddPoint(lines[2], plot, x, (sample.Switch1 ? 0.1f : 0f), true);
+				AddPoint(lines[3], plot, x, (sample.Switch2 ? 0.25f : 0.15f), true);
+				AddPoint(lines[4], plot, x, sample.AnalogOut / analogMax, false);
 			}
-		}
-
-		void IXPObserverCallback.OnUpdate(int iVariable, SDKTYPELIBLib.enumSDKStdAttributeObserver enObserver, object newValue)
-		{
-			if (!this.IsDisposed)
+			BaseLabel[] legend = new BaseLabel[] { lblTrendAD, lblTrendTEM, lblTrendSS1, lblTrendSS2, lblTrendIOUT };
+			// A device without analog output draws no analog line.
+			int count = (m_AnalogOutputType != "" ? lines.Length : lines.Length - 1);
+			for (int i = 0; i < count; i++)
 			{
-				// Observer callbacks can arrive on the communication thread; the update is posted
-				// to the UI thread before any control or sample is touched.
-				if (this.InvokeRequired)
+				if (lines[i].Count > 1)
 				{
-					this.BeginInvoke(new DoOnUpdateDelegate(DoOnUpdate), new object[] { iVariable, enObserver, newValue });
-				}
-				else
-				{
-					DoOnUpdate(iVariable, enObserver, newValue);
-				}
-			}
-		}
-		#endregion
-	}
-
-	/// <summary>
-	/// Draws the trend samples of a time window: distance (left scale, mm), temperature (right
-	/// scale, °C), analog output (0 to 20 mA or 0 to 10 V over the full height) and the two switch
-	/// states as steps in the lower part.
-	/// </summary>
-	[System.Runtime.InteropServices.ComVisible(false)]
-	internal class ctrlTrendChart : Control
-	{
-		public static readonly Color CCOLOR_DISTANCE = Color.Blue;
-		public static readonly Color CCOLOR_TEMPERATURE = Color.Red;
-		public static readonly Color CCOLOR_SWITCH1 = Color.Green;
-		public static readonly Color CCOLOR_SWITCH2 = Color.DarkOrange;
-		public static readonly Color CCOLOR_ANALOG = Color.Purple;
-
-		private const float CTEMPERATUREMIN = -25;
-		private const float CTEMPERATUREMAX = 75;
-
-		public List<TrendSample> Samples = null;
-		public DateTime ViewStart = DateTime.MinValue;
-		public int ViewSpan = 60;
-		/// <summary>
-		/// Measurement range of the device in mm; 0 scales to the largest distance shown.
-		/// </summary>
-		public int DistanceRange = 0;
-		public string AnalogOutputType = "";
-
-		public ctrlTrendChart()
-		{
-			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-			BackColor = Color.White;
-		}
-
-		protected override void OnPaint(PaintEventArgs e)
-		{
-			base.OnPaint(e);
-			Graphics g = e.Graphics;
-			Rectangle plot = new Rectangle(48, 8, Math.Max(1, Width - 96), Math.Max(1, Height - 28));
-			DateTime viewEnd = ViewStart.AddSeconds(ViewSpan);
-
-			List<TrendSample> shown = new List<TrendSample>();
-			float distanceMax = DistanceRange;
-			if (Samples != null)
-			{
-				foreach (TrendSample sample in Samples)
-				{
-					if (sample.Time >= ViewStart && sample.Time <= viewEnd)
+					using (Pen pen = new Pen(legend[i].ForeColor, 1.5f))
 					{
-						shown.Add(sample);
-						distanceMax = Math.Max(distanceMax, sample.Distance);
+						g.DrawLines(pen, lines[i].ToArray());
 					}
 				}
 			}
-			if (distanceMax <= 0)
-				distanceMax = 1;
-			float analogMax = (AnalogOutputType == "U" ? 10 : 20);
-
-			// Grid with the distance scale on the left and the temperature scale on the right.
-			using (Pen gridPen = new Pen(Color.LightGray))
-			using (Brush textBrush = new SolidBrush(ForeColor))
-			{
-				for (int i = 0; i <= 4; i++)
-				{
-					float y = plot.Bottom - i * plot.Height / 4f;
-					g.DrawLine(gridPen, plot.Left, y, plot.Right, y);
-					g.DrawString((distanceMax * i / 4).ToString("0"), Font, textBrush, 0, y - 6);
-					g.DrawString((CTEMPERATUREMIN + (CTEMPERATUREMAX - CTEMPERATUREMIN) * i / 4).ToString("0") + " °C", Font, textBrush, plot.Right + 4, y - 6);
-				}
-				g.DrawRectangle(Pens.Gray, plot);
-				if (ViewStart != DateTime.MinValue)
-				{
-					g.DrawString(ViewStart.ToString("HH:mm:ss"), Font, textBrush, plot.Left, plot.Bottom + 2);
-					string end = viewEnd.ToString("HH:mm:ss");
-					g.DrawString(end, Font, textBrush, plot.Right - g.MeasureString(end, Font).Width, plot.Bottom + 2);
-				}
-			}
-
-			if (shown.Count < 1)
-				return;
-
-			DrawSeries(g, plot, shown, CCOLOR_DISTANCE, false, delegate(TrendSample s) { return s.Distance / distanceMax; });
-			DrawSeries(g, plot, shown, CCOLOR_TEMPERATURE, false, delegate(TrendSample s) { return (s.Temperature - CTEMPERATUREMIN) / (CTEMPERATUREMAX - CTEMPERATUREMIN); });
-			DrawSeries(g, plot, shown, CCOLOR_SWITCH1, true, delegate(TrendSample s) { return (s.Switch1 ? 0.1f : 0f); });
-			DrawSeries(g, plot, shown, CCOLOR_SWITCH2, true, delegate(TrendSample s) { return (s.Switch2 ? 0.25f : 0.15f); });
-			if (AnalogOutputType != "")
-			{
-				DrawSeries(g, plot, shown, CCOLOR_ANALOG, false, delegate(TrendSample s) { return s.AnalogOut / analogMax; });
-			}
 		}
-
-		private delegate float SampleScale(TrendSample sample);
 
 		/// <summary>
-		/// Connects the samples; scale gives the height as part of the plot (0 bottom, 1 top).
-		/// With step (switch states) a value holds until the next sample.
+		/// Adds a point at the height part (0 bottom, 1 top, clipped to the plot). A step (switch
+		/// state) holds the previous value until this sample.
 		/// </summary>
-		private void DrawSeries(Graphics g, Rectangle plot, List<TrendSample> shown, Color color, bool step, SampleScale scale)
+		private static void AddPoint(List<PointF> line, Rectangle plot, float x, float part, bool step)
 		{
-			List<PointF> points = new List<PointF>();
-			foreach (TrendSample sample in shown)
+			float y = plot.Bottom - Math.Max(0f, Math.Min(1f, part)) * plot.Height;
+			if (step && line.Count > 0)
 			{
-				float x = plot.Left + (float)((sample.Time - ViewStart).TotalSeconds / ViewSpan * plot.Width);
-				float part = Math.Max(0f, Math.Min(1f, scale(sample)));
-				float y = plot.Bottom - part * plot.Height;
-				if (step && points.Count > 0)
-				{
-					points.Add(new PointF(x, points[points.Count - 1].Y));
-				}
-				points.Add(new PointF(x, y));
+				line.Add(new PointF(x, line[line.Count - 1].Y));
 			}
-			using (Pen pen = new Pen(color, 1.5f))
-			{
-				if (points.Count > 1)
-					g.DrawLines(pen, points.ToArray());
-				else
-					g.DrawEllipse(pen, points[0].X - 1, points[0].Y - 1, 2, 2);
-			}
+			line.Add(new PointF(x, y));
 		}
+		#endregion
 	}
 }

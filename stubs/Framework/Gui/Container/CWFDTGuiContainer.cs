@@ -12,7 +12,7 @@ namespace CWGuiControls.Container
 	public partial class CWFDTGuiContainer
 	{
 		/// <summary>Component category of a DTM GUI control.</summary>
-		public const string CATID_DTM_GUI = "{6F1E4C2A-8B3D-4F5E-9A7C-0D2B3E4F5A61}";
+		private const string CATID_DTM_GUI = "{6F1E4C2A-8B3D-4F5E-9A7C-0D2B3E4F5A61}";
 
 		private static string CategoryKey(Type t)
 		{

@@ -21,6 +21,7 @@ namespace CWGuiControls.Container
 		private readonly List<IBaseGuiControl> m_BoundControls = new List<IBaseGuiControl>();
 		private readonly List<CWGenericDataType> m_PendingOrder = new List<CWGenericDataType>();
 		private readonly Dictionary<CWGenericDataType, object> m_Pending = new Dictionary<CWGenericDataType, object>();
+		/// <summary>Identifies this open screen towards the DTM (ActiveX.NotifyChange).</summary>
 		private readonly string m_InstanceId = Guid.NewGuid().ToString();
 		private CWBaseDTM m_Dtm;
 		private int m_FunctionId;
@@ -35,11 +36,6 @@ namespace CWGuiControls.Container
 		/// <summary>The DTM the container shows (null until InitializeGui).</summary>
 		public CWBaseDTM Dtm { get { return m_Dtm; } }
 
-		public int FunctionId { get { return m_FunctionId; } }
-
-		/// <summary>Identifies this open screen towards the DTM (ActiveX.NotifyChange).</summary>
-		public string InstanceId { get { return m_InstanceId; } }
-
 		public IXPComponentManager ComponentManager { get { return m_ComponentManager; } }
 
 		public enumWriteValueMode DefaultWriteValueMode { get; set; }
@@ -52,8 +48,7 @@ namespace CWGuiControls.Container
 			m_ComponentManager.SetDtm(dtm);
 			BindControls(this);
 			OnInitialized();
-			if (dtm.ActiveX != null)
-				dtm.ActiveX.NotifyChange(true, functionId, m_InstanceId);
+			dtm.ActiveX.NotifyChange(true, functionId, m_InstanceId);
 		}
 
 		/// <summary>Runs after the controls are bound; derived screens add their observers here.</summary>
@@ -62,7 +57,7 @@ namespace CWGuiControls.Container
 		}
 
 		/// <summary>Binds every generic control below root (and initialises the variable managers).</summary>
-		public void BindControls(Control root)
+		private void BindControls(Control root)
 		{
 			foreach (Control control in root.Controls)
 			{
@@ -73,8 +68,7 @@ namespace CWGuiControls.Container
 				if (bound != null)
 				{
 					bound.Bind(this);
-					if (!m_BoundControls.Contains(bound))
-						m_BoundControls.Add(bound);
+					m_BoundControls.Add(bound);
 				}
 				BindControls(control);
 			}
@@ -88,7 +82,7 @@ namespace CWGuiControls.Container
 		}
 
 		/// <summary>Makes the display (IBaseDisplay) with that name visible and hides the other displays.</summary>
-		public virtual void ShowDisplay(string displayName)
+		public void ShowDisplay(string displayName)
 		{
 			ShowDisplay(this, displayName);
 		}
@@ -106,10 +100,9 @@ namespace CWGuiControls.Container
 		}
 
 		#region IBaseVariableWriter
-		public virtual bool WriteValue(CWGenericDataType variable, object value)
+		/// <summary>Writes into the BO, or keeps the value as a pending edit with wvmWithConfirmation.</summary>
+		public bool WriteValue(CWGenericDataType variable, object value)
 		{
-			if (variable == null || m_Dtm == null)
-				return false;
 			if (DefaultWriteValueMode != enumWriteValueMode.wvmWithConfirmation)
 				return m_Dtm.BOModule.WriteGUIValue(variable.DataSet, variable.Id, value);
 			if (!m_Pending.ContainsKey(variable))
@@ -119,12 +112,13 @@ namespace CWGuiControls.Container
 			return true;
 		}
 
-		public virtual object GetValue(CWGenericDataType variable)
+		/// <summary>The pending value of the variable, else its value.</summary>
+		public object GetValue(CWGenericDataType variable)
 		{
 			object value;
-			if (variable != null && m_Pending.TryGetValue(variable, out value))
+			if (m_Pending.TryGetValue(variable, out value))
 				return value;
-			return variable != null ? variable.Value : null;
+			return variable.Value;
 		}
 		#endregion
 
@@ -134,29 +128,27 @@ namespace CWGuiControls.Container
 		/// <summary>Raised when edits are kept, applied or discarded.</summary>
 		public event EventHandler PendingValuesChanged;
 
-		protected virtual void OnPendingValuesChanged()
+		private void OnPendingValuesChanged()
 		{
 			if (PendingValuesChanged != null)
 				PendingValuesChanged(this, EventArgs.Empty);
 		}
 
-		/// <summary>Writes the pending edits into the BO in the order they were made; false if one was refused.</summary>
-		public virtual bool ApplyValues()
+		/// <summary>Writes the pending edits into the BO in the order they were made.</summary>
+		public void ApplyValues()
 		{
-			bool ok = true;
 			List<CWGenericDataType> order = new List<CWGenericDataType>(m_PendingOrder);
 			Dictionary<CWGenericDataType, object> pending = new Dictionary<CWGenericDataType, object>(m_Pending);
 			m_PendingOrder.Clear();
 			m_Pending.Clear();
 			foreach (CWGenericDataType variable in order)
-				ok &= m_Dtm != null && m_Dtm.BOModule.WriteGUIValue(variable.DataSet, variable.Id, pending[variable]);
+				m_Dtm.BOModule.WriteGUIValue(variable.DataSet, variable.Id, pending[variable]);
 			RefreshControls();
 			OnPendingValuesChanged();
-			return ok;
 		}
 
 		/// <summary>Drops the pending edits and shows the BO's values again.</summary>
-		public virtual void DiscardValues()
+		public void DiscardValues()
 		{
 			m_PendingOrder.Clear();
 			m_Pending.Clear();
@@ -174,8 +166,7 @@ namespace CWGuiControls.Container
 				foreach (IBaseGuiControl control in m_BoundControls)
 					control.Unbind();
 				m_BoundControls.Clear();
-				if (dtm.ActiveX != null)
-					dtm.ActiveX.NotifyChange(false, m_FunctionId, m_InstanceId);
+				dtm.ActiveX.NotifyChange(false, m_FunctionId, m_InstanceId);
 			}
 			base.Dispose(disposing);
 		}

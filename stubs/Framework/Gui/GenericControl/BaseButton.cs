@@ -24,15 +24,18 @@ namespace CWGuiControls.GenericControl
 			m_Binding = new VariableBinding(this, RefreshValue);
 		}
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKAccessType.READ)]
 		public enumSDKAccessType AccessType { get; set; }
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKLabelUsage.slUsageDefault)]
 		public enumSDKLabelUsage LabelUsage { get; set; }
 
-		/// <summary>Kept for the designers (value colouring is not used by the callers).</summary>
+		/// <summary>Kept for the designers (they switch value colouring off).</summary>
 		public bool UseValueColor { get; set; }
 
+		/// <summary>Kept for the designers.</summary>
 		public Color ValueColor { get; set; }
 
 		public bool UseValidity
@@ -52,9 +55,6 @@ namespace CWGuiControls.GenericControl
 			}
 		}
 
-		/// <summary>Raised after the click was written.</summary>
-		public event DelegateOnChanged OnChanged;
-
 		public void Bind(CWFDTGuiControlContainer container)
 		{
 			m_Binding.Bind(container, m_VariableName);
@@ -66,7 +66,7 @@ namespace CWGuiControls.GenericControl
 			m_Binding.Unbind();
 		}
 
-		public virtual void RefreshValue()
+		public void RefreshValue()
 		{
 			if (IsDisposed || m_Binding.Dtm == null || m_VariableName == "")
 				return;
@@ -83,8 +83,7 @@ namespace CWGuiControls.GenericControl
 			CWGenericBase.CWGenericDataType variable = m_Binding.Variable;
 			if (variable == null)
 				return;
-			if (m_Binding.Dtm.BOModule.WriteGUIValue(variable.DataSet, variable.Id, 1) && OnChanged != null)
-				OnChanged(this, m_VariableName, 1);
+			m_Binding.Dtm.BOModule.WriteGUIValue(variable.DataSet, variable.Id, 1);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -53,9 +53,11 @@ namespace CWGuiControls.GenericControl
 			ReadOnlyBackColor = Color.Empty;
 		}
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKAccessType.READ)]
 		public enumSDKAccessType AccessType { get; set; }
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKLabelUsage.slUsageDefault)]
 		public enumSDKLabelUsage LabelUsage { get; set; }
 
@@ -74,19 +76,14 @@ namespace CWGuiControls.GenericControl
 			set { m_ShowEnumItems = value; RefreshValue(); }
 		}
 
-		/// <summary>With UseHandling, Handling_SetZero also writes 0 to the variable.</summary>
+		/// <summary>Kept for the designers (they set it false).</summary>
 		public bool UseHandling { get; set; }
 
+		/// <summary>Handling_SetZero disables the box.</summary>
 		public enumHandling Handling
 		{
 			get { return m_Handling; }
-			set
-			{
-				m_Handling = value;
-				if (value == enumHandling.Handling_SetZero && UseHandling && m_Binding.Variable != null)
-					m_Binding.Write(0);
-				UpdateState();
-			}
+			set { m_Handling = value; UpdateState(); }
 		}
 
 		public bool UseValidity
@@ -131,7 +128,7 @@ namespace CWGuiControls.GenericControl
 			m_Binding.Unbind();
 		}
 
-		public virtual void RefreshValue()
+		public void RefreshValue()
 		{
 			CWGenericDataType variable = m_Binding.Variable;
 			if (IsDisposed || variable == null)
@@ -202,7 +199,7 @@ namespace CWGuiControls.GenericControl
 		}
 
 		/// <summary>Enables the box by validity, handling and the variable's read-only flag.</summary>
-		protected virtual void UpdateState()
+		private void UpdateState()
 		{
 			CWGenericDataType variable = m_Binding.Variable;
 			bool valid = variable == null || !m_UseValidity || variable.Validity;

@@ -15,7 +15,7 @@ namespace CWGuiControls.GenericControl
 	{
 		private readonly VariableBinding m_Binding;
 		private string m_VariableName = "";
-		private EnumBaseLabelType m_LabelType = EnumBaseLabelType.eLabelTypeLabel;
+		private EnumBaseLabelType m_LabelType = EnumBaseLabelType.eLabelTypeNote;
 		private string m_Supplement = "";
 		private bool m_UseValidity = true;
 
@@ -24,12 +24,15 @@ namespace CWGuiControls.GenericControl
 			m_Binding = new VariableBinding(this, RefreshValue);
 		}
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKAccessType.READ)]
 		public enumSDKAccessType AccessType { get; set; }
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKLabelUsage.slUsageDefault)]
 		public enumSDKLabelUsage LabelUsage { get; set; }
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumWriteValueMode.WriteValueMode_NORMAL)]
 		public enumWriteValueMode WriteValueMode { get; set; }
 
@@ -74,7 +77,7 @@ namespace CWGuiControls.GenericControl
 			m_Binding.Unbind();
 		}
 
-		public virtual void RefreshValue()
+		public void RefreshValue()
 		{
 			if (IsDisposed || m_Binding.Dtm == null || m_VariableName == "")
 				return;

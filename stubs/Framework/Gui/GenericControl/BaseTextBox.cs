@@ -12,33 +12,37 @@ namespace CWGuiControls.GenericControl
 	/// <summary>
 	/// A text box bound to a variable by name. Shows the value (or the container's pending value);
 	/// only ValidCharacters can be typed; an edit is confirmed with Enter, on leaving the box, or at
-	/// once when the text is set by code while the box has no focus. A confirmed edit is checked
-	/// through the validation variable (see CONTRACT "Validation") and then written through the
-	/// container; a refused edit is reported with dtm.Events.OnErrorMessage and the old value is shown
-	/// again. Derived boxes hook in with IsValidCharacter, FormatValue, ParseText, CheckValue, UpdateState.
+	/// once when the screen sets the text while the box has no focus (the Determine buttons). A
+	/// confirmed edit is checked through the validation variable ("Name=text" written to it) and then
+	/// written through the container; a refused edit is reported with dtm.Events.OnErrorMessage and
+	/// the old value is shown again. Derived boxes hook in with FormatValue, ParseText and CheckValue.
 	/// </summary>
 	public partial class BaseTextBox : TextBox, IBaseGuiControl
 	{
+		/// <summary>Variable holding the text of the last failed check.</summary>
+		private const string ValidationResultVariableName = "VarLastValidationFail";
+
 		private readonly VariableBinding m_Binding;
 		private string m_VariableName = "";
 		private bool m_UseValidity = true;
 		private enumHandling m_Handling = enumHandling.Handling_AllPresettings;
 		private string[] m_AdditionalValidationVariables = new string[0];
-		private bool m_Refreshing;
 		private string m_ShownText;
+		private bool m_Refreshing;
 
 		public BaseTextBox()
 		{
 			m_Binding = new VariableBinding(this, RefreshValue);
 			ValidCharacters = "";
 			ValidationVariableName = "";
-			ValidationResultVariableName = "VarLastValidationFail";
 			ReadOnlyBackColor = Color.Empty;
 		}
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKAccessType.READ)]
 		public enumSDKAccessType AccessType { get; set; }
 
+		/// <summary>Kept for the designers.</summary>
 		[DefaultValue(enumSDKLabelUsage.slUsageDefault)]
 		public enumSDKLabelUsage LabelUsage { get; set; }
 
@@ -51,22 +55,14 @@ namespace CWGuiControls.GenericControl
 		/// <summary>Variable that checks an edit ("Name=text" is written to it); "" = no check.</summary>
 		public string ValidationVariableName { get; set; }
 
-		/// <summary>Variable holding the text of the last failed check.</summary>
-		public string ValidationResultVariableName { get; set; }
-
-		/// <summary>With UseHandling, Handling_SetZero also writes 0 to the variable.</summary>
+		/// <summary>Kept for the designers (they set it false).</summary>
 		public bool UseHandling { get; set; }
 
+		/// <summary>Handling_SetZero disables the box.</summary>
 		public enumHandling Handling
 		{
 			get { return m_Handling; }
-			set
-			{
-				m_Handling = value;
-				if (value == enumHandling.Handling_SetZero && UseHandling && m_Binding.Variable != null)
-					m_Binding.Write(0);
-				UpdateState();
-			}
+			set { m_Handling = value; UpdateState(); }
 		}
 
 		public bool UseValidity
@@ -86,19 +82,13 @@ namespace CWGuiControls.GenericControl
 			}
 		}
 
-		/// <summary>The bound variable (null while unbound or absent).</summary>
-		protected CWGenericDataType Variable { get { return m_Binding.Variable; } }
-
-		/// <summary>The container the box is bound to (null while unbound).</summary>
-		protected CWFDTGuiControlContainer Container { get { return m_Binding.Container; } }
-
 		/// <summary>Raised after an edit was written.</summary>
 		public event DelegateOnChanged OnChanged;
 
 		/// <summary>Further variables whose current value is checked with the validation variable too.</summary>
 		public void SetAdditionalValidationVariables(string[] variableNames)
 		{
-			m_AdditionalValidationVariables = variableNames != null ? (string[])variableNames.Clone() : new string[0];
+			m_AdditionalValidationVariables = variableNames;
 		}
 
 		public void Bind(CWFDTGuiControlContainer container)
@@ -112,26 +102,20 @@ namespace CWGuiControls.GenericControl
 			m_Binding.Unbind();
 		}
 
-		public virtual void RefreshValue()
+		public void RefreshValue()
 		{
 			CWGenericDataType variable = m_Binding.Variable;
 			if (IsDisposed || variable == null)
 				return;
 			m_Refreshing = true;
-			try
-			{
-				Text = FormatValue(variable, m_Binding.CurrentValue);
-				m_ShownText = Text;
-			}
-			finally
-			{
-				m_Refreshing = false;
-			}
+			Text = FormatValue(variable, m_Binding.CurrentValue);
+			m_Refreshing = false;
+			m_ShownText = Text;
 			UpdateState();
 		}
 
 		/// <summary>Enables the box by validity and handling, makes it read-only for a read-only variable.</summary>
-		protected virtual void UpdateState()
+		private void UpdateState()
 		{
 			CWGenericDataType variable = m_Binding.Variable;
 			bool valid = variable == null || !m_UseValidity || variable.Validity;
@@ -142,7 +126,7 @@ namespace CWGuiControls.GenericControl
 				BackColor = ReadOnlyBackColor;
 		}
 
-		protected virtual bool IsValidCharacter(char c)
+		private bool IsValidCharacter(char c)
 		{
 			return char.IsControl(c) || string.IsNullOrEmpty(ValidCharacters) || ValidCharacters.IndexOf(c) >= 0;
 		}
@@ -166,31 +150,24 @@ namespace CWGuiControls.GenericControl
 				return true;
 			CWBaseBO bo = m_Binding.Dtm.BOModule;
 			CWGenericDataType validation = bo.GetObjectByName(ValidationVariableName);
-			if (validation == null)
-				return true;
 			bool ok = bo.WriteGUIValue(validation.DataSet, validation.Id, m_VariableName + "=" + text);
 			foreach (string name in m_AdditionalValidationVariables)
 			{
 				if (!ok)
 					break;
 				CWGenericDataType other = bo.GetObjectByName(name);
-				if (other != null && name != m_VariableName)
-					ok = bo.WriteGUIValue(validation.DataSet, validation.Id, name + "=" + FormatValue(other, m_Binding.Container.GetValue(other)));
+				ok = bo.WriteGUIValue(validation.DataSet, validation.Id, name + "=" + VariableBinding.FormatValue(other, m_Binding.Container.GetValue(other), false));
 			}
 			if (!ok)
-			{
-				CWGenericDataType result = bo.GetObjectByName(ValidationResultVariableName);
-				failure = result != null ? result.String : "";
-			}
+				failure = bo.GetObjectByName(ValidationResultVariableName).String;
 			return ok;
 		}
 
-		/// <summary>Checks and writes the edited text; false when it was refused (the old value is shown again).</summary>
-		public virtual bool ConfirmValue()
+		/// <summary>Checks and writes the edited text; a refused text is replaced by the old value.</summary>
+		public void ConfirmValue()
 		{
-			CWGenericDataType variable = m_Binding.Variable;
-			if (variable == null || m_Refreshing || Text == m_ShownText)
-				return true;
+			if (m_Binding.Variable == null || Text == m_ShownText)
+				return;
 			string text = Text;
 			object value = null;
 			string failure;
@@ -209,12 +186,11 @@ namespace CWGuiControls.GenericControl
 				if (!string.IsNullOrEmpty(failure))
 					m_Binding.Dtm.Events.OnErrorMessage(failure);
 				RefreshValue();
-				return false;
+				return;
 			}
 			m_ShownText = text;
 			if (OnChanged != null)
 				OnChanged(this, m_VariableName, value);
-			return true;
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -231,11 +207,6 @@ namespace CWGuiControls.GenericControl
 				ConfirmValue();
 				e.Handled = true;
 			}
-			else if (e.KeyCode == Keys.Escape)
-			{
-				RefreshValue();
-				e.Handled = true;
-			}
 			base.OnKeyDown(e);
 		}
 
@@ -248,7 +219,7 @@ namespace CWGuiControls.GenericControl
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
-			if (!m_Refreshing && !Focused && m_Binding.Variable != null)
+			if (!m_Refreshing && !Focused)
 				ConfirmValue();
 		}
 

@@ -4,12 +4,11 @@ namespace CWGuiControls.GenericControl
 	/// <summary>What a BaseLabel shows: the variable's label text, its value or its unit.</summary>
 	public enum EnumBaseLabelType
 	{
-		eLabelTypeLabel = 0,
-		eLabelTypeNote = eLabelTypeLabel,
-		Left = eLabelTypeLabel,
-		Array = eLabelTypeLabel,
-		ID = eLabelTypeLabel,
-		lblUsageExtrudedTextStyle97 = eLabelTypeLabel,
+		eLabelTypeNote = 0,
+		Left = eLabelTypeNote,
+		Array = eLabelTypeNote,
+		ID = eLabelTypeNote,
+		lblUsageExtrudedTextStyle97 = eLabelTypeNote,
 		eLabelTypeValue = 1,
 		eLabelTypeUnit = 2,
 		Right = eLabelTypeUnit,
@@ -28,10 +27,7 @@ namespace CWGuiControls.GenericControl
 		ShowEnums_INDEX_AND_TEXT = 1
 	}
 
-	/// <summary>
-	/// Handling of an input control: AllPresettings = editable; SetZero = not applicable (disabled;
-	/// with UseHandling the control also writes 0 to its variable).
-	/// </summary>
+	/// <summary>Handling of an input control: AllPresettings = editable; SetZero = not applicable (disabled).</summary>
 	public enum enumHandling
 	{
 		Handling_AllPresettings = 0,

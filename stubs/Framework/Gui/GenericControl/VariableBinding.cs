@@ -32,7 +32,7 @@ namespace CWGuiControls.GenericControl
 		{
 			Unbind();
 			m_Container = container;
-			if (Dtm == null || Dtm.BOModule == null || string.IsNullOrEmpty(variableName))
+			if (string.IsNullOrEmpty(variableName))
 				return;
 			m_Variable = Dtm.BOModule.GetObjectByName(variableName);
 			if (m_Variable != null)
@@ -47,22 +47,15 @@ namespace CWGuiControls.GenericControl
 			m_Container = null;
 		}
 
-		/// <summary>The value to show: the container's pending value, else the variable's value.</summary>
+		/// <summary>The value to show of the bound variable: the container's pending value, else the variable's value.</summary>
 		public object CurrentValue
 		{
-			get
-			{
-				if (m_Variable == null)
-					return null;
-				return m_Container != null ? m_Container.GetValue(m_Variable) : m_Variable.Value;
-			}
+			get { return m_Container.GetValue(m_Variable); }
 		}
 
-		/// <summary>Writes through the container (which may keep it as a pending edit).</summary>
+		/// <summary>Writes to the bound variable through the container (which may keep it as a pending edit).</summary>
 		public bool Write(object value)
 		{
-			if (m_Variable == null || m_Container == null)
-				return false;
 			return m_Container.WriteValue(m_Variable, value);
 		}
 
@@ -80,7 +73,7 @@ namespace CWGuiControls.GenericControl
 				}
 				catch (InvalidOperationException)
 				{
-					// No window anywhere yet: nothing is bound to a thread.
+					// No window to post to (none yet, or already gone): refresh here.
 				}
 			}
 			m_Refresh();
