@@ -81,11 +81,6 @@ namespace SELBERO.DTM.BusinessObject
 			get { return (m_DeviceDesription != null ? m_DeviceDesription.DeviceId : ""); }
 		}
 
-		public override string DeviceTypeName
-		{
-			get { return (m_DeviceDesription != null ? m_DeviceDesription.DeviceName : ""); }
-		}
-
 		#endregion
 
 		#region Dataset

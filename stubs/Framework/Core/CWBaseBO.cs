@@ -74,8 +74,6 @@ namespace CWGenericBase
 			return true;
 		}
 
-		public virtual string DeviceTypeName { get { return ""; } }
-
 		/// <summary>Name and invariant text of each object that is not transient.</summary>
 		public virtual Hashtable GetPersistentData()
 		{

@@ -31,11 +31,6 @@ namespace CWComponentsBase
 			}
 		}
 
-		public bool Contains(string section, string key)
-		{
-			return m_Texts.ContainsKey(section + "\n" + key);
-		}
-
 		public string GetString(string section, string key, string defaultValue)
 		{
 			string text;
