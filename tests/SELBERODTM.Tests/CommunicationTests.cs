@@ -124,6 +124,14 @@ namespace SELBERODTM.Tests
 				host.Frame.Sensor.Distance = 600;
 				System.Threading.Thread.Sleep(600);
 				Assert.Equal(1234.5f, host.Obj("VarDistanceFloat").Float);
+
+				form = host.Frame.OpenFunction(120);
+				Assert.True(TestHost.WaitFor(() => host.Obj("VarDistanceFloat").Float == 600f));
+				host.Frame.Disconnect();
+				Assert.True(host.WaitLog("Disconnect finished: True"));
+				host.Frame.Sensor.Distance = 900;
+				System.Threading.Thread.Sleep(600);
+				Assert.Equal(600f, host.Obj("VarDistanceFloat").Float);
 			}
 		}
 
