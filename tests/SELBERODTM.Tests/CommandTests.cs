@@ -6,16 +6,6 @@ namespace SELBERODTM.Tests
 	/// <summary>The UC-PROG1 commands: each kind's request and answer, through upload and download with the sensor stand-in.</summary>
 	public class CommandTests
 	{
-		private static TestHost Connected(string device)
-		{
-			TestHost host = new TestHost(device);
-			host.Frame.SetCommunication();
-			host.Frame.Connect();
-			Assert.True(host.WaitLog("Connect finished: True"));
-			Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
-			return host;
-		}
-
 		private static void Upload(TestHost host)
 		{
 			int before = host.Frame.Log.FindAll(l => l.StartsWith("Upload finished")).Count;
@@ -32,7 +22,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void AnswersAreParsedPerCommandKind()
 		{
-			using (TestHost host = Connected(TestHost.RainBlanking))
+			using (TestHost host = TestHost.Connected(TestHost.RainBlanking))
 			{
 				var sensor = host.Frame.Sensor;
 				sensor["BW"] = "M";
@@ -74,7 +64,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void RequestsCarryTheTokensAndFormatsOfEachCommandKind()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				var sensor = host.Frame.Sensor;
 				host.Write("VarUserCode2", "7");
@@ -104,7 +94,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void NoEchoAndFailureOutputSettingsSurviveDownloadAndUpload()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				foreach (int mode in new[] { 0, 1, 2 })
 				{

@@ -8,16 +8,6 @@ namespace SELBERODTM.Tests
 	/// <summary>Jobs 8 to 12: channel check, connect, upload, download, cyclic read, device requests.</summary>
 	public class CommunicationTests
 	{
-		private static TestHost Connected(string device)
-		{
-			TestHost host = new TestHost(device);
-			Assert.True(host.Frame.SetCommunication());
-			Assert.True(host.Frame.Connect());
-			Assert.True(host.WaitLog("Connect finished: True"));
-			Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
-			return host;
-		}
-
 		[Fact]
 		public void CommunicationIsRefusedForAnAdapterOlderThanOnePointTwo()
 		{
@@ -34,7 +24,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void ConnectChecksTheDeviceIdThenReadsTheDeviceInformation()
 		{
-			using (TestHost host = Connected(TestHost.SwitchCurrent))
+			using (TestHost host = TestHost.Connected(TestHost.SwitchCurrent))
 			{
 				Assert.Equal(FDT_STATE.CS_CONNECTED, host.Frame.Dtm.State);
 				Assert.Equal("12345678", host.Obj("VarDeviceSerial").String);
@@ -58,7 +48,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void UploadReadsEveryCommandAndDerivesNoEchoAndFailureOutputModes()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				host.Frame.Sensor["SD11"] = "777";
 				host.Frame.Sensor["FOD"] = "2;0;0";
@@ -84,7 +74,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void DownloadWritesTheInstanceIntoTheSensor()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				host.Write("VarSwitchDistance11", 1500f);
 				host.Write("VarBeamWidth", 2);
@@ -102,7 +92,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void DisplayIsReadWhileConnectedAndAScreenIsOpen()
 		{
-			using (TestHost host = Connected(TestHost.SwitchCurrent))
+			using (TestHost host = TestHost.Connected(TestHost.SwitchCurrent))
 			{
 				host.Frame.Sensor.Distance = 1234.5;
 				host.Frame.Sensor.AnalogOut = 8.25;
@@ -138,7 +128,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void LocatorIndicationIsSentToTheSensor()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				host.Frame.Sensor["LI"] = "-";
 				Assert.True(host.Write("VarLocatorIndication", 1));

@@ -9,16 +9,6 @@ namespace SELBERODTM.Tests
 	/// <summary>The jobs that go through a dialog: factory reset, ambient temperature, help, export, export of download commands.</summary>
 	public class DialogTests
 	{
-		private static TestHost Connected(string device)
-		{
-			TestHost host = new TestHost(device);
-			host.Frame.SetCommunication();
-			host.Frame.Connect();
-			Assert.True(host.WaitLog("Connect finished: True"));
-			Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
-			return host;
-		}
-
 		private static string TempFile()
 		{
 			return Path.Combine(Path.GetTempPath(), "dtm" + Guid.NewGuid().ToString("N") + ".txt");
@@ -27,7 +17,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void FactoryResetRestoresTheSensorAndUploadsOnlyWhenAsked()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				host.Frame.Sensor["SD11"] = "999";
 				TestHost.OnDialog(TestHost.Named("frmFactorySettings"), f =>
@@ -56,7 +46,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void AmbientTemperatureOutsideItsRangeIsRefusedAndAValidOneIsWritten()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				bool refused = false;
 				TestHost.OnDialog(TestHost.Named("frmSetAmbientTemperature"), f =>

@@ -110,20 +110,10 @@ namespace SELBERODTM.Tests
 			}
 		}
 
-		private static TestHost Connected(string device)
-		{
-			TestHost host = new TestHost(device);
-			host.Frame.SetCommunication();
-			host.Frame.Connect();
-			Assert.True(host.WaitLog("Connect finished: True"));
-			Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
-			return host;
-		}
-
 		[Fact]
 		public void MeasurementDiagnosisAndAboutShowTheSensorsValues()
 		{
-			using (TestHost host = Connected(TestHost.SwitchCurrent))
+			using (TestHost host = TestHost.Connected(TestHost.SwitchCurrent))
 			{
 				host.Frame.Sensor.Distance = 1234.5;
 				host.Frame.Sensor.Switch1 = true;
@@ -155,7 +145,7 @@ namespace SELBERODTM.Tests
 		[Fact]
 		public void TrendRecordsSavesAndLoadsTheSamples()
 		{
-			using (TestHost host = Connected(TestHost.TwoSwitch))
+			using (TestHost host = TestHost.Connected(TestHost.TwoSwitch))
 			{
 				host.Frame.Sensor.Distance = 700;
 				Form form = Open(host, 130);

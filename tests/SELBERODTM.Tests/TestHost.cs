@@ -27,6 +27,17 @@ namespace SELBERODTM.Tests
 			if (!Frame.NewInstance(device)) throw new InvalidOperationException("no instance of " + device);
 		}
 
+		/// <summary>A new instance, handed the channel and connected.</summary>
+		public static TestHost Connected(string device)
+		{
+			TestHost host = new TestHost(device);
+			Xunit.Assert.True(host.Frame.SetCommunication());
+			Xunit.Assert.True(host.Frame.Connect());
+			Xunit.Assert.True(host.WaitLog("Connect finished: True"));
+			Xunit.Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
+			return host;
+		}
+
 		public DtmBo Bo { get { return (DtmBo)Frame.Dtm.BOModule; } }
 
 		public CWGenericDataType Obj(string name) { return Bo.GetObjectByName(name); }
