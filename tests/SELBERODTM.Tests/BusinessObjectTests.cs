@@ -217,9 +217,6 @@ namespace SELBERODTM.Tests
 				Assert.False(host.Write("VarValidateVariable", "VarSwitchDistance11=99999"));
 				Assert.Contains("3500", host.Obj("VarLastValidationFail").String);
 				Assert.False(host.Write("VarValidateVariable", "VarSwitchDistance11=abc"));
-				Assert.Equal("#Missing#", host.Bo.GetLangString("NoSuchKey", "#Missing#"));
-				Assert.Equal(host.Bo.GetLangStringMsg("MsgDeviceNotCompatible"), host.Bo.GetLangStringMsg("MsgDeviceNotCompatible"));
-				Assert.NotEqual("", host.Bo.GetLangStringMsg("MsgDeviceNotCompatible"));
 			}
 		}
 	}

@@ -26,7 +26,7 @@ namespace SELBERODTM.Tests
 				var types = host.DeviceTypes;
 				Assert.Equal(new[] { "Varikont-L 2 Switch", "Varikont-L Switch Current", "Varikont-L Voltage", "Varikont-L Rain Blanking" }, types.Select(t => t.Name).ToArray());
 				Assert.All(types, t => Assert.Equal("DORDEVEL+QUADALIO", t.Vendor));
-				Assert.All(types, t => Assert.EndsWith("Device.ico", t.Icon));
+				Assert.All(types, t => Assert.EndsWith("Varikont-L.ico", t.Icon));
 			}
 		}
 

@@ -128,7 +128,7 @@ namespace SELBERODTM.Tests
 				host.Frame.Channel.RefuseReason = null;
 				host.Frame.Connect();
 				Assert.True(host.WaitLog("Connect finished: True"));
-				host.Frame.Dtm.CommModule.WaitIdle(5000);
+				Assert.True(host.WaitDeviceInformation());
 
 				host.Frame.Sensor.Garbage = true;
 				host.Frame.Sensor["SD11"] = "800";

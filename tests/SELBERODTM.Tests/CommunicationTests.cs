@@ -32,6 +32,13 @@ namespace SELBERODTM.Tests
 				Assert.Equal("VKL", host.Obj("VarFirmware").String);
 				Assert.Equal("1.0.0", host.Obj("VarFirmwareVersion").String);
 				Assert.Equal("2026-01-01", host.Obj("VarFirmwareDate").String);
+				Assert.True(TestHost.WaitFor(() => host.Obj("VarAnalogHigh").Int == 20));
+				Assert.Equal(4, host.Obj("VarAnalogLow").Int);
+			}
+			using (TestHost host = TestHost.Connected(TestHost.Voltage))
+			{
+				Assert.True(TestHost.WaitFor(() => host.Obj("VarAnalogHigh").Int == 20));
+				Assert.Equal(0, host.Obj("VarAnalogLow").Int);
 			}
 			using (TestHost host = new TestHost(TestHost.TwoSwitch))
 			{

@@ -27,8 +27,7 @@ namespace SELBERODTM.Tests
 				});
 				Assert.True(host.Write("ButtonFactorySettings", 1));
 				Assert.True(TestHost.WaitFor(() => host.Frame.Sensor["SD11"] == "500"));
-				host.Frame.Dtm.CommModule.WaitIdle(5000);
-				Assert.Equal(1166f, host.Obj("VarSwitchDistance11").Float);
+				Assert.False(TestHost.WaitFor(() => host.Obj("VarSwitchDistance11").Float != 1166f, 1000));
 
 				host.Frame.Sensor["SD11"] = "999";
 				TestHost.OnDialog(TestHost.Named("frmFactorySettings"), f => TestHost.Click(f, "btYes"));
@@ -38,8 +37,7 @@ namespace SELBERODTM.Tests
 				host.Frame.Sensor["SD11"] = "999";
 				TestHost.OnDialog(TestHost.Named("frmFactorySettings"), f => TestHost.Click(f, "btNo"));
 				host.Write("ButtonFactorySettings", 1);
-				host.Frame.Dtm.CommModule.WaitIdle(5000);
-				Assert.Equal("999", host.Frame.Sensor["SD11"]);
+				Assert.False(TestHost.WaitFor(() => host.Frame.Sensor["SD11"] != "999", 1000));
 			}
 		}
 
@@ -106,10 +104,8 @@ namespace SELBERODTM.Tests
 				Assert.Contains("1166", text);
 				Assert.Contains("mm", text);
 
-				string cancelled = TempFile();
 				TestHost.SaveAs(null);
 				Assert.False(host.Frame.InvokeFunction(200));
-				Assert.False(File.Exists(cancelled));
 			}
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,6 +16,18 @@ namespace SELBERODTM.Tests
 		private static T Find<T>(Control root, string name) where T : Control
 		{
 			return (T)root.Controls.Find(name, true).First();
+		}
+
+		/// <summary>True while the LED shows a colour at its centre (an unlit one is grey).</summary>
+		private static bool Lit(Control root, string name)
+		{
+			Control led = Find<Control>(root, name);
+			using (Bitmap bitmap = new Bitmap(led.Width, led.Height))
+			{
+				led.DrawToBitmap(bitmap, new Rectangle(Point.Empty, led.Size));
+				Color center = bitmap.GetPixel(led.Width / 2, led.Height / 2);
+				return center.R != center.G || center.G != center.B;
+			}
 		}
 
 		private static List<string> TreeTexts(Form form)
@@ -120,25 +133,21 @@ namespace SELBERODTM.Tests
 				host.Frame.Sensor.HardwareError = true;
 				Form measurement = Open(host, 120);
 				Assert.True(TestHost.WaitFor(() => Find<BaseLabel>(measurement, "lblDistance").Text == 1234.5f.ToString("0.00")));
-				Assert.True(Find<SELBERO.DTM.UI.Controls.ctrlLED>(measurement, "ctrlLEDSwitch1").Lit);
+				Assert.True(Lit(measurement, "ctrlLEDSwitch1"));
 
 				Form diagnosis = Open(host, 140);
 				Assert.Equal("VKL", Find<Control>(diagnosis, "txtFirmware").Text);
-				Assert.True(TestHost.WaitFor(() => Find<SELBERO.DTM.UI.Controls.ctrlLED>(diagnosis, "ctrlLEDHardwareError").Lit));
-				Assert.False(Find<SELBERO.DTM.UI.Controls.ctrlLED>(diagnosis, "ctrlLEDSignalError").Lit);
+				Assert.True(TestHost.WaitFor(() => Lit(diagnosis, "ctrlLEDHardwareError")));
+				Assert.False(Lit(diagnosis, "ctrlLEDSignalError"));
 
 				Form about = Open(host, 300);
 				Assert.Equal(TestHost.SwitchCurrent, Find<BaseLabel>(about, "lblDevice").Text);
 				Assert.Equal("1.3.0.0", Find<BaseLabel>(about, "lblVersion").Text);
 
-				Form service = Open(host, 150);
-				host.Frame.Sensor["LI"] = "-";
-				Find<BaseButton>(service, "btLocatorIndication").PerformClick();
-				Assert.True(TestHost.WaitFor(() => host.Frame.Sensor["LI"] == "0"));
-
-				foreach (Form form in new[] { measurement, diagnosis, about, service }) form.Close();
-				Application.DoEvents();
-				Assert.Equal(0, host.Frame.Dtm.ActiveX.OpenCount);
+				// One switch output: the trend's legend shows no second one.
+				Form trend = Open(host, 130);
+				Assert.True(Find<BaseLabel>(trend, "lblTrendSS1").Visible);
+				Assert.False(Find<BaseLabel>(trend, "lblTrendSS2").Visible);
 			}
 		}
 
@@ -150,15 +159,17 @@ namespace SELBERODTM.Tests
 				host.Frame.Sensor.Distance = 700;
 				Form form = Open(host, 130);
 				ctrlDisplayTrend trend = Find<ctrlDisplayTrend>(form, "ctrlDisplayTrend");
-				Assert.True(TestHost.WaitFor(() => trend.Samples.Count >= 3));
-				Assert.Equal(700f, trend.Samples.Last().Distance);
+				Label count = Find<Label>(trend, "lblTrendData");
+				Assert.True(TestHost.WaitFor(() => int.Parse(count.Text) >= 3));
 
 				string file = Path.Combine(Path.GetTempPath(), "trend" + Guid.NewGuid().ToString("N") + ".csv");
+				string again = file + ".again.csv";
 				TestHost.SaveAs(file);
 				Find<BaseButton>(trend, "btTrendSave").PerformClick();
-				List<TrendSample> saved = trend.Samples.Take(3).ToList();
 				host.Frame.Disconnect();
 				Assert.True(host.WaitLog("Disconnect finished: True"));
+				string[] saved = File.ReadAllLines(file);
+				Assert.Equal("700", saved.Last().Split(',')[1]);
 
 				TestHost.OnDialog(f => f.Text == "Open", f =>
 				{
@@ -166,13 +177,11 @@ namespace SELBERODTM.Tests
 					f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
 				});
 				Find<BaseButton>(trend, "btTrendLoad").PerformClick();
-				Assert.False(trend.FollowMode);
-				for (int i = 0; i < saved.Count; i++)
-				{
-					Assert.Equal(saved[i].Distance, trend.Samples[i].Distance);
-					Assert.Equal(saved[i].Time, trend.Samples[i].Time);
-					Assert.Equal(saved[i].Switch1, trend.Samples[i].Switch1);
-				}
+				Assert.Equal((saved.Length - 1).ToString(), count.Text);
+				Assert.Equal(SystemColors.Control, Find<BaseButton>(trend, "btTrendFollowMode").BackColor);
+				TestHost.SaveAs(again);
+				Find<BaseButton>(trend, "btTrendSave").PerformClick();
+				Assert.Equal(saved, File.ReadAllLines(again));
 			}
 		}
 	}

@@ -34,8 +34,14 @@ namespace SELBERODTM.Tests
 			Xunit.Assert.True(host.Frame.SetCommunication());
 			Xunit.Assert.True(host.Frame.Connect());
 			Xunit.Assert.True(host.WaitLog("Connect finished: True"));
-			Xunit.Assert.True(host.Frame.Dtm.CommModule.WaitIdle(5000));
+			Xunit.Assert.True(host.WaitDeviceInformation());
 			return host;
+		}
+
+		/// <summary>Waits until the device information that the connect reads has come in (the part number comes last, before the analog range).</summary>
+		public bool WaitDeviceInformation()
+		{
+			return WaitFor(() => Obj("VarDevicePartNumber").String == Frame.Sensor["PN"]);
 		}
 
 		public DtmBo Bo { get { return (DtmBo)Frame.Dtm.BOModule; } }

@@ -98,6 +98,9 @@ namespace SELBERO.DTM.BusinessObject
 				Tracer.TraceIn();
 
 				m_DeviceDesription = m_DeviceDescriptionList.GetDeviceDescription(deviceTypeName);
+				// The active instance mode is the entry's analog output type ("I", "U" or ""); the
+				// connect reads the analog output range by it.
+				GetObject(DATASET.PAC_DATASET, (uint)DS_ID.DSID_PARAMETER_ACTIVE_INSTANCE_MODE).Value = m_DeviceDesription.AnalogOutputType;
 
 				GetDataSet(DATASET.DATASET_2).Add(new CWGenericDataType((int)CDIM.CDIM_SENSORTYPE, CDIM.CDIM_SENSORTYPE.ToString(), m_DeviceDesription.DevicePicture, "", PERSISTENT.TRANSIENT));
 				GetDataSet(DATASET.DATASET_2).Add(new CWGenericDataType((int)CDIM.CDIM_HEADLINE, CDIM.CDIM_HEADLINE.ToString(), m_DeviceDesription.DeviceName, "", PERSISTENT.TRANSIENT));

@@ -19,7 +19,6 @@ namespace CWGenericBase
 	public abstract partial class CWBaseComm : BaseClass
 	{
 		private readonly Queue<Action> m_Jobs = new Queue<Action>();
-		private int m_Pending;
 		private bool m_Released;
 		private Thread m_Worker;
 		private IFdtCommunication m_Channel;
@@ -56,7 +55,6 @@ namespace CWGenericBase
 			{
 				m_Released = true;
 				m_Jobs.Clear();
-				m_Pending = 0;
 				Monitor.PulseAll(m_Jobs);
 			}
 			m_Channel = null;
@@ -119,21 +117,6 @@ namespace CWGenericBase
 			return false;
 		}
 
-		/// <summary>Waits until every queued job has run; false on timeout.</summary>
-		public bool WaitIdle(int millisecondsTimeout)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(millisecondsTimeout);
-			lock (m_Jobs)
-			{
-				while (m_Pending > 0)
-				{
-					int left = (int)(end - DateTime.Now).TotalMilliseconds;
-					if (left <= 0 || !Monitor.Wait(m_Jobs, left)) return m_Pending == 0;
-				}
-			}
-			return true;
-		}
-
 		/// <summary>True while a connection is open or being made (requests queued now run after the connect).</summary>
 		protected bool IsConnectedOrConnecting { get { return IsConnected || m_Connecting; } }
 
@@ -143,7 +126,6 @@ namespace CWGenericBase
 			{
 				if (m_Released) return false;
 				m_Jobs.Enqueue(job);
-				m_Pending++;
 				if (m_Worker == null)
 				{
 					m_Worker = new Thread(WorkerLoop);
@@ -174,11 +156,6 @@ namespace CWGenericBase
 				catch (Exception ex)
 				{
 					Tracer.Exception(TRACE_MODULE.TM_COMM, ex);
-				}
-				lock (m_Jobs)
-				{
-					if (m_Pending > 0) m_Pending--;
-					Monitor.PulseAll(m_Jobs);
 				}
 			}
 		}

@@ -43,7 +43,6 @@ namespace CWGenericBase
 
 		public void AddDelegate(ActiveXChangeHandler handler) { lock (m_Handlers) m_Handlers.Add(handler); }
 		public void RemoveDelegate(ActiveXChangeHandler handler) { lock (m_Handlers) m_Handlers.Remove(handler); }
-		public int OpenCount { get { return m_Open; } }
 
 		public void NotifyChange(bool opened, int functionId, string instanceId)
 		{

@@ -122,18 +122,6 @@ namespace SELBERO.DTM.UI.Controls
 			get { return(m_Rectangular); }
 			set { m_Rectangular = value; Invalidate(); }
 		}
-
-		/// <summary>
-		/// True while the LED is lit.
-		/// </summary>
-		[Browsable(false)]
-		public bool Lit
-		{
-			get
-			{
-				return(m_Lit);
-			}
-		}
 		#endregion
 
 		#region IBaseGuiControl

@@ -81,6 +81,7 @@ namespace SELBERO.DTM.UI.Display
 		private int m_ViewStart = 0;
 		private float m_DistanceRange = 1;
 		private string m_AnalogOutputType = "";
+		private int m_NumDigitalOutput = 0;
 
 		public ctrlDisplayTrend() : base(VAR.MenuTrend.ToString(), false)
 		{
@@ -353,36 +354,17 @@ namespace SELBERO.DTM.UI.Display
 		#endregion
 
 		/// <summary>
-		/// The recorded (or loaded) samples, oldest first.
-		/// </summary>
-		public IList<TrendSample> Samples
-		{
-			get
-			{
-				return m_Samples.AsReadOnly();
-			}
-		}
-
-		/// <summary>
-		/// In follow mode the view shows the newest samples.
-		/// </summary>
-		public bool FollowMode
-		{
-			get
-			{
-				return m_FollowMode;
-			}
-		}
-
-		/// <summary>
-		/// The container hands over the DTM; the device's measurement range and analog output type
-		/// set the scales and the legend, then the recording starts.
+		/// The container hands over the DTM; the device's measurement range, switch outputs and
+		/// analog output type set the scales and the legend, then the recording starts.
 		/// </summary>
 		void IBaseVariableManager.InitializeControl(IXPComponentManager componentmanager, IBaseDisplayManager displaymanager, IBaseVariableWriter variablewriter)
 		{
 			m_Dtm = componentmanager.Dtm;
 			m_DistanceRange = m_Dtm.BOModule.GetObjectByName(VAR.VarDeviceMeasurementDistance.ToString()).Float;
 			m_AnalogOutputType = m_Dtm.BOModule.GetObjectByName(VAR.VarDeviceAnalogOutputType.ToString()).String;
+			m_NumDigitalOutput = m_Dtm.BOModule.GetObjectByName(VAR.VarDeviceNumOutputDigital.ToString()).Int;
+			lblTrendSS1.Visible = (m_NumDigitalOutput > 0);
+			lblTrendSS2.Visible = (m_NumDigitalOutput > 1);
 			lblTrendIOUT.Visible = (m_AnalogOutputType == "I");
 			lblTrendUOUT.Visible = (m_AnalogOutputType == "U");
 			tmrTrend.Start();
@@ -597,11 +579,11 @@ namespace SELBERO.DTM.UI.Display
 				AddPoint(lines[4], plot, x, sample.AnalogOut / analogMax, false);
 			}
 			BaseLabel[] legend = new BaseLabel[] { lblTrendAD, lblTrendTEM, lblTrendSS1, lblTrendSS2, lblTrendIOUT };
-			// A device without analog output draws no analog line.
-			int count = (m_AnalogOutputType != "" ? lines.Length : lines.Length - 1);
-			for (int i = 0; i < count; i++)
+			// Only the outputs that the device has are drawn.
+			bool[] drawn = new bool[] { true, true, m_NumDigitalOutput > 0, m_NumDigitalOutput > 1, m_AnalogOutputType != "" };
+			for (int i = 0; i < lines.Length; i++)
 			{
-				if (lines[i].Count > 1)
+				if (drawn[i] && lines[i].Count > 1)
 				{
 					using (Pen pen = new Pen(legend[i].ForeColor, 1.5f))
 					{
