@@ -35,7 +35,7 @@ namespace CWBaseDefinitions
 
 		public void AddStandardFunction(APPLIDS applid, string help, string icon, long id, STATUS status, FEATURE feature, string p1, string p2, DATASET ds, string progid)
 		{
-			m_Children.Add(new FunctionInfo { Name = applid.ToString(), m_ApplicationId = applid, Id = id, ProgId = progid });
+			m_Children.Add(new FunctionInfo { Name = StandardName(applid), m_ApplicationId = applid, Id = id, ProgId = progid });
 		}
 
 		public void AddUserFunction(string name, string help, string icon, long id, STATUS status, FEATURE feature, string p1, string p2, DATASET ds)
@@ -50,9 +50,21 @@ namespace CWBaseDefinitions
 
 		public FunctionInfo CreateFunctionGroup(APPLIDS applid, string help, string icon, STATUS status)
 		{
-			FunctionInfo group = new FunctionInfo { Name = applid.ToString(), m_ApplicationId = applid, Id = -1 };
+			FunctionInfo group = new FunctionInfo { Name = StandardName(applid), m_ApplicationId = applid, Id = -1 };
 			m_Children.Add(group);
 			return group;
+		}
+
+		/// <summary>The name a frame shows for a standard function or group, which the DTM adds without a name.</summary>
+		private static string StandardName(APPLIDS applid)
+		{
+			switch (applid)
+			{
+				case APPLIDS.APPLID_MAIN_PARAMETER: return "Parameter";
+				case APPLIDS.APPLID_SETTINGS_OVERVIEW: return "Settings overview";
+				case APPLIDS.APPLID_DIAGNOSIS_STATUS: return "Diagnosis";
+				default: return applid.ToString();
+			}
 		}
 
 		/// <summary>Every function below this node, groups left out.</summary>
