@@ -72,8 +72,12 @@ namespace SELBERODTM.Tests
 
 				host.Frame.Sensor["FODS"] = "2;3;4";
 				host.Frame.Sensor["FOM2S"] = "O";
+				host.Frame.Sensor["FOD"] = "0;6;8";
 				host.Frame.Upload();
 				Assert.True(TestHost.WaitFor(() => host.Frame.Log.FindAll(l => l == "Upload finished: True").Count == 2));
+				Assert.Equal(2, host.Obj("VarNoEchoMode").Int);
+				Assert.Equal(6, host.Obj("VarNoEchoOnDelay").Int);
+				Assert.Equal(8, host.Obj("VarNoEchoOffDelay").Int);
 				Assert.Equal(2, host.Frame.Log.FindAll(l => l.Contains(host.Bo.GetLangStringMsg("MsgReadFODError").Split('%')[0].Split('{')[0])).Count);
 			}
 		}

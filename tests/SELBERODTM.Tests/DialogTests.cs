@@ -88,6 +88,10 @@ namespace SELBERODTM.Tests
 				TestHost.SaveAs(null);
 				Assert.False(host.Frame.InvokeFunction(201));
 				Assert.True(host.LogHas("): False"));
+
+				// A file that can't be written fails the export.
+				TestHost.SaveAs(Path.Combine(TempFile(), "missing.txt"));
+				Assert.False(host.Frame.InvokeFunction(201));
 			}
 		}
 

@@ -121,6 +121,27 @@ namespace SELBERODTM.Tests
 				Assert.True(Find<Panel>(evaluation, "panelEvalutionMethod2").Visible);
 				Assert.False(Find<Panel>(evaluation, "panelEvalutionMethod1").Visible);
 			}
+			using (TestHost current = new TestHost(TestHost.SwitchCurrent))
+			{
+				Form form = Open(current, 100);
+				ctrlDisplayEvaluation evaluation = Find<ctrlDisplayEvaluation>(form, "ctrlDisplayEvaluation");
+				List<string> changed = new List<string>();
+				evaluation.OnChanged += (sender, name, value) => changed.Add(name);
+				Find<ComboBox>(evaluation, "cmbOutputAnalogCurrentErrorState").SelectedIndex = 1;
+				Assert.Contains("VarFailureOutputAnalogCurrentEchoMode", changed);
+
+				// The no-echo switch point going off and back on lets "NE" be entered again.
+				foreach (int flag in new[] { 1, 0, 1 })
+				{
+					current.Obj("VarNoEchoSwitchPoint").Value = flag;
+					Application.DoEvents();
+				}
+				BaseTextBox text = Find<BaseTextBox>(Find<ctrlDisplayOutputAnalog>(form, "ctrlDisplayOutputAnalog"), "txtSwitchPoint1");
+				text.Text = "NE";
+				text.ConfirmValue();
+				Find<Button>(form, "btApply").PerformClick();
+				Assert.Equal(0f, current.Obj("VarSwitchDistance1Analog").Float);
+			}
 		}
 
 		[Fact]

@@ -1144,7 +1144,7 @@ namespace SELBERO.DTM.VARIKONTL
 						// values, as the inverse of PrepareDownload. A nonzero delay mode with
 						// both echo-loss delays at zero reads back as mode 0. A nonzero delay mode
 						// with any echo-loss delay set reads back as mode 1 and takes those
-						// delays. Delay mode 0 reads back as mode 2 and keeps the current no-echo
+						// delays. Delay mode 0 reads back as mode 2 and takes the failure-output
 						// delays. For example, delay mode 2 with echo-loss on 0 and off 5 gives
 						// mode 1, on delay 0 and off delay 5.
 						if (GetObject(DATASET.PDS, (int)VAR.VarFailureOutputDelayMode).Int != 0)
@@ -1163,8 +1163,8 @@ namespace SELBERO.DTM.VARIKONTL
 						else
 						{
 							noEchoMode.Value = 2;
-							noEchoOffDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOffDelay).Int;
-							noEchoOnDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarNoEchoOnDelay).Int;
+							noEchoOffDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarFailureOutputOffDelay).Int;
+							noEchoOnDelay.Value = GetObject(DATASET.PDS, (int)VAR.VarFailureOutputOnDelay).Int;
 						}
 						
 						// These values are derived and not set by the user, so their to-be-written

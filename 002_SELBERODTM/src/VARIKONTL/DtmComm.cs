@@ -65,6 +65,9 @@ namespace SELBERO.DTM.VARIKONTL
             {
                 this.Tracer.TraceIn();
 
+                // A module released before any CS_READ_FROM_FILE still holds this subscription.
+                this.DTMModule.Delegates.DelegateStateChanged -= OnStateChange;
+
                 // Detach the handler before disposing, so the validator can no longer call
                 // ValidateFinished on a released module.
                 if (m_ConnectValidator != null)

@@ -349,6 +349,7 @@ namespace SELBERO.DTM.VARIKONTL
                 if (RegSubKey != null)
                 {
                     result = RegSubKey.GetValue(item, defvalue).ToString();
+                    RegSubKey.Close();
                 }
             }
             catch

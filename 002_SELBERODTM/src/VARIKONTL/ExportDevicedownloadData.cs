@@ -98,43 +98,45 @@ namespace SELBERO.DTM.VARIKONTL
 				
 				if(result)
 				{
-					Stream tempStream = dialogSaveAs.OpenFile(); 
-					
-					if(tempStream.CanWrite == true)
+					using (Stream tempStream = dialogSaveAs.OpenFile())
 					{
-						StreamWriter sw = new StreamWriter(tempStream);
-						
-						sw.WriteLine(CDEVICE+"="+m_Bo.DTMModule.DtmDeviceName);
-						sw.WriteLine(CTIME+"="+DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
-
-						// This must run before UploadCmdList is read, because the loop below
-						// writes whatever that list holds.
-						m_Bo.PrepareDownload();
-
-						ArrayList listUCPROG1 = m_Bo.UploadCmdList;
-						for (int i = 0; i < listUCPROG1.Count; i++) 
+						if(tempStream.CanWrite == true)
 						{
-							UCPROG1TransactionInfo info = ((UCPROG1BaseCmd)listUCPROG1[i]).GetWriteTransaction("EXPORT");
-							// A command with a known code is written as "CMD=data". Entries with
-							// CMD_UNKNOWN are written as the raw request data only.
-							if (info.Cmd != UCPROG1CMD.CMD_UNKNOWN) 
+							using (StreamWriter sw = new StreamWriter(tempStream))
 							{
-								sw.WriteLine(info.Cmd.ToString() + "=" + info.CmdRequestData);
-							}
-							else
-							{
-								sw.WriteLine(info.CmdRequestData);
+								sw.WriteLine(CDEVICE+"="+m_Bo.DTMModule.DtmDeviceName);
+								sw.WriteLine(CTIME+"="+DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+
+								// This must run before UploadCmdList is read, because the loop below
+								// writes whatever that list holds.
+								m_Bo.PrepareDownload();
+
+								ArrayList listUCPROG1 = m_Bo.UploadCmdList;
+								for (int i = 0; i < listUCPROG1.Count; i++) 
+								{
+									UCPROG1TransactionInfo info = ((UCPROG1BaseCmd)listUCPROG1[i]).GetWriteTransaction("EXPORT");
+									// A command with a known code is written as "CMD=data". Entries with
+									// CMD_UNKNOWN are written as the raw request data only.
+									if (info.Cmd != UCPROG1CMD.CMD_UNKNOWN) 
+									{
+										sw.WriteLine(info.Cmd.ToString() + "=" + info.CmdRequestData);
+									}
+									else
+									{
+										sw.WriteLine(info.CmdRequestData);
+									}
+								}
+
+								sw.Close();
 							}
 						}
+						else
+						{
+							result = false;
+						}
 
-						sw.Close();
+						tempStream.Close();
 					}
-					else
-					{
-						result = false;
-					}
-
-					tempStream.Close();
 				}
 				Tracer.TraceOut();
 			
@@ -142,6 +144,7 @@ namespace SELBERO.DTM.VARIKONTL
 			catch (Exception ex)
 			{
 				Tracer.Exception(TRACE_MODULE.MODULE_COMMON, ex);
+				result = false;
 			}
 
 			return result;

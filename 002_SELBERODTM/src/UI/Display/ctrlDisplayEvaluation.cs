@@ -217,6 +217,7 @@ namespace SELBERO.DTM.UI.Display
       this.cmbOutputAnalogCurrentErrorState.VariableName  = VARIKONTL.VAR.VarFailureOutputAnalogCurrentEchoMode.ToString();
       this.cmbOutputAnalogCurrentErrorState.Handling = enumHandling.Handling_SetZero;
       this.cmbOutputAnalogCurrentErrorState.UseHandling   = false;
+      this.cmbOutputAnalogCurrentErrorState.OnChanged    += new DelegateOnChanged(this.OnVarChanged);
 
       this.lblCOutputAnalogVoltageErrorState.VariableName = VARIKONTL.VAR.VarFailureOutputAnalogVoltageEchoMode.ToString();
 

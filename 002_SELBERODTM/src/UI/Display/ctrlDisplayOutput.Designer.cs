@@ -949,6 +949,14 @@ namespace SELBERO.DTM.UI.Display
                         txtSwitchPoint2.ValidCharacters = "0123456789.,";
                         txtSwitchPoint2.UmcMode = false;
                     }
+                    else
+                    {
+                        txtSwitchPoint1.ValidCharacters = "0123456789.,NE";
+                        txtSwitchPoint1.UmcMode = true;
+
+                        txtSwitchPoint2.ValidCharacters = "0123456789.,NE";
+                        txtSwitchPoint2.UmcMode = true;
+                    }
                 }
             }
             else if (iVariable == m_SwitchNegativId)

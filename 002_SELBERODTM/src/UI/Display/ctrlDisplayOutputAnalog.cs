@@ -375,13 +375,20 @@ namespace SELBERO.DTM.UI.Display
 				{
 					m_NoEchoSwitchPoint = switchPoint;
 					// Turning the state off drops N and E from both fields and clears UmcMode.
-					// Turning it on changes nothing here.
+					// Turning it on restores them.
 					if (m_NoEchoSwitchPoint == false)
 					{
 						this.txtSwitchPoint1.ValidCharacters = "0123456789.,";
 						this.txtSwitchPoint1.UmcMode = false;
 						this.txtSwitchPoint2.ValidCharacters = "0123456789.,";
 						this.txtSwitchPoint2.UmcMode = false;
+					}
+					else
+					{
+						this.txtSwitchPoint1.ValidCharacters = "0123456789.,NE";
+						this.txtSwitchPoint1.UmcMode = true;
+						this.txtSwitchPoint2.ValidCharacters = "0123456789.,NE";
+						this.txtSwitchPoint2.UmcMode = true;
 					}
 				}
 			}
