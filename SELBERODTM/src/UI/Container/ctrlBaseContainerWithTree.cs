@@ -153,7 +153,7 @@ namespace SELBERO.DTM.UI.Container
 		/// <summary>
 		/// Label names of the Close, Apply, Discard and Default buttons.
 		/// </summary>
-		protected void SetButttonVariables(string close, string apply, string discard, string defaultvalues)
+		protected void SetButtonVariables(string close, string apply, string discard, string defaultvalues)
 		{
 			m_ButtonVariables = new string[] { close, apply, discard, defaultvalues };
 			SetButtonTexts();

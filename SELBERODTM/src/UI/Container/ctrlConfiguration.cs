@@ -22,7 +22,7 @@ namespace SELBERO.DTM.UI.Container
 	/// <summary>
 	/// Summary description for ctrlConfiguration.
 	/// </summary>
-	[Guid("5900d324-332f-41ca-9a2b-6054f8059847")]
+	[Guid(DtmConsts.CGUI_CLASSID_CONFIGURATION)]
 	[ProgId("GarriLio.ConfigurationControl")]
 	[ComVisible(true)]
 	
@@ -101,7 +101,7 @@ namespace SELBERO.DTM.UI.Container
 																  VAR.LabelDeviceDescription		.ToString ( ), 
 																  VAR.VarDevicePicture				.ToString ( ));
 
-			base.SetButttonVariables							( VAR.ButtonClose					.ToString ( ),
+			base.SetButtonVariables							( VAR.ButtonClose					.ToString ( ),
 																  VAR.ButtonApply					.ToString ( ),
 																  VAR.ButtonDiscard					.ToString ( ),
 																  VAR.ButtonDefault					.ToString ( ));

@@ -12,7 +12,7 @@ namespace SELBERO.DTM.UI.Container
 	/// Summary description for Diagnose.
 	/// </summary>
 	[ProgId("GarriLio.DiagnosisControl")]
-	[Guid("AB22EEBF-ECAA-487B-9967-6D22F05CFF7E")]
+	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_DIAGNOSIS)]
 	[ComVisible(true)]
 	public class ctrlDiagnosis : CWGuiControls.Container.CWFDTGuiControlContainer 
 	{
@@ -100,7 +100,7 @@ namespace SELBERO.DTM.UI.Container
             this.ctrlDisplayDiagnosis.TabStop = false;
             this.Controls.Add(this.ctrlDisplayDiagnosis);
             this.Controls.Add(this.ctrlHeaderControl);
-            this.Name = "ctrlAbout";
+            this.Name = "ctrlDiagnosis";
             this.Size = new System.Drawing.Size(456, 372);
             this.Controls.SetChildIndex(this.ctrlHeaderControl, 0);
             this.Controls.SetChildIndex(this.ctrlDisplayDiagnosis, 0);

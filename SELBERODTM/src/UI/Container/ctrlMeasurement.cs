@@ -12,7 +12,7 @@ namespace SELBERO.DTM.UI.Container
 	/// Summary description for Measurement.
 	/// </summary>
     [ProgId("GarriLio.MeasurementControl")]
-	[Guid("5B3454B1-377F-4BE4-903E-EAE0DDAC6C96")]
+	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_MEASUREMENT)]
 	[ComVisible(true)]
 	public class ctrlMeasurement : CWGuiControls.Container.CWFDTGuiControlContainer 
 	{
@@ -99,7 +99,7 @@ namespace SELBERO.DTM.UI.Container
             this.ctrlDisplayDistance.TabStop = false;
             this.Controls.Add(this.ctrlDisplayDistance);
             this.Controls.Add(this.ctrlHeaderControl);
-            this.Name = "ctrlAbout";
+            this.Name = "ctrlMeasurement";
             this.Size = new System.Drawing.Size(456, 372);
             this.Controls.SetChildIndex(this.ctrlHeaderControl, 0);
             this.Controls.SetChildIndex(this.ctrlDisplayDistance, 0);

@@ -12,7 +12,7 @@ namespace SELBERO.DTM.UI.Container
 	/// Summary description for Service.
 	/// </summary>
     [ProgId("GarriLio.ServiceControl")]
-	[Guid("6BFE86DA-E9A6-448F-AC6B-396F2F0C461B")]
+	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_SERVICE)]
 	[ComVisible(true)]
 	public class ctrlService : CWFDTGuiControlContainer 
 	{
@@ -99,7 +99,7 @@ namespace SELBERO.DTM.UI.Container
             this.ctrlDisplayService.TabStop = false;
             this.Controls.Add(this.ctrlDisplayService);
             this.Controls.Add(this.ctrlHeaderControl);
-            this.Name = "ctrlAbout";
+            this.Name = "ctrlService";
             this.Size = new System.Drawing.Size(456, 372);
             this.Controls.SetChildIndex(this.ctrlHeaderControl, 0);
             this.Controls.SetChildIndex(this.ctrlDisplayService, 0);

@@ -12,7 +12,7 @@ namespace SELBERO.DTM.UI.Container
 	/// Summary description for Trend.
 	/// </summary>
     [ProgId("GarriLio.TrendControl")]
-	[Guid("C4793926-1396-452C-92F4-E572530027CD")]
+	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_TREND)]
 	[ComVisible(true)]
 	public class ctrlTrend : CWFDTGuiControlContainer 
 	{
@@ -99,7 +99,7 @@ namespace SELBERO.DTM.UI.Container
             this.ctrlDisplayTrend.TabStop = false;
             this.Controls.Add(this.ctrlDisplayTrend);
             this.Controls.Add(this.ctrlHeaderControl);
-            this.Name = "ctrlAbout";
+            this.Name = "ctrlTrend";
             this.Size = new System.Drawing.Size(456, 372);
             this.Controls.SetChildIndex(this.ctrlHeaderControl, 0);
             this.Controls.SetChildIndex(this.ctrlDisplayTrend, 0);

@@ -44,7 +44,7 @@ namespace SELBERO.DTM.UI.Forms
 			string defaultsectionname;
 			PacResource res;
 			DtmBo bo;
-			string resname = "";
+			string devicename = "";
 			res = dtm.Resource;
 			bo = dtm.BOModule as DtmBo;
 			//
@@ -58,15 +58,15 @@ namespace SELBERO.DTM.UI.Forms
 			if (bo != null)
 			{
 				ctrlHeader.SetDeviceLogo(bo.GetObject(DATASET.DATASET_2, (int) CDIM.CDIM_SENSORTYPE).String);
-				resname = bo.GetObject(DATASET.DATASET_2, (int) CDIM.CDIM_HEADLINE).String;
-				ctrlHeader.SetDeviceName(resname);
+				devicename = bo.GetObject(DATASET.DATASET_2, (int) CDIM.CDIM_HEADLINE).String;
+				ctrlHeader.SetDeviceName(devicename);
 				ctrlHeader.SetDeviceDescription(ToolFunctions.GetLabel(res, VAR.LabelDeviceDescription.ToString(), "", false));
 			}
 
 			// Relies on Name set by InitializeComponent; the form name is the resource section for
 			// every text in this form.
 			defaultsectionname =  this.Name;
-			this.Text = ToolFunctions.GetLabel(res, defaultsectionname, defaultsectionname, "", resname, false);
+			this.Text = ToolFunctions.GetLabel(res, defaultsectionname, defaultsectionname, "", devicename, false);
             btYes.Text = ToolFunctions.GetLabel(res, defaultsectionname, btYes.Name, btYes.Text, "", false);
             btNo.Text = ToolFunctions.GetLabel(res, defaultsectionname, btNo.Name, btNo.Text, "", false);
             lblReset.Text = ToolFunctions.GetLabel(res, defaultsectionname, lblReset.Name, lblReset.Text, "", false);
@@ -95,9 +95,7 @@ namespace SELBERO.DTM.UI.Forms
 		public static bool ShowDialog(out bool uploaddata, DtmMain dtm) 
 		{
 			bool ret = false;
-			frmFactorySettings dlg = null;
-            
-			dlg = new frmFactorySettings(dtm);
+			frmFactorySettings dlg = new frmFactorySettings(dtm);
 			using(dlg) 
 			{
 				ret = (dlg.ShowDialog(out uploaddata) == DialogResult.Yes);
@@ -110,9 +108,7 @@ namespace SELBERO.DTM.UI.Forms
 
 		System.Windows.Forms.DialogResult ShowDialog(out bool uploaddata) 
 		{
-			System.Windows.Forms.DialogResult ret = DialogResult.Cancel;
-
-			ret = ShowDialog();
+			System.Windows.Forms.DialogResult ret = ShowDialog();
 			// uploaddata follows the check box only on Yes; on any other result it is always true.
 			if (ret == DialogResult.Yes)
 				uploaddata = m_UploadData;

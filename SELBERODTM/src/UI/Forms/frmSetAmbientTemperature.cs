@@ -35,9 +35,7 @@ namespace SELBERO.DTM.UI.Forms
 		public static bool ShowDialog(ref float ambienttemperature, DtmMain dtm) 
 		{
 			bool ret = false;
-			frmSetAmbientTemperature dlg = null;
-            
-			dlg = new frmSetAmbientTemperature(dtm, ambienttemperature);
+			frmSetAmbientTemperature dlg = new frmSetAmbientTemperature(dtm, ambienttemperature);
 			using(dlg) 
 			{
 				ret = (dlg.ShowDialog(out ambienttemperature) == DialogResult.OK);
@@ -48,9 +46,7 @@ namespace SELBERO.DTM.UI.Forms
 
 		System.Windows.Forms.DialogResult ShowDialog(out float ambienttemperature) 
 		{
-			System.Windows.Forms.DialogResult ret = DialogResult.Cancel;
-
-			ret = ShowDialog();
+			System.Windows.Forms.DialogResult ret = ShowDialog();
 			if (ret == DialogResult.OK)
 				ambienttemperature = m_AmbientTemperature;
 			else
@@ -64,7 +60,7 @@ namespace SELBERO.DTM.UI.Forms
 			string defaultsectionname;
 			PacResource res;
 			DtmBo bo;
-			string resname = "";
+			string devicename = "";
 			components = null;
 			m_AmbientTemperature = 0;
 			m_InvalidValueText = "";
@@ -80,8 +76,8 @@ namespace SELBERO.DTM.UI.Forms
 			if (bo != null)
 			{
 				ctrlHeader.SetDeviceLogo(bo.GetObject(DATASET.DATASET_2, (int) CDIM.CDIM_SENSORTYPE).String);
-				resname = bo.GetObject(DATASET.DATASET_2, (int) CDIM.CDIM_HEADLINE).String;
-				ctrlHeader.SetDeviceName(resname);
+				devicename = bo.GetObject(DATASET.DATASET_2, (int) CDIM.CDIM_HEADLINE).String;
+				ctrlHeader.SetDeviceName(devicename);
 				ctrlHeader.SetDeviceDescription(ToolFunctions.GetLabel(res, VAR.LabelDeviceDescription.ToString(), "", false));
 			}
 
@@ -90,7 +86,7 @@ namespace SELBERO.DTM.UI.Forms
 			defaultsectionname =  this.Name;
 			// Must come before the text box is filled below, since the box shows this value.
 			m_AmbientTemperature = ambienttemperature;
-			this.Text = ToolFunctions.GetLabel(res, defaultsectionname, defaultsectionname, "", resname, false);
+			this.Text = ToolFunctions.GetLabel(res, defaultsectionname, defaultsectionname, "", devicename, false);
 			btCancel.Text = ToolFunctions.GetLabel(res, defaultsectionname, btCancel.Name, btCancel.Text, "", false);
 			btOK.Text = ToolFunctions.GetLabel(res, defaultsectionname, btOK.Name, btOK.Text, "", false);
 			lblAmbientTemperature.Text = ToolFunctions.GetLabel(res, defaultsectionname, lblAmbientTemperature.Name, lblAmbientTemperature.Text, "", false);
@@ -234,12 +230,9 @@ namespace SELBERO.DTM.UI.Forms
 
 		private void txtAmbientTemperature_TextChanged(object sender, System.EventArgs e)
 		{
-			bool valid = false;
-			valid = ToolFunctions.ValidateControlText(this.txtAmbientTemperature, GeneralConsts.CVALIDDECCHARSMINUS);
-
             // Here validation only moves the caret; the value itself is checked when the dialog
             // closes with OK.
-            if (!valid)
+            if (!ToolFunctions.ValidateControlText(this.txtAmbientTemperature, GeneralConsts.CVALIDDECCHARSMINUS))
 				this.txtAmbientTemperature.SelectionStart = this.txtAmbientTemperature.Text.Length;
 		}
 	}
