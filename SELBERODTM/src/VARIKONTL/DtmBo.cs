@@ -146,9 +146,9 @@ namespace SELBERO.DTM.VARIKONTL
 				
 				// Unit 1 selects the percent value and any other unit selects the millimetre
 				// value, so exactly one of the two is valid at a time.
-				bool boolChanged = (Changed.Int == 1);
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis11).Validity = !boolChanged;
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent11).Validity = boolChanged;
+				bool percentUnit = (Changed.Int == 1);
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis11).Validity = !percentUnit;
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent11).Validity = percentUnit;
 				
 				Tracer.TraceOut();
 			}
@@ -164,9 +164,9 @@ namespace SELBERO.DTM.VARIKONTL
 			{
 				Tracer.TraceIn();
 				
-				bool boolChanged = (Changed.Int == 1);
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis12).Validity = !boolChanged;
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent12).Validity = boolChanged;
+				bool percentUnit = (Changed.Int == 1);
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis12).Validity = !percentUnit;
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent12).Validity = percentUnit;
 				
 				Tracer.TraceOut();
 			}
@@ -182,9 +182,9 @@ namespace SELBERO.DTM.VARIKONTL
 			{
 				Tracer.TraceIn();
 				
-				bool boolChanged = (Changed.Int == 1);
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis21).Validity = !boolChanged;
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent21).Validity = boolChanged;
+				bool percentUnit = (Changed.Int == 1);
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis21).Validity = !percentUnit;
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent21).Validity = percentUnit;
 				
 				Tracer.TraceOut();
 			}
@@ -200,9 +200,9 @@ namespace SELBERO.DTM.VARIKONTL
 			{
 				Tracer.TraceIn();
 				
-				bool boolChanged = (Changed.Int == 1);
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis22).Validity = !boolChanged;
-				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent22).Validity = boolChanged;
+				bool percentUnit = (Changed.Int == 1);
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresis22).Validity = !percentUnit;
+				GetObject(DATASET.PDS, (int)VAR.VarSwitchHysteresisPercent22).Validity = percentUnit;
 				
 				Tracer.TraceOut();
 			}
@@ -278,7 +278,7 @@ namespace SELBERO.DTM.VARIKONTL
 			{
 				Tracer.TraceIn();
 				
-				CWGenericDataType Dist = (CWGenericDataType)GetObject(DATASET.PDS, (int)VAR.VarDistance);
+				CWGenericDataType Dist = GetObject(DATASET.PDS, (int)VAR.VarDistance);
 				// A distance of zero or below is shown as an empty string instead of a number. The
 				// validity is copied over either way.
 				if (Changed.Float > 0)
@@ -334,7 +334,7 @@ namespace SELBERO.DTM.VARIKONTL
 				UCPROG1BaseCmd cmd = null;
 				//isLSU设备标识：为TRUE，对应部分数据持久化特殊处理LSU需求下暂时传感器循环更新时间
 				bool isLSU = false;
-				CWGenericDataType obj = null;
+				CWGenericDataType evaluationMethod = null;
 				// An empty vendor in the device description keeps the default vendor name.
 				if(devdesc.Vendor != ""){
                     m_Vendor = devdesc.Vendor;
@@ -357,7 +357,7 @@ namespace SELBERO.DTM.VARIKONTL
 				AddObjectInt((int)VAR.VarSwitchPointLow, 0, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarResetDtmToDefaults, 0, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDTMCommTypeText, "UC-PROG1", "", PERSISTENT.TRANSIENT, true, null, false);
-                AddObjectInt((int)VAR.VarDtmVersion, "1.3.0.0", "", PERSISTENT.TRANSIENT, true, null, false);
+                AddObjectInt((int)VAR.VarDtmVersion, DtmConsts.CDEV_VERSION, "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDtmBuildDate, DtmConsts.CDEV_DATE.ToShortDateString(), "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDTMReleaseNote, "", "", PERSISTENT.TRANSIENT, true, null, false);
 				AddObjectInt((int)VAR.VarDeviceManufacturer, m_Vendor, "", PERSISTENT.TRANSIENT, true, null, enumReadOnlyHandling.SaveAlways, false);
@@ -389,7 +389,7 @@ namespace SELBERO.DTM.VARIKONTL
 				AddObjectInt((int)VAR.MenuEvaluation, "", "", PERSISTENT.TRANSIENT, true, null, false);
 				// The object is kept so that the allowed enum values can be limited below. AF
 				// devices allow Standard and AF, and all others allow Standard, PM_M and PM_MM.
-				obj = AddObjectInt((int)VAR.VarEvaluationMethod, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnEvalutationMethodChanged), true);
+				evaluationMethod = AddObjectInt((int)VAR.VarEvaluationMethod, 0, "", PERSISTENT.VOLATILE, true, new CWGenericBase.ObjectChanged(OnEvalutationMethodChanged), true);
 				
 				if (m_RainblankingFlag)
 				{
@@ -401,11 +401,11 @@ namespace SELBERO.DTM.VARIKONTL
 					AddObjectInt((int)VAR.VarAmplitudeThreshold2, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					AddObjectInt((int)VAR.VarFirstEcho, 0, "", PERSISTENT.VOLATILE, true, null, true);
 					
-					obj.SetValidEnums(new int[] { (int)enumEvaluationMethodVal.Standard, (int)enumEvaluationMethodVal.AF });
+					evaluationMethod.SetValidEnums(new int[] { (int)enumEvaluationMethodVal.Standard, (int)enumEvaluationMethodVal.AF });
 				}
 				else
 				{
-					obj.SetValidEnums(new int[] { (int)enumEvaluationMethodVal.Standard, (int)enumEvaluationMethodVal.PM_M, (int)enumEvaluationMethodVal.PM_MM });
+					evaluationMethod.SetValidEnums(new int[] { (int)enumEvaluationMethodVal.Standard, (int)enumEvaluationMethodVal.PM_M, (int)enumEvaluationMethodVal.PM_MM });
 				}
 				
 				AddObjectInt((int)VAR.VarEvaluationMethod_M_M, 0, "", PERSISTENT.VOLATILE, true, null, true);
@@ -886,7 +886,7 @@ namespace SELBERO.DTM.VARIKONTL
 				// The display read command is not part of upload or download. It is used only by
 				// the cyclic reader.
 				AddCmd(cmd, false);
-				m_CyclicDataReader = new DtmCyclicDataReader(base.DTMModule,(UCPROG1RDCmd)cmd);
+				m_CyclicDataReader = new DtmCyclicDataReader(base.DTMModule,cmd);
 
 				Tracer.TraceOut();
 			}
@@ -968,7 +968,7 @@ namespace SELBERO.DTM.VARIKONTL
 		public override bool WriteGUIValue(DATASET enDataSet, int ObjectId, object Value)
 		{
 			bool retVal = false;
-			float dtmValue = 0;
+			float distance = 0;
 			
 			retVal = base.WriteGUIValue(enDataSet, ObjectId ,Value);
 			if (retVal)
@@ -1005,45 +1005,45 @@ namespace SELBERO.DTM.VARIKONTL
 						// Teach-in copies the current measured distance into the chosen teach
 						// point. A reading of zero or below, meaning no valid echo, leaves the
 						// point unchanged.
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
-						if (dtmValue > 0)
+						distance = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
+						if (distance > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine11).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine11).Value = distance;
 						}
 						break;
 					case (int)VAR.ButtonSwitchDistanceDetermine21:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
-						if (dtmValue > 0)
+						distance = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
+						if (distance > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine21).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine21).Value = distance;
 						}
 						break;
 					case (int)VAR.ButtonSwitchDistanceDetermine12:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
-						if (dtmValue > 0)
+						distance = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
+						if (distance > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine12).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine12).Value = distance;
 						}
 						break;
 					case (int)VAR.ButtonSwitchDistanceDetermine22:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
-						if (dtmValue > 0)
+						distance = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
+						if (distance > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine22).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine22).Value = distance;
 						}
 						break;
 					case (int)VAR.ButtonSwitchDistanceDetermine1Analog:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
-						if (dtmValue > 0)
+						distance = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
+						if (distance > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine1Analog).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine1Analog).Value = distance;
 						}
 						break;
 					case (int)VAR.ButtonSwitchDistanceDetermine2Analog:
-						dtmValue = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
-						if (dtmValue > 0)
+						distance = GetObject(DATASET.PDS, (int)VAR.VarDistanceFloat).Float;
+						if (distance > 0)
 						{
-							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine2Analog).Value = dtmValue;
+							GetObject(DATASET.PDS, (int)VAR.VarSwitchDistanceDetermine2Analog).Value = distance;
 						}
 						break;
 					case (int)VAR.VarLocatorIndication:

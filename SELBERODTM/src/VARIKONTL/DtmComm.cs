@@ -211,30 +211,30 @@ namespace SELBERO.DTM.VARIKONTL
             // A failed validation queues no reads.
             if (success)
             {
-                DtmBo hDtmCtrl = BOModule as DtmBo;
+                DtmBo hDtmBo = BOModule as DtmBo;
                 string sActInstanceMode = "";
                 // The mode is read once before queueing, and it decides the optional reads below.
-                sActInstanceMode = hDtmCtrl.GetObject(DATASET.PAC_DATASET, (uint)DS_ID.DSID_PARAMETER_ACTIVE_INSTANCE_MODE).String;
+                sActInstanceMode = hDtmBo.GetObject(DATASET.PAC_DATASET, (uint)DS_ID.DSID_PARAMETER_ACTIVE_INSTANCE_MODE).String;
 
                 // These six reads are always requested after a successful validation, in this
                 // order.
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceSerial.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceFirmware.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceFirmwareVersion.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DeviceFirmwareDate.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.LocatorIndication.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
-                TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.DevicePartnumber.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.DeviceSerial.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
+                TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.DeviceFirmware.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
+                TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.DeviceFirmwareVersion.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
+                TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.DeviceFirmwareDate.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
+                TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.LocatorIndication.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
+                TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.DevicePartnumber.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
 
                 // Mode "I" adds AnalogLow. Any non-empty mode, "I" included, also adds AnalogHigh,
                 // so "I" gets eight reads and an empty mode gets six.
                 if (sActInstanceMode == "I")
                 {
-                    TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.AnalogLow.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                    TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.AnalogLow.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
                 }
 
                 if (sActInstanceMode != "")
                 {
-                    TransactionRequest(hDtmCtrl.GetCmd(UCPROG1CMD.AnalogHigh.ToString()).GetReadTransaction(CommunicationReference), hDtmCtrl);
+                    TransactionRequest(hDtmBo.GetCmd(UCPROG1CMD.AnalogHigh.ToString()).GetReadTransaction(CommunicationReference), hDtmBo);
                 }
             }
         }

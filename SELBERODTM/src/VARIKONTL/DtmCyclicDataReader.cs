@@ -125,7 +125,7 @@ namespace SELBERO.DTM.VARIKONTL
             }
         }
 
-        private void TimerEventProcessor(Object myObject)
+        private void TimerEventProcessor(Object state)
         {
             try
             {

@@ -277,7 +277,7 @@ namespace SELBERO.DTM.VARIKONTL
         [ComRegisterFunction]
         public static void RegisterClass(string key)
         {
-            CWBaseDTM.RegisterAll(key, "A1B261CC-43F7-4C73-A8B7-D28021442BB3");
+            CWBaseDTM.RegisterAll(key, DtmConsts.CCLASSID);
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace SELBERO.DTM.VARIKONTL
         [ComUnregisterFunction]
         private static void UnregisterClass(string key)
         {
-            CWBaseDTM.UnregisterAll(key, "A1B261CC-43F7-4C73-A8B7-D28021442BB3");
+            CWBaseDTM.UnregisterAll(key, DtmConsts.CCLASSID);
         }
 
 		/// <summary>
@@ -313,15 +313,14 @@ namespace SELBERO.DTM.VARIKONTL
 
                 Components.AddComponent("SDKManager", new XPComponent.CustomSDK1Manager.XPCustomManager());
 
-                IComponent myComp = Components.GetComponent("SDKManager");
+                IComponent sdkManager = Components.GetComponent("SDKManager");
                 // The label module starts only if the registered component implements
                 // ICompModuleProvider2. Otherwise it is skipped silently.
-                if (myComp is CWGenericBase.ICompModuleProvider2)
+                if (sdkManager is CWGenericBase.ICompModuleProvider2)
                 {
-                    CWGenericBase.ICompModuleProvider2 pModules = (myComp as CWGenericBase.ICompModuleProvider2);
+                    CWGenericBase.ICompModuleProvider2 pModules = (sdkManager as CWGenericBase.ICompModuleProvider2);
 
-                    Type typeClassLabel = typeof(CodeWrights.SDKModule.LabelModule.LabelModuleBase);
-                    pModules.StartModule("LabelModule", typeClassLabel, "", 0L);
+                    pModules.StartModule("LabelModule", typeof(CodeWrights.SDKModule.LabelModule.LabelModuleBase), "", 0L);
                 }
                 
 
@@ -377,7 +376,7 @@ namespace SELBERO.DTM.VARIKONTL
                 
                 // The version string passed here must stay the same as the one in
                 // HandleIDtmInformation_GetInformation.
-                ParameterInfo.Initialize(DtmDeviceName, ((DtmBo)BOModule).Vendor, CWBaseDefinitions.DTMACCESS.DTM_ACCESS_GUI, "1.3.0.0", DtmConsts.CDEV_DATE);
+                ParameterInfo.Initialize(DtmDeviceName, ((DtmBo)BOModule).Vendor, CWBaseDefinitions.DTMACCESS.DTM_ACCESS_GUI, DtmConsts.CDEV_VERSION, DtmConsts.CDEV_DATE);
 				
                 ParameterInfo.Description = ((BaseBo)BOModule).GetLangString(VAR.LabelDeviceDescription.ToString());
 				ParameterInfo.AddLanguage((CWBaseDefinitions.LANGUAGE_ID)LangIDs.enumEnglishUS);
@@ -389,7 +388,7 @@ namespace SELBERO.DTM.VARIKONTL
 
 				// The tag reported to the frame is the VarTag object from DS_MAIN. SetParameters
 				// writes that same object.
-				ParameterInfo.Tag = ((DtmBo)BOModule).GetObject (CWBaseDefinitions.DATASET.DS_MAIN, (int)VAR.VarTag).String; 
+				ParameterInfo.Tag = BOModule.GetObject (CWBaseDefinitions.DATASET.DS_MAIN, (int)VAR.VarTag).String; 
 
                 result = true;
                 Tracer.TraceOut();
@@ -416,28 +415,28 @@ namespace SELBERO.DTM.VARIKONTL
 			{
                 Tracer.TraceIn();
                                                 
-                CWBaseDefinitions.FunctionInfo FuncRoot = null;
+                CWBaseDefinitions.FunctionInfo FuncSettingsOverview = null;
 
-                FuncInfo.AddStandardFunction(CWBaseDefinitions.APPLIDS.APPLID_MAIN_PARAMETER, "", "", 100, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_MODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, "GarriLio.ConfigurationControl");
+                FuncInfo.AddStandardFunction(CWBaseDefinitions.APPLIDS.APPLID_MAIN_PARAMETER, "", "", DtmConsts.CFUNCID_CONFIGURATION, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_MODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, DtmConsts.CGUI_PROGID_CONFIGURATION);
                 // Measurement (120) and trend (130) go under the settings-overview group rather
                 // than the root.
-                FuncRoot = FuncInfo.CreateFunctionGroup(CWBaseDefinitions.APPLIDS.APPLID_SETTINGS_OVERVIEW, "", "", CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0);
-                FuncRoot.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuDistance.ToString(),"#Measurement#"), "", "", 120, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, "GarriLio.MeasurementControl");
-                FuncRoot.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuTrend.ToString(), "#Trend#"), "", "", 130, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, "GarriLio.TrendControl");
-                FuncInfo.AddStandardFunction(CWBaseDefinitions.APPLIDS.APPLID_DIAGNOSIS_STATUS, "", "", 140, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, "GarriLio.DiagnosisControl");
+                FuncSettingsOverview = FuncInfo.CreateFunctionGroup(CWBaseDefinitions.APPLIDS.APPLID_SETTINGS_OVERVIEW, "", "", CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0);
+                FuncSettingsOverview.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuDistance.ToString(),"#Measurement#"), "", "", DtmConsts.CFUNCID_MEASUREMENT, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, DtmConsts.CGUI_PROGID_MEASUREMENT);
+                FuncSettingsOverview.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuTrend.ToString(), "#Trend#"), "", "", DtmConsts.CFUNCID_TREND, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, DtmConsts.CGUI_PROGID_TREND);
+                FuncInfo.AddStandardFunction(CWBaseDefinitions.APPLIDS.APPLID_DIAGNOSIS_STATUS, "", "", DtmConsts.CFUNCID_DIAGNOSIS, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, DtmConsts.CGUI_PROGID_DIAGNOSIS);
                 // Help and export have no control ProgId. Choosing them raises
                 // InvokeFunctionRequest instead of opening a control.
-                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuHelp.ToString(), "#Help...#"), "", "", 190, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONE, "", "", CWBaseDefinitions.DATASET.DS_MAIN);
-                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuExport.ToString(), "#Export#"), "", "", 200, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONE, "", "", CWBaseDefinitions.DATASET.DS_MAIN);
+                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuHelp.ToString(), "#Help...#"), "", "", DtmConsts.CFUNCID_HELP, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONE, "", "", CWBaseDefinitions.DATASET.DS_MAIN);
+                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuExport.ToString(), "#Export#"), "", "", DtmConsts.CFUNCID_EXPORT, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONE, "", "", CWBaseDefinitions.DATASET.DS_MAIN);
                 // The download-command export appears only when this HKCU value equals "YES",
                 // compared case-insensitively after ToUpper. A missing value gives "", so the
                 // function stays hidden.
-                if (GetRegValue(Registry.CurrentUser, "SOFTWARE\\DORDEVEL+QUADALIO\\DTMS\\GarriLio", "ExportDownloadCmdsFunction", "").ToUpper() == "YES")
+                if (GetRegValue(Registry.CurrentUser, DtmConsts.CREGBASE, "ExportDownloadCmdsFunction", "").ToUpper() == "YES")
                 {
-                    FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuExportDownloadCmds.ToString(), "#Export Donwload Cmds#"), "", "", 201, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONE, "", "", CWBaseDefinitions.DATASET.DS_MAIN);
+                    FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuExportDownloadCmds.ToString(), "#Export Donwload Cmds#"), "", "", DtmConsts.CFUNCID_EXPORTDOWNLOADCMDS, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONE, "", "", CWBaseDefinitions.DATASET.DS_MAIN);
                 }
-                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuService.ToString(), "#Service#"), "", "", 150, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, "GarriLio.ServiceControl");
-                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.LabelAbout.ToString(), "#About#"), "", "", 300, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, "GarriLio.AboutControl");
+                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.MenuService.ToString(), "#Service#"), "", "", DtmConsts.CFUNCID_SERVICE, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, DtmConsts.CGUI_PROGID_SERVICE);
+                FuncInfo.AddUserFunction(((BaseBo)BOModule).GetLangString(VAR.LabelAbout.ToString(), "#About#"), "", "", DtmConsts.CFUNCID_ABOUT, CWBaseDefinitions.STATUS.DOWNLOAD_STATUS_0, CWBaseDefinitions.FEATURE.FEATURE_NONMODAL, "", "", CWBaseDefinitions.DATASET.DS_MAIN, DtmConsts.CGUI_PROGID_ABOUT);
 
 				result = true;
 				Tracer.TraceOut();
@@ -508,8 +507,7 @@ namespace SELBERO.DTM.VARIKONTL
                         IDtmParameter systemTagDTMParam = systemTagDTM as IDtmParameter;
                         if (systemTagDTMParam != null)
                         {
-                            string parentXML = systemTagDTMParam.GetParameters("FDT");
-                            XmlSeeker seeker = new XmlSeeker(parentXML);
+                            XmlSeeker seeker = new XmlSeeker(systemTagDTMParam.GetParameters("FDT"));
 
                             XmlNode versionNode = seeker.SelectSingleNode("//x:FDT/fdt:DtmDeviceType/fdt:VersionInformation/@version");
                             if (versionNode != null)
@@ -586,7 +584,7 @@ namespace SELBERO.DTM.VARIKONTL
 
                 switch (functionId)
                 {
-                    case 190:
+                    case DtmConsts.CFUNCID_HELP:
                         {
                             string sHelpFile = "";
                             // "$(LCID)" is replaced with the language id in hexadecimal, for
@@ -603,22 +601,16 @@ namespace SELBERO.DTM.VARIKONTL
 
                         }
                         break;
-                    case 200:
+                    case DtmConsts.CFUNCID_EXPORT:
                         {
-                            ExportImportDeviceData exportDeviceData = new ExportImportDeviceData(Tracer, (BaseBo)BOModule);
-
-                            result = exportDeviceData.ExportToFile();
-                            exportDeviceData = null;
+                            result = new ExportImportDeviceData(Tracer, (BaseBo)BOModule).ExportToFile();
                             bFunctionPerformed = true;
 
                         }
                         break;
-                    case 201:
+                    case DtmConsts.CFUNCID_EXPORTDOWNLOADCMDS:
                         {
-                            ExportDeviceDownloadData exportDeviceDownloadData = new ExportDeviceDownloadData(Tracer, (DtmBo)BOModule);
-
-                            result = exportDeviceDownloadData.ExportToFile();
-                            exportDeviceDownloadData = null;
+                            result = new ExportDeviceDownloadData(Tracer, (DtmBo)BOModule).ExportToFile();
                             bFunctionPerformed = true;
 
                         }
@@ -649,7 +641,7 @@ namespace SELBERO.DTM.VARIKONTL
 
 				DeviceDesription[] deviceDesriptionList = null;
                 
-                DtmInfo.Initialize("Varikont-L", "DORDEVEL+QUADALIO", CWBaseDefinitions.DTMACCESS.DTM_ACCESS_GUI, "1.3.0.0", DtmConsts.CDEV_DATE);
+                DtmInfo.Initialize(DtmConsts.CDEV_MODULE, DtmConsts.CDEV_COMPANY, CWBaseDefinitions.DTMACCESS.DTM_ACCESS_GUI, DtmConsts.CDEV_VERSION, DtmConsts.CDEV_DATE);
 
                 deviceDesriptionList = ((DtmBo)BOModule).DeviceDescriptionList.GetDeviceDescriptionList();
                 if (deviceDesriptionList != null)
@@ -685,7 +677,7 @@ namespace SELBERO.DTM.VARIKONTL
 			
                 switch (functionId)
 				{
-                    case 100:
+                    case DtmConsts.CFUNCID_CONFIGURATION:
 						sPrintMenu = VAR.MenuParameter.ToString();
 						break;
 				}
@@ -730,7 +722,7 @@ namespace SELBERO.DTM.VARIKONTL
                 xmlTag = seeker.SelectSingleNode("//x:FDT/x:DtmDevice/@fdt:tag");
                 if (xmlTag != null)
                 {
-                    CWGenericBase.CWGenericDataType dtTag = ((DtmBo)BOModule).GetObject(CWBaseDefinitions.DATASET.DS_MAIN, (int)VAR.VarTag);
+                    CWGenericBase.CWGenericDataType dtTag = BOModule.GetObject(CWBaseDefinitions.DATASET.DS_MAIN, (int)VAR.VarTag);
 
                     dtTag.Value = xmlTag.InnerText;
                     dtTag.Status = CWBaseDefinitions.OBJECT_STATUS.OS_MANDATORY_CHANGED;
