@@ -7,7 +7,7 @@ namespace SELBERO.DTM.UI.Container
 	/// About screen (function 300): the header and the About page with device name, DTM version
 	/// and build date.
 	/// </summary>
-	[ProgId("GarriLio.AboutControl")]
+	[ProgId(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_PROGID_ABOUT)]
 	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_ABOUT)]
 	[ComVisible(true)]
 	public class ctrlAbout : CWGuiControls.Container.CWFDTGuiControlContainer

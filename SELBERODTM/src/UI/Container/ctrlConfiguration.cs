@@ -23,7 +23,7 @@ namespace SELBERO.DTM.UI.Container
 	/// Summary description for ctrlConfiguration.
 	/// </summary>
 	[Guid(DtmConsts.CGUI_CLASSID_CONFIGURATION)]
-	[ProgId("GarriLio.ConfigurationControl")]
+	[ProgId(DtmConsts.CGUI_PROGID_CONFIGURATION)]
 	[ComVisible(true)]
 	
 	public class ctrlConfiguration : ctrlBaseContainerWithTree, IXPObserverCallback

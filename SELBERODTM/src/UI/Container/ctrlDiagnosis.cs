@@ -11,7 +11,7 @@ namespace SELBERO.DTM.UI.Container
 	/// <summary>
 	/// Summary description for Diagnose.
 	/// </summary>
-	[ProgId("GarriLio.DiagnosisControl")]
+	[ProgId(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_PROGID_DIAGNOSIS)]
 	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_DIAGNOSIS)]
 	[ComVisible(true)]
 	public class ctrlDiagnosis : CWGuiControls.Container.CWFDTGuiControlContainer 

@@ -11,7 +11,7 @@ namespace SELBERO.DTM.UI.Container
 	/// <summary>
 	/// Summary description for Measurement.
 	/// </summary>
-    [ProgId("GarriLio.MeasurementControl")]
+    [ProgId(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_PROGID_MEASUREMENT)]
 	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_MEASUREMENT)]
 	[ComVisible(true)]
 	public class ctrlMeasurement : CWGuiControls.Container.CWFDTGuiControlContainer 

@@ -11,7 +11,7 @@ namespace SELBERO.DTM.UI.Container
 	/// <summary>
 	/// Summary description for Service.
 	/// </summary>
-    [ProgId("GarriLio.ServiceControl")]
+    [ProgId(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_PROGID_SERVICE)]
 	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_SERVICE)]
 	[ComVisible(true)]
 	public class ctrlService : CWFDTGuiControlContainer 

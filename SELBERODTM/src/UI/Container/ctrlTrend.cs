@@ -11,7 +11,7 @@ namespace SELBERO.DTM.UI.Container
 	/// <summary>
 	/// Summary description for Trend.
 	/// </summary>
-    [ProgId("GarriLio.TrendControl")]
+    [ProgId(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_PROGID_TREND)]
 	[Guid(SELBERO.DTM.VARIKONTL.DtmConsts.CGUI_CLASSID_TREND)]
 	[ComVisible(true)]
 	public class ctrlTrend : CWFDTGuiControlContainer 
