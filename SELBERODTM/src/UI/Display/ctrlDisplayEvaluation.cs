@@ -136,22 +136,22 @@ namespace SELBERO.DTM.UI.Display
 
       // M_M is validated together with M_N, and M_N with M_M, so a change to either re-checks the
       // pair.
-      string[] susEvaluationMethod_M_Order = new string[1];
+      string[] susAdditionalVariables = new string[1];
       this.lblCEvaluationMethod_M_M.VariableName = VARIKONTL.VAR.VarEvaluationMethod_M_M.ToString();
       this.lblCEvaluationMethod_M_M.UseValidity  = false;
-      susEvaluationMethod_M_Order[0] = VARIKONTL.VAR.VarEvaluationMethod_M_N.ToString();
+      susAdditionalVariables[0] = VARIKONTL.VAR.VarEvaluationMethod_M_N.ToString();
       this.txtEvaluationMethod_M_M.VariableName = VARIKONTL.VAR.VarEvaluationMethod_M_M.ToString();
       this.txtEvaluationMethod_M_M.UseValidity  = false;
       this.txtEvaluationMethod_M_M.ValidCharacters = General.GeneralConsts.CVALIDINTCHARS;
       this.txtEvaluationMethod_M_M.ValidationVariableName = VARIKONTL.VAR.VarValidateVariable.ToString();
       this.txtEvaluationMethod_M_M.OnChanged += new DelegateOnChanged(this.OnVarChanged);
       // Registers M_N as a second variable to validate along with M_M.
-      this.txtEvaluationMethod_M_M.SetAdditionalValidationVariables(susEvaluationMethod_M_Order);
+      this.txtEvaluationMethod_M_M.SetAdditionalValidationVariables(susAdditionalVariables);
 
-      string[] susEvaluationMethod_M_Midpoint = new string[1];
+      string[] susAdditionalVariablesM_N = new string[1];
       this.lblCEvaluationMethod_M_N.VariableName = VARIKONTL.VAR.VarEvaluationMethod_M_N.ToString();
       this.lblCEvaluationMethod_M_N.UseValidity  = false;
-      susEvaluationMethod_M_Midpoint[0] = VARIKONTL.VAR.VarEvaluationMethod_M_M.ToString();
+      susAdditionalVariablesM_N[0] = VARIKONTL.VAR.VarEvaluationMethod_M_M.ToString();
       this.txtEvaluationMethod_M_N.VariableName = VARIKONTL.VAR.VarEvaluationMethod_M_N.ToString();
       this.txtEvaluationMethod_M_N.UseValidity  = false;
       this.txtEvaluationMethod_M_N.ValidCharacters = General.GeneralConsts.CVALIDINTCHARS;
@@ -159,7 +159,7 @@ namespace SELBERO.DTM.UI.Display
       this.txtEvaluationMethod_M_N.OnChanged += new DelegateOnChanged(this.OnVarChanged);
       // Registers M_M as a second variable to validate along with M_N, the mirror of the M_M
       // setup.
-      this.txtEvaluationMethod_M_N.SetAdditionalValidationVariables(susEvaluationMethod_M_Midpoint);
+      this.txtEvaluationMethod_M_N.SetAdditionalValidationVariables(susAdditionalVariablesM_N);
 
       this.lblHeadlineNoEchoBehavior.VariableName = VARIKONTL.VAR.LabelNoEchoBehavior.ToString();
 
@@ -229,49 +229,49 @@ namespace SELBERO.DTM.UI.Display
       this.lblCEchoMeasureCount.VariableName = VARIKONTL.VAR.VarEchoMeasureCount.ToString();
       this.lblCEchoMeasureCount.UseValidity   = false;
       // Element 0 is set to this field's own variable just before the field is configured.
-      susEvaluationMethod_M_Order[0] = VARIKONTL.VAR.VarEchoMeasureCount.ToString();      
+      susAdditionalVariables[0] = VARIKONTL.VAR.VarEchoMeasureCount.ToString();      
  
       this.txtEchoMeasureCount.VariableName = VARIKONTL.VAR.VarEchoMeasureCount.ToString();
       this.txtEchoMeasureCount.UseValidity   = false;
       this.txtEchoMeasureCount.ValidCharacters = General.GeneralConsts.CVALIDINTCHARS;
       this.txtEchoMeasureCount.ValidationVariableName = VARIKONTL.VAR.VarValidateVariable.ToString();
       this.txtEchoMeasureCount.OnChanged += new DelegateOnChanged(this.OnVarChanged);
-      this.txtEchoMeasureCount.SetAdditionalValidationVariables(susEvaluationMethod_M_Order);
+      this.txtEchoMeasureCount.SetAdditionalValidationVariables(susAdditionalVariables);
 
       this.lblCAmplitudeWeakening.VariableName = VARIKONTL.VAR.VarAmplitudeWeakening.ToString();
       this.lblCAmplitudeWeakening.UseValidity = false;
       this.lblCAmplitudeWeakeningUnit.VariableName = VARIKONTL.VAR.VarAmplitudeWeakening.ToString();
       this.lblCAmplitudeWeakeningUnit.UseValidity = false;
-      susEvaluationMethod_M_Order[0] = VARIKONTL.VAR.VarAmplitudeWeakening.ToString();      
+      susAdditionalVariables[0] = VARIKONTL.VAR.VarAmplitudeWeakening.ToString();      
  
       this.txtAmplitudeWeakening.VariableName = VARIKONTL.VAR.VarAmplitudeWeakening.ToString();
       this.txtAmplitudeWeakening.UseValidity   = false;
       this.txtAmplitudeWeakening.ValidCharacters = General.GeneralConsts.CVALIDINTCHARS;
       this.txtAmplitudeWeakening.ValidationVariableName = VARIKONTL.VAR.VarValidateVariable.ToString();
       this.txtAmplitudeWeakening.OnChanged += new DelegateOnChanged(this.OnVarChanged);
-      this.txtAmplitudeWeakening.SetAdditionalValidationVariables(susEvaluationMethod_M_Order);
+      this.txtAmplitudeWeakening.SetAdditionalValidationVariables(susAdditionalVariables);
 
       this.lblCFilterAcceptanceWidth.VariableName = VARIKONTL.VAR.VarFilterAcceptanceWidth.ToString();
       this.lblCFilterAcceptanceWidth.UseValidity = false;
-      susEvaluationMethod_M_Order[0] = VARIKONTL.VAR.VarFilterAcceptanceWidth.ToString();      
+      susAdditionalVariables[0] = VARIKONTL.VAR.VarFilterAcceptanceWidth.ToString();      
  
       this.txtFilterAcceptanceWidth.VariableName = VARIKONTL.VAR.VarFilterAcceptanceWidth.ToString();
       this.txtFilterAcceptanceWidth.UseValidity   = false;
       this.txtFilterAcceptanceWidth.ValidCharacters = General.GeneralConsts.CVALIDINTCHARS;
       this.txtFilterAcceptanceWidth.ValidationVariableName = VARIKONTL.VAR.VarValidateVariable.ToString();
       this.txtFilterAcceptanceWidth.OnChanged += new DelegateOnChanged(this.OnVarChanged);
-      this.txtFilterAcceptanceWidth.SetAdditionalValidationVariables(susEvaluationMethod_M_Order);
+      this.txtFilterAcceptanceWidth.SetAdditionalValidationVariables(susAdditionalVariables);
 
       this.lblCFilterSetup.VariableName = VARIKONTL.VAR.VarFilterSetup.ToString();
       this.lblCFilterSetup.UseValidity = false;
-      susEvaluationMethod_M_Order[0] = VARIKONTL.VAR.VarFilterSetup.ToString();      
+      susAdditionalVariables[0] = VARIKONTL.VAR.VarFilterSetup.ToString();      
  
       this.txtFilterSetup.VariableName = VARIKONTL.VAR.VarFilterSetup.ToString();
       this.txtFilterSetup.UseValidity   = false;
       this.txtFilterSetup.ValidCharacters = General.GeneralConsts.CVALIDINTCHARS;
       this.txtFilterSetup.ValidationVariableName = VARIKONTL.VAR.VarValidateVariable.ToString();
       this.txtFilterSetup.OnChanged += new DelegateOnChanged(this.OnVarChanged);
-      this.txtFilterSetup.SetAdditionalValidationVariables(susEvaluationMethod_M_Order);
+      this.txtFilterSetup.SetAdditionalValidationVariables(susAdditionalVariables);
 
       this.lblCThreshold1.VariableName = VARIKONTL.VAR.VarAmplitudeThreshold1.ToString();
 
@@ -1174,11 +1174,11 @@ namespace SELBERO.DTM.UI.Display
 
       // The range check sends out-of-range values to the else branch. The switch has no default,
       // so it only ever sees 1, 2 or 3.
-      if(EvaluationMethod <= 3 && EvaluationMethod >= 1)
+      if(EvaluationMethod <= (int)VARIKONTL.enumEvaluationMethodVal.AF && EvaluationMethod >= (int)VARIKONTL.enumEvaluationMethodVal.PM_M)
       {
         switch(EvaluationMethod)
         {
-          case 1:
+          case (int)VARIKONTL.enumEvaluationMethodVal.PM_M:
           {
             // Every case sets all four panels, so exactly one is visible whatever was shown
             // before. Panels 0 to 2 share the same location and size and would overlap otherwise.
@@ -1190,7 +1190,7 @@ namespace SELBERO.DTM.UI.Display
             this.panelEvalutionMethod3.Visible = false;
             break;
           }
-          case 2:
+          case (int)VARIKONTL.enumEvaluationMethodVal.PM_MM:
           {
             this.panelEvalutionMethod0.Visible = false;
             this.panelEvalutionMethod1.Visible = false;
@@ -1198,7 +1198,7 @@ namespace SELBERO.DTM.UI.Display
             this.panelEvalutionMethod3.Visible = false;
             break;
           }
-          case 3:
+          case (int)VARIKONTL.enumEvaluationMethodVal.AF:
           {
             this.panelEvalutionMethod0.Visible = false;
             this.panelEvalutionMethod1.Visible = false;

@@ -931,7 +931,7 @@ namespace SELBERO.DTM.UI.Display
 
         private void DoOnUpdate(int iVariable, SDKTYPELIBLib.enumSDKStdAttributeObserver enObserver, object newValue)
         {
-            float f = 0;
+            float distance = 0;
 
             if (iVariable == m_NoEchoSwitchPointId)
             {
@@ -969,18 +969,18 @@ namespace SELBERO.DTM.UI.Display
             }
             else if (iVariable == m_SS1Id)
             {
-                f = (float)newValue;
-                if (f != 0)
+                distance = (float)newValue;
+                if (distance != 0)
                 {
-                    txtSwitchPoint1.Text = f.ToString();
+                    txtSwitchPoint1.Text = distance.ToString();
                 }
             }
             else if (iVariable == m_SS2Id)
             {
-                f = (float)newValue;
-                if (f != 0)
+                distance = (float)newValue;
+                if (distance != 0)
                 {
-                    txtSwitchPoint2.Text = f.ToString();
+                    txtSwitchPoint2.Text = distance.ToString();
                 }
             }
         }       
