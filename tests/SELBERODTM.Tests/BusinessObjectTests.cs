@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SELBERODTM.Tests
 {
-	/// <summary>Jobs 3 to 7: new instance, parameters and tag, functions, persistence, documentation; the rules of WriteGUIValue.</summary>
+	/// <summary>New instance, parameters and tag, functions, persistence, documentation; the rules of WriteGUIValue.</summary>
 	public class BusinessObjectTests
 	{
 		[Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SELBERODTM.Tests
 {
-	/// <summary>Jobs 1 and 2: registration, start by ProgId, device types; the catalogue rules they rest on.</summary>
+	/// <summary>Registration, start by ProgId, device types; the catalogue rules they rest on.</summary>
 	public class CatalogueTests
 	{
 		[Fact]

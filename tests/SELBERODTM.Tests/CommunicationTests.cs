@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SELBERODTM.Tests
 {
-	/// <summary>Jobs 8 to 12: channel check, connect, upload, download, cyclic read, device requests.</summary>
+	/// <summary>Channel check, connect, upload, download, cyclic read, device requests.</summary>
 	public class CommunicationTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace SELBERODTM.Tests
 {
-	/// <summary>The jobs that go through a dialog: factory reset, ambient temperature, help, export, export of download commands.</summary>
+	/// <summary>What goes through a dialog: factory reset, ambient temperature, help, export, export of download commands.</summary>
 	public class DialogTests
 	{
 		private static string TempFile()
@@ -132,7 +132,7 @@ namespace SELBERODTM.Tests
 					Assert.EndsWith("VKL2S/Help_409.htm", File.ReadAllLines(opened).Last());
 					Assert.True(host.LogHas("): True"));
 
-					host.Frame.Dtm.SetLanguage(1031);
+					host.Frame.Dtm.SetLanguage((int)CWBaseDefinitions.LANGUAGE_ID.CEDD_E_GERMAN);
 					Assert.True(host.Frame.InvokeFunction(190));
 					Assert.True(TestHost.WaitFor(() => File.ReadAllLines(opened).Length == 2));
 					Assert.EndsWith("VKL2S/Help.htm", File.ReadAllLines(opened).Last());

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SELBERODTM.Tests
 {
-	/// <summary>Jobs 13 and 14: the screens opened from the function list by their ProgIds.</summary>
+	/// <summary>The screens opened from the function list by their ProgIds.</summary>
 	public class ScreenTests
 	{
 		private static T Find<T>(Control root, string name) where T : Control

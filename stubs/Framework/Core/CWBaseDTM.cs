@@ -151,7 +151,7 @@ namespace CWGenericBase
 			Delegates = new DtmDelegates();
 			ActiveX = new ActiveXManager();
 			Topology = new Topology();
-			LanguageId = 1033;
+			LanguageId = (int)LANGUAGE_ID.CEDD_E_ENGLISH;
 			SystemTag = "";
 			DtmDeviceName = "";
 			DtmDataPath = Path.Combine(Path.GetDirectoryName(new Uri(GetType().Assembly.CodeBase).LocalPath), "Data");

@@ -91,7 +91,7 @@ namespace CWGenericSDKModule
 			CWGenericDataType variable = m_Variable;
 			if (variable == null)
 				return;
-			object current = (m_Kind == enumSDKStdAttributeObserver.READRESULT) ? (object)variable.Validity : variable.Value;
+			object current = (m_Kind == enumSDKStdAttributeObserver.READRESULT) ? variable.Validity : variable.Value;
 			lock (this)
 			{
 				if (m_Reported && Equals(current, m_LastReported))
