@@ -10,10 +10,7 @@ namespace CWGuiControls
 	/// <summary>How the label of a control is used (kept for the designers).</summary>
 	public enum enumSDKLabelUsage
 	{
-		slUsageDefault = 0,
-		Usage_NORMALLABEL = slUsageDefault,
-		eLabelUsageS = slUsageDefault,
-		enumSDKLabelUsageForApplication = slUsageDefault,
+		Usage_NORMALLABEL = 0,
 		SDKLUNOLABEL = 1
 	}
 
@@ -21,7 +18,6 @@ namespace CWGuiControls
 	public enum enumWriteValueMode
 	{
 		WriteValueMode_NORMAL = 0,
-		eWriteValueModeSTM = WriteValueMode_NORMAL,
 		Asynch = 1,
 		enumSDKWriteValueOnTextChange = 2,
 		NoValue = 3,

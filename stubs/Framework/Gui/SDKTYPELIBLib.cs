@@ -1,23 +1,17 @@
 // Stand-in for the DTM framework: SDKTYPELIBLib enumerations of the SDK type library (access types and observer kinds).
 namespace SDKTYPELIBLib
 {
-	/// <summary>Access a control or observer asks for. Several names per value as the callers use them.</summary>
+	/// <summary>Access a control or observer asks for.</summary>
 	public enum enumSDKAccessType
 	{
-		READ = 0,
-		SDKREADONLYACCESS = READ,
-		accSDKOperator0 = READ,
-		SDK_READWRITE = 1,
-		eUserUser = SDK_READWRITE,
-		enumSDKActualValueWriteWriteValue = SDK_READWRITE
+		SDKREADONLYACCESS = 0,
+		SDK_READWRITE = 1
 	}
 
 	/// <summary>What an observer reports: the variable's value (on change and once at start) or its validity.</summary>
 	public enum enumSDKStdAttributeObserver
 	{
-		SYNCHRONIZED = 0,
-		enumSDKStdAttributeObserverValue = SYNCHRONIZED,
-		enumSDKStdOnUpdate = SYNCHRONIZED,
+		enumSDKStdAttributeObserverValue = 0,
 		READRESULT = 1
 	}
 }

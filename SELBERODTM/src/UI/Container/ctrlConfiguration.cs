@@ -429,7 +429,7 @@ namespace SELBERO.DTM.UI.Container
 				// Create an SDK observer
 				new CWSingleObserver (
 				// SDK read accesss
-				enumSDKAccessType.READ, 
+				enumSDKAccessType.SDKREADONLYACCESS, 
 				// Attribute to observe
 				VAR.VarDeviceNumOutputDigital.ToString ( ),
 				// If variable has changed, inform this object
@@ -438,7 +438,7 @@ namespace SELBERO.DTM.UI.Container
 				m_NumDigitalOutputsId,
 				// Only send update message to this object while
 				// the attribute has been changed
-				enumSDKStdAttributeObserver.SYNCHRONIZED ) );
+				enumSDKStdAttributeObserver.enumSDKStdAttributeObserverValue ) );
 			#endregion
 
 			#region Dynamic analog output
@@ -447,7 +447,7 @@ namespace SELBERO.DTM.UI.Container
 				// Create an SDK observer
 				new CWSingleObserver (
 				// SDK read accesss
-				enumSDKAccessType.READ, 
+				enumSDKAccessType.SDKREADONLYACCESS, 
 				// Attribute to observe
 				VAR.VarDeviceAnalogOutputType.ToString ( ),
 				// If variable has changed, inform this object
@@ -456,7 +456,7 @@ namespace SELBERO.DTM.UI.Container
 				m_AnalogOutputTypeId,
 				// Only send update message to this object while
 				// the attribute has been changed
-				enumSDKStdAttributeObserver.SYNCHRONIZED ) );
+				enumSDKStdAttributeObserver.enumSDKStdAttributeObserverValue ) );
 			#endregion
 
 			#region Dynamic local controls
@@ -465,7 +465,7 @@ namespace SELBERO.DTM.UI.Container
 				// Create an SDK observer
 				new CWSingleObserver (
 				// SDK read accesss
-				enumSDKAccessType.READ, 
+				enumSDKAccessType.SDKREADONLYACCESS, 
 				// Attribute to observe
 				VAR.MenuLocalControls.ToString ( ),
 				// If variable has changed, inform this object
@@ -507,7 +507,7 @@ namespace SELBERO.DTM.UI.Container
 		{
 			switch ( enObserver)
 			{
-				case enumSDKStdAttributeObserver.SYNCHRONIZED:
+				case enumSDKStdAttributeObserver.enumSDKStdAttributeObserverValue:
 					// Only the first synchronized value of each variable is kept. Later updates
 					// for the same id are ignored, so they cannot contradict the tree already
 					// built.

@@ -48,10 +48,10 @@ namespace SELBERO.DTM.UI.Controls
 		}
 
 		#region properties
-		[DefaultValue(enumSDKAccessType.READ)]
+		[DefaultValue(enumSDKAccessType.SDKREADONLYACCESS)]
 		public enumSDKAccessType AccessType { get; set; }
 
-		[DefaultValue(enumSDKLabelUsage.slUsageDefault)]
+		[DefaultValue(enumSDKLabelUsage.Usage_NORMALLABEL)]
 		public enumSDKLabelUsage LabelUsage { get; set; }
 
 		public string VariableName

@@ -58,10 +58,10 @@ namespace SELBERO.DTM.UI.Display
             // 
             // lblMenuDiagnosis
             // 
-            this.lblMenuDiagnosis.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblMenuDiagnosis.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblMenuDiagnosis.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblMenuDiagnosis.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblMenuDiagnosis.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblMenuDiagnosis.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblMenuDiagnosis.Location = new System.Drawing.Point(12, 12);
             this.lblMenuDiagnosis.Name = "lblMenuDiagnosis";
             this.lblMenuDiagnosis.Size = new System.Drawing.Size(344, 23);
@@ -70,14 +70,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblMenuDiagnosis.Text = "#MenuDiagnosis#";
             this.lblMenuDiagnosis.UseValidity = true;
             this.lblMenuDiagnosis.VariableName = "";
-            this.lblMenuDiagnosis.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblMenuDiagnosis.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCFirmware
             // 
-            this.lblCFirmware.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCFirmware.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCFirmware.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCFirmware.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCFirmware.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCFirmware.Location = new System.Drawing.Point(0, 36);
             this.lblCFirmware.Name = "lblCFirmware";
             this.lblCFirmware.Size = new System.Drawing.Size(172, 20);
@@ -87,12 +87,12 @@ namespace SELBERO.DTM.UI.Display
             this.lblCFirmware.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCFirmware.UseValidity = true;
             this.lblCFirmware.VariableName = "";
-            this.lblCFirmware.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCFirmware.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // txtFirmware
             // 
-            this.txtFirmware.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
-            this.txtFirmware.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.txtFirmware.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
+            this.txtFirmware.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.txtFirmware.Location = new System.Drawing.Point(176, 36);
             this.txtFirmware.MaxLength = 32;
             this.txtFirmware.Name = "txtFirmware";
@@ -109,8 +109,8 @@ namespace SELBERO.DTM.UI.Display
             // 
             // txtFirmwareVersion
             // 
-            this.txtFirmwareVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
-            this.txtFirmwareVersion.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.txtFirmwareVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
+            this.txtFirmwareVersion.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.txtFirmwareVersion.Location = new System.Drawing.Point(176, 60);
             this.txtFirmwareVersion.MaxLength = 32;
             this.txtFirmwareVersion.Name = "txtFirmwareVersion";
@@ -127,10 +127,10 @@ namespace SELBERO.DTM.UI.Display
             // 
             // lblCFirmwareVersion
             // 
-            this.lblCFirmwareVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCFirmwareVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCFirmwareVersion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCFirmwareVersion.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCFirmwareVersion.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCFirmwareVersion.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCFirmwareVersion.Location = new System.Drawing.Point(0, 60);
             this.lblCFirmwareVersion.Name = "lblCFirmwareVersion";
             this.lblCFirmwareVersion.Size = new System.Drawing.Size(172, 20);
@@ -140,12 +140,12 @@ namespace SELBERO.DTM.UI.Display
             this.lblCFirmwareVersion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCFirmwareVersion.UseValidity = true;
             this.lblCFirmwareVersion.VariableName = "";
-            this.lblCFirmwareVersion.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCFirmwareVersion.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // txtFirmwareDate
             // 
-            this.txtFirmwareDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
-            this.txtFirmwareDate.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.txtFirmwareDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
+            this.txtFirmwareDate.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.txtFirmwareDate.Location = new System.Drawing.Point(176, 84);
             this.txtFirmwareDate.MaxLength = 32;
             this.txtFirmwareDate.Name = "txtFirmwareDate";
@@ -162,10 +162,10 @@ namespace SELBERO.DTM.UI.Display
             // 
             // lblCFirmwareDate
             // 
-            this.lblCFirmwareDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCFirmwareDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCFirmwareDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCFirmwareDate.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCFirmwareDate.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCFirmwareDate.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCFirmwareDate.Location = new System.Drawing.Point(0, 84);
             this.lblCFirmwareDate.Name = "lblCFirmwareDate";
             this.lblCFirmwareDate.Size = new System.Drawing.Size(172, 20);
@@ -175,7 +175,7 @@ namespace SELBERO.DTM.UI.Display
             this.lblCFirmwareDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCFirmwareDate.UseValidity = true;
             this.lblCFirmwareDate.VariableName = "";
-            this.lblCFirmwareDate.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCFirmwareDate.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // groupBox1
             // 
@@ -189,10 +189,10 @@ namespace SELBERO.DTM.UI.Display
             // 
             // lblMenuStatus
             // 
-            this.lblMenuStatus.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblMenuStatus.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblMenuStatus.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblMenuStatus.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblMenuStatus.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblMenuStatus.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblMenuStatus.Location = new System.Drawing.Point(12, 116);
             this.lblMenuStatus.Name = "lblMenuStatus";
             this.lblMenuStatus.Size = new System.Drawing.Size(344, 23);
@@ -201,14 +201,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblMenuStatus.Text = "#MenuStatus#";
             this.lblMenuStatus.UseValidity = true;
             this.lblMenuStatus.VariableName = "";
-            this.lblMenuStatus.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblMenuStatus.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblMenuErrors
             // 
-            this.lblMenuErrors.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblMenuErrors.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblMenuErrors.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblMenuErrors.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblMenuErrors.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblMenuErrors.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblMenuErrors.Location = new System.Drawing.Point(12, 296);
             this.lblMenuErrors.Name = "lblMenuErrors";
             this.lblMenuErrors.Size = new System.Drawing.Size(344, 23);
@@ -217,7 +217,7 @@ namespace SELBERO.DTM.UI.Display
             this.lblMenuErrors.Text = "#MenuErrors#";
             this.lblMenuErrors.UseValidity = true;
             this.lblMenuErrors.VariableName = "";
-            this.lblMenuErrors.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblMenuErrors.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // groupBox2
             // 
@@ -231,10 +231,10 @@ namespace SELBERO.DTM.UI.Display
             // 
             // lblCLocalControlState
             // 
-            this.lblCLocalControlState.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCLocalControlState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCLocalControlState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCLocalControlState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCLocalControlState.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCLocalControlState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCLocalControlState.Location = new System.Drawing.Point(0, 240);
             this.lblCLocalControlState.Name = "lblCLocalControlState";
             this.lblCLocalControlState.Size = new System.Drawing.Size(172, 20);
@@ -244,14 +244,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCLocalControlState.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCLocalControlState.UseValidity = true;
             this.lblCLocalControlState.VariableName = "";
-            this.lblCLocalControlState.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCLocalControlState.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCSignalError
             // 
-            this.lblCSignalError.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCSignalError.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCSignalError.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCSignalError.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCSignalError.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCSignalError.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCSignalError.Location = new System.Drawing.Point(0, 348);
             this.lblCSignalError.Name = "lblCSignalError";
             this.lblCSignalError.Size = new System.Drawing.Size(172, 20);
@@ -261,14 +261,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCSignalError.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSignalError.UseValidity = true;
             this.lblCSignalError.VariableName = "";
-            this.lblCSignalError.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCSignalError.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCNoEchoError
             // 
-            this.lblCNoEchoError.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCNoEchoError.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCNoEchoError.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCNoEchoError.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCNoEchoError.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCNoEchoError.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCNoEchoError.Location = new System.Drawing.Point(0, 324);
             this.lblCNoEchoError.Name = "lblCNoEchoError";
             this.lblCNoEchoError.Size = new System.Drawing.Size(172, 20);
@@ -278,14 +278,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCNoEchoError.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCNoEchoError.UseValidity = true;
             this.lblCNoEchoError.VariableName = "";
-            this.lblCNoEchoError.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCNoEchoError.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCTeachInputState
             // 
-            this.lblCTeachInputState.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCTeachInputState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCTeachInputState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCTeachInputState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCTeachInputState.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCTeachInputState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCTeachInputState.Location = new System.Drawing.Point(0, 264);
             this.lblCTeachInputState.Name = "lblCTeachInputState";
             this.lblCTeachInputState.Size = new System.Drawing.Size(172, 20);
@@ -295,14 +295,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCTeachInputState.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCTeachInputState.UseValidity = true;
             this.lblCTeachInputState.VariableName = "";
-            this.lblCTeachInputState.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCTeachInputState.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCSwitchState2
             // 
-            this.lblCSwitchState2.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCSwitchState2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCSwitchState2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCSwitchState2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCSwitchState2.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCSwitchState2.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCSwitchState2.Location = new System.Drawing.Point(0, 216);
             this.lblCSwitchState2.Name = "lblCSwitchState2";
             this.lblCSwitchState2.Size = new System.Drawing.Size(172, 20);
@@ -312,14 +312,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCSwitchState2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchState2.UseValidity = true;
             this.lblCSwitchState2.VariableName = "";
-            this.lblCSwitchState2.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCSwitchState2.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCSwitchState1
             // 
-            this.lblCSwitchState1.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCSwitchState1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCSwitchState1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCSwitchState1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCSwitchState1.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCSwitchState1.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCSwitchState1.Location = new System.Drawing.Point(0, 192);
             this.lblCSwitchState1.Name = "lblCSwitchState1";
             this.lblCSwitchState1.Size = new System.Drawing.Size(172, 20);
@@ -329,14 +329,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCSwitchState1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchState1.UseValidity = true;
             this.lblCSwitchState1.VariableName = "";
-            this.lblCSwitchState1.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCSwitchState1.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCResultValid
             // 
-            this.lblCResultValid.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCResultValid.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCResultValid.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCResultValid.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCResultValid.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCResultValid.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCResultValid.Location = new System.Drawing.Point(0, 168);
             this.lblCResultValid.Name = "lblCResultValid";
             this.lblCResultValid.Size = new System.Drawing.Size(172, 20);
@@ -346,14 +346,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCResultValid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCResultValid.UseValidity = true;
             this.lblCResultValid.VariableName = "";
-            this.lblCResultValid.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCResultValid.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCEchoReceived
             // 
-            this.lblCEchoReceived.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCEchoReceived.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCEchoReceived.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCEchoReceived.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCEchoReceived.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCEchoReceived.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCEchoReceived.Location = new System.Drawing.Point(0, 144);
             this.lblCEchoReceived.Name = "lblCEchoReceived";
             this.lblCEchoReceived.Size = new System.Drawing.Size(172, 20);
@@ -363,14 +363,14 @@ namespace SELBERO.DTM.UI.Display
             this.lblCEchoReceived.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCEchoReceived.UseValidity = true;
             this.lblCEchoReceived.VariableName = "";
-            this.lblCEchoReceived.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCEchoReceived.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblCHardwareError
             // 
-            this.lblCHardwareError.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblCHardwareError.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblCHardwareError.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCHardwareError.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblCHardwareError.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblCHardwareError.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblCHardwareError.Location = new System.Drawing.Point(0, 372);
             this.lblCHardwareError.Name = "lblCHardwareError";
             this.lblCHardwareError.Size = new System.Drawing.Size(172, 20);
@@ -380,17 +380,17 @@ namespace SELBERO.DTM.UI.Display
             this.lblCHardwareError.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCHardwareError.UseValidity = true;
             this.lblCHardwareError.VariableName = "";
-            this.lblCHardwareError.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblCHardwareError.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // ctrlLEDEchoReceived
             // 
-            this.ctrlLEDEchoReceived.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDEchoReceived.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDEchoReceived.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDEchoReceived.DrawBorder = true;
             this.ctrlLEDEchoReceived.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDEchoReceived.GradientFill = true;
             this.ctrlLEDEchoReceived.GrayTransparent = false;
-            this.ctrlLEDEchoReceived.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDEchoReceived.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDEchoReceived.Location = new System.Drawing.Point(176, 148);
             this.ctrlLEDEchoReceived.Name = "ctrlLEDEchoReceived";
             this.ctrlLEDEchoReceived.Rectangular = false;
@@ -401,13 +401,13 @@ namespace SELBERO.DTM.UI.Display
             // 
             // ctrlLEDResultValid
             // 
-            this.ctrlLEDResultValid.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDResultValid.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDResultValid.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDResultValid.DrawBorder = true;
             this.ctrlLEDResultValid.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDResultValid.GradientFill = true;
             this.ctrlLEDResultValid.GrayTransparent = false;
-            this.ctrlLEDResultValid.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDResultValid.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDResultValid.Location = new System.Drawing.Point(176, 172);
             this.ctrlLEDResultValid.Name = "ctrlLEDResultValid";
             this.ctrlLEDResultValid.Rectangular = false;
@@ -418,13 +418,13 @@ namespace SELBERO.DTM.UI.Display
             // 
             // ctrlLEDSwitchState1
             // 
-            this.ctrlLEDSwitchState1.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDSwitchState1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDSwitchState1.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDSwitchState1.DrawBorder = true;
             this.ctrlLEDSwitchState1.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDSwitchState1.GradientFill = true;
             this.ctrlLEDSwitchState1.GrayTransparent = false;
-            this.ctrlLEDSwitchState1.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDSwitchState1.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDSwitchState1.Location = new System.Drawing.Point(176, 196);
             this.ctrlLEDSwitchState1.Name = "ctrlLEDSwitchState1";
             this.ctrlLEDSwitchState1.Rectangular = false;
@@ -435,13 +435,13 @@ namespace SELBERO.DTM.UI.Display
             // 
             // ctrlLEDSwitchState2
             // 
-            this.ctrlLEDSwitchState2.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDSwitchState2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDSwitchState2.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDSwitchState2.DrawBorder = true;
             this.ctrlLEDSwitchState2.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDSwitchState2.GradientFill = true;
             this.ctrlLEDSwitchState2.GrayTransparent = false;
-            this.ctrlLEDSwitchState2.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDSwitchState2.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDSwitchState2.Location = new System.Drawing.Point(176, 220);
             this.ctrlLEDSwitchState2.Name = "ctrlLEDSwitchState2";
             this.ctrlLEDSwitchState2.Rectangular = false;
@@ -452,13 +452,13 @@ namespace SELBERO.DTM.UI.Display
             // 
             // ctrlLEDHardwareError
             // 
-            this.ctrlLEDHardwareError.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDHardwareError.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDHardwareError.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDHardwareError.DrawBorder = true;
             this.ctrlLEDHardwareError.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDHardwareError.GradientFill = true;
             this.ctrlLEDHardwareError.GrayTransparent = false;
-            this.ctrlLEDHardwareError.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDHardwareError.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDHardwareError.Location = new System.Drawing.Point(176, 376);
             this.ctrlLEDHardwareError.Name = "ctrlLEDHardwareError";
             this.ctrlLEDHardwareError.Rectangular = false;
@@ -469,13 +469,13 @@ namespace SELBERO.DTM.UI.Display
             // 
             // ctrlLEDNoEchoError
             // 
-            this.ctrlLEDNoEchoError.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDNoEchoError.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDNoEchoError.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDNoEchoError.DrawBorder = true;
             this.ctrlLEDNoEchoError.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDNoEchoError.GradientFill = true;
             this.ctrlLEDNoEchoError.GrayTransparent = false;
-            this.ctrlLEDNoEchoError.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDNoEchoError.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDNoEchoError.Location = new System.Drawing.Point(176, 328);
             this.ctrlLEDNoEchoError.Name = "ctrlLEDNoEchoError";
             this.ctrlLEDNoEchoError.Rectangular = false;
@@ -486,13 +486,13 @@ namespace SELBERO.DTM.UI.Display
             // 
             // ctrlLEDSignalError
             // 
-            this.ctrlLEDSignalError.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.ctrlLEDSignalError.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.ctrlLEDSignalError.BackColor = System.Drawing.Color.Transparent;
             this.ctrlLEDSignalError.DrawBorder = true;
             this.ctrlLEDSignalError.FixColor = SELBERO.DTM.UI.Controls.enumLEDColor.eLEDColorNone;
             this.ctrlLEDSignalError.GradientFill = true;
             this.ctrlLEDSignalError.GrayTransparent = false;
-            this.ctrlLEDSignalError.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.ctrlLEDSignalError.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.ctrlLEDSignalError.Location = new System.Drawing.Point(176, 352);
             this.ctrlLEDSignalError.Name = "ctrlLEDSignalError";
             this.ctrlLEDSignalError.Rectangular = false;
@@ -503,11 +503,11 @@ namespace SELBERO.DTM.UI.Display
             // 
             // lblLocalControlState
             // 
-            this.lblLocalControlState.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblLocalControlState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblLocalControlState.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblLocalControlState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblLocalControlState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblLocalControlState.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblLocalControlState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblLocalControlState.Location = new System.Drawing.Point(176, 240);
             this.lblLocalControlState.Name = "lblLocalControlState";
             this.lblLocalControlState.Size = new System.Drawing.Size(176, 20);
@@ -516,15 +516,15 @@ namespace SELBERO.DTM.UI.Display
             this.lblLocalControlState.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblLocalControlState.UseValidity = true;
             this.lblLocalControlState.VariableName = "";
-            this.lblLocalControlState.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblLocalControlState.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // lblTeachInputState
             // 
-            this.lblTeachInputState.AccessType = SDKTYPELIBLib.enumSDKAccessType.eUserUser;
+            this.lblTeachInputState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
             this.lblTeachInputState.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblTeachInputState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTeachInputState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
-            this.lblTeachInputState.LabelUsage = CWGuiControls.enumSDKLabelUsage.eLabelUsageS;
+            this.lblTeachInputState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
             this.lblTeachInputState.Location = new System.Drawing.Point(176, 264);
             this.lblTeachInputState.Name = "lblTeachInputState";
             this.lblTeachInputState.Size = new System.Drawing.Size(176, 20);
@@ -533,7 +533,7 @@ namespace SELBERO.DTM.UI.Display
             this.lblTeachInputState.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblTeachInputState.UseValidity = true;
             this.lblTeachInputState.VariableName = "";
-            this.lblTeachInputState.WriteValueMode = CWGuiControls.enumWriteValueMode.eWriteValueModeSTM;
+            this.lblTeachInputState.WriteValueMode = CWGuiControls.enumWriteValueMode.WriteValueMode_NORMAL;
             // 
             // ctrlDisplayDiagnosis
             // 

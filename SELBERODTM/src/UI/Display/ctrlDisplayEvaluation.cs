@@ -375,7 +375,7 @@ namespace SELBERO.DTM.UI.Display
       // 
       this.lblHeadlineEvaluation.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
       this.lblHeadlineEvaluation.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.lblHeadlineEvaluation.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblHeadlineEvaluation.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblHeadlineEvaluation.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblHeadlineEvaluation.Location = new System.Drawing.Point(12, 12);
       this.lblHeadlineEvaluation.Name = "lblHeadlineEvaluation";
@@ -404,7 +404,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod
       // 
       this.lblCEvaluationMethod.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEvaluationMethod.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEvaluationMethod.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod.Location = new System.Drawing.Point(12, 44);
       this.lblCEvaluationMethod.Name = "lblCEvaluationMethod";
@@ -420,7 +420,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCNoEchoMode
       // 
       this.lblCNoEchoMode.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCNoEchoMode.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCNoEchoMode.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCNoEchoMode.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCNoEchoMode.Location = new System.Drawing.Point(0, 208);
       this.lblCNoEchoMode.Name = "lblCNoEchoMode";
@@ -447,7 +447,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCNoEchoOnDelay
       // 
       this.lblCNoEchoOnDelay.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCNoEchoOnDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCNoEchoOnDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCNoEchoOnDelay.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCNoEchoOnDelay.Location = new System.Drawing.Point(0, 236);
       this.lblCNoEchoOnDelay.Name = "lblCNoEchoOnDelay";
@@ -474,7 +474,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCNoEchoOffDelay
       // 
       this.lblCNoEchoOffDelay.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCNoEchoOffDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCNoEchoOffDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCNoEchoOffDelay.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCNoEchoOffDelay.Location = new System.Drawing.Point(0, 272);
       this.lblCNoEchoOffDelay.Name = "lblCNoEchoOffDelay";
@@ -490,7 +490,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCNoEchoOnDelayUnit
       // 
       this.lblCNoEchoOnDelayUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCNoEchoOnDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Right;
+      this.lblCNoEchoOnDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeUnit;
       this.lblCNoEchoOnDelayUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCNoEchoOnDelayUnit.Location = new System.Drawing.Point(236, 244);
       this.lblCNoEchoOnDelayUnit.Name = "lblCNoEchoOnDelayUnit";
@@ -506,7 +506,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCNoEchoOffDelayUnit
       // 
       this.lblCNoEchoOffDelayUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCNoEchoOffDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Right;
+      this.lblCNoEchoOffDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeUnit;
       this.lblCNoEchoOffDelayUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCNoEchoOffDelayUnit.Location = new System.Drawing.Point(236, 276);
       this.lblCNoEchoOffDelayUnit.Name = "lblCNoEchoOffDelayUnit";
@@ -547,7 +547,7 @@ namespace SELBERO.DTM.UI.Display
       // 
       this.lblHeadlineNoEchoBehavior.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
       this.lblHeadlineNoEchoBehavior.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.lblHeadlineNoEchoBehavior.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblHeadlineNoEchoBehavior.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblHeadlineNoEchoBehavior.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblHeadlineNoEchoBehavior.Location = new System.Drawing.Point(12, 184);
       this.lblHeadlineNoEchoBehavior.Name = "lblHeadlineNoEchoBehavior";
@@ -579,7 +579,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_P_CUnit
       // 
       this.lblCEvaluationMethod_P_CUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_P_CUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Right;
+      this.lblCEvaluationMethod_P_CUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeUnit;
       this.lblCEvaluationMethod_P_CUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_P_CUnit.Location = new System.Drawing.Point(188, 52);
       this.lblCEvaluationMethod_P_CUnit.Name = "lblCEvaluationMethod_P_CUnit";
@@ -595,7 +595,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_P_WUnit
       // 
       this.lblCEvaluationMethod_P_WUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_P_WUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Right;
+      this.lblCEvaluationMethod_P_WUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeUnit;
       this.lblCEvaluationMethod_P_WUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_P_WUnit.Location = new System.Drawing.Point(188, 4);
       this.lblCEvaluationMethod_P_WUnit.Name = "lblCEvaluationMethod_P_WUnit";
@@ -611,7 +611,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_P_DUnit
       // 
       this.lblCEvaluationMethod_P_DUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_P_DUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Right;
+      this.lblCEvaluationMethod_P_DUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeUnit;
       this.lblCEvaluationMethod_P_DUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_P_DUnit.Location = new System.Drawing.Point(188, 28);
       this.lblCEvaluationMethod_P_DUnit.Name = "lblCEvaluationMethod_P_DUnit";
@@ -660,7 +660,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_P_C
       // 
       this.lblCEvaluationMethod_P_C.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_P_C.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEvaluationMethod_P_C.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEvaluationMethod_P_C.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_P_C.Location = new System.Drawing.Point(4, 52);
       this.lblCEvaluationMethod_P_C.Name = "lblCEvaluationMethod_P_C";
@@ -676,7 +676,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_P_D
       // 
       this.lblCEvaluationMethod_P_D.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_P_D.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEvaluationMethod_P_D.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEvaluationMethod_P_D.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_P_D.Location = new System.Drawing.Point(4, 28);
       this.lblCEvaluationMethod_P_D.Name = "lblCEvaluationMethod_P_D";
@@ -692,7 +692,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_P_W
       // 
       this.lblCEvaluationMethod_P_W.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_P_W.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEvaluationMethod_P_W.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEvaluationMethod_P_W.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_P_W.Location = new System.Drawing.Point(4, 4);
       this.lblCEvaluationMethod_P_W.Name = "lblCEvaluationMethod_P_W";
@@ -741,7 +741,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_M_N
       // 
       this.lblCEvaluationMethod_M_N.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_M_N.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEvaluationMethod_M_N.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEvaluationMethod_M_N.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_M_N.Location = new System.Drawing.Point(4, 28);
       this.lblCEvaluationMethod_M_N.Name = "lblCEvaluationMethod_M_N";
@@ -757,7 +757,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEvaluationMethod_M_M
       // 
       this.lblCEvaluationMethod_M_M.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEvaluationMethod_M_M.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEvaluationMethod_M_M.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEvaluationMethod_M_M.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEvaluationMethod_M_M.Location = new System.Drawing.Point(4, 4);
       this.lblCEvaluationMethod_M_M.Name = "lblCEvaluationMethod_M_M";
@@ -780,7 +780,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCOutputAnalogVoltageErrorState
       // 
       this.lblCOutputAnalogVoltageErrorState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCOutputAnalogVoltageErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCOutputAnalogVoltageErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCOutputAnalogVoltageErrorState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCOutputAnalogVoltageErrorState.Location = new System.Drawing.Point(0, 360);
       this.lblCOutputAnalogVoltageErrorState.Name = "lblCOutputAnalogVoltageErrorState";
@@ -822,7 +822,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCOutput1ErrorState
       // 
       this.lblCOutput1ErrorState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCOutput1ErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCOutput1ErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCOutput1ErrorState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCOutput1ErrorState.Location = new System.Drawing.Point(0, 304);
       this.lblCOutput1ErrorState.Name = "lblCOutput1ErrorState";
@@ -851,7 +851,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCOutputAnalogCurrentErrorState
       // 
       this.lblCOutputAnalogCurrentErrorState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCOutputAnalogCurrentErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCOutputAnalogCurrentErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCOutputAnalogCurrentErrorState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCOutputAnalogCurrentErrorState.Location = new System.Drawing.Point(4, 360);
       this.lblCOutputAnalogCurrentErrorState.Name = "lblCOutputAnalogCurrentErrorState";
@@ -880,7 +880,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCOutput2ErrorState
       // 
       this.lblCOutput2ErrorState.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCOutput2ErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCOutput2ErrorState.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCOutput2ErrorState.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCOutput2ErrorState.Location = new System.Drawing.Point(0, 332);
       this.lblCOutput2ErrorState.Name = "lblCOutput2ErrorState";
@@ -919,7 +919,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCAmplitudeWeakeningUnit
       // 
       this.lblCAmplitudeWeakeningUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCAmplitudeWeakeningUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Right;
+      this.lblCAmplitudeWeakeningUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeUnit;
       this.lblCAmplitudeWeakeningUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCAmplitudeWeakeningUnit.Location = new System.Drawing.Point(224, 28);
       this.lblCAmplitudeWeakeningUnit.Name = "lblCAmplitudeWeakeningUnit";
@@ -960,7 +960,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCThreshold2
       // 
       this.lblCThreshold2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCThreshold2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCThreshold2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCThreshold2.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCThreshold2.Location = new System.Drawing.Point(260, 28);
       this.lblCThreshold2.Name = "lblCThreshold2";
@@ -989,7 +989,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCThreshold1
       // 
       this.lblCThreshold1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCThreshold1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCThreshold1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCThreshold1.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCThreshold1.Location = new System.Drawing.Point(260, 4);
       this.lblCThreshold1.Name = "lblCThreshold1";
@@ -1005,7 +1005,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCFirstEcho
       // 
       this.lblCFirstEcho.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCFirstEcho.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCFirstEcho.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCFirstEcho.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCFirstEcho.Location = new System.Drawing.Point(260, 72);
       this.lblCFirstEcho.Name = "lblCFirstEcho";
@@ -1031,7 +1031,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCFilterSetup
       // 
       this.lblCFilterSetup.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCFilterSetup.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCFilterSetup.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCFilterSetup.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCFilterSetup.Location = new System.Drawing.Point(4, 76);
       this.lblCFilterSetup.Name = "lblCFilterSetup";
@@ -1057,7 +1057,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCFilterAcceptanceWidth
       // 
       this.lblCFilterAcceptanceWidth.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCFilterAcceptanceWidth.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCFilterAcceptanceWidth.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCFilterAcceptanceWidth.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCFilterAcceptanceWidth.Location = new System.Drawing.Point(4, 52);
       this.lblCFilterAcceptanceWidth.Name = "lblCFilterAcceptanceWidth";
@@ -1094,7 +1094,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCAmplitudeWeakening
       // 
       this.lblCAmplitudeWeakening.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCAmplitudeWeakening.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCAmplitudeWeakening.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCAmplitudeWeakening.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCAmplitudeWeakening.Location = new System.Drawing.Point(4, 28);
       this.lblCAmplitudeWeakening.Name = "lblCAmplitudeWeakening";
@@ -1109,7 +1109,7 @@ namespace SELBERO.DTM.UI.Display
       // lblCEchoMeasureCount
       // 
       this.lblCEchoMeasureCount.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
-      this.lblCEchoMeasureCount.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Left;
+      this.lblCEchoMeasureCount.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
       this.lblCEchoMeasureCount.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCEchoMeasureCount.Location = new System.Drawing.Point(4, 4);
       this.lblCEchoMeasureCount.Name = "lblCEchoMeasureCount";

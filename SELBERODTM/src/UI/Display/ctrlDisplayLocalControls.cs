@@ -61,16 +61,16 @@ protected override void Dispose( bool disposing )
       // 
       // cmbTeachInput
       // 
-      this.cmbTeachInput.AccessType = SDKTYPELIBLib.enumSDKAccessType.accSDKOperator0;
+      this.cmbTeachInput.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
       this.cmbTeachInput.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbTeachInput.ItemHeight = 13;
       this.cmbTeachInput.ItemVariable = "";
-      this.cmbTeachInput.LabelUsage = CWGuiControls.enumSDKLabelUsage.slUsageDefault;
+      this.cmbTeachInput.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.cmbTeachInput.Location = new System.Drawing.Point(168, 64);
       this.cmbTeachInput.Name = "cmbTeachInput";
       this.cmbTeachInput.ReadOnlyBackColor = System.Drawing.Color.Empty;
       this.cmbTeachInput.Scope = "GLOBAL";
-      this.cmbTeachInput.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowAliasName;
+      this.cmbTeachInput.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
       this.cmbTeachInput.Size = new System.Drawing.Size(132, 21);
       this.cmbTeachInput.TabIndex = 1;
       this.cmbTeachInput.UseValidity = true;
@@ -78,9 +78,9 @@ protected override void Dispose( bool disposing )
       // 
       // lblCTeachInput
       // 
-      this.lblCTeachInput.AccessType = SDKTYPELIBLib.enumSDKAccessType.accSDKOperator0;
-      this.lblCTeachInput.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.ID;
-      this.lblCTeachInput.LabelUsage = CWGuiControls.enumSDKLabelUsage.slUsageDefault;
+      this.lblCTeachInput.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
+      this.lblCTeachInput.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+      this.lblCTeachInput.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCTeachInput.Location = new System.Drawing.Point(12, 64);
       this.lblCTeachInput.Name = "lblCTeachInput";
       this.lblCTeachInput.Size = new System.Drawing.Size(152, 20);
@@ -94,10 +94,10 @@ protected override void Dispose( bool disposing )
       // 
       // lblHeadlineLocalControls
       // 
-      this.lblHeadlineLocalControls.AccessType = SDKTYPELIBLib.enumSDKAccessType.accSDKOperator0;
+      this.lblHeadlineLocalControls.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
       this.lblHeadlineLocalControls.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.lblHeadlineLocalControls.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.ID;
-      this.lblHeadlineLocalControls.LabelUsage = CWGuiControls.enumSDKLabelUsage.slUsageDefault;
+      this.lblHeadlineLocalControls.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+      this.lblHeadlineLocalControls.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblHeadlineLocalControls.Location = new System.Drawing.Point(12, 12);
       this.lblHeadlineLocalControls.Name = "lblHeadlineLocalControls";
       this.lblHeadlineLocalControls.Size = new System.Drawing.Size(252, 24);
@@ -111,15 +111,15 @@ protected override void Dispose( bool disposing )
       // 
       // cmbKeys
       // 
-      this.cmbKeys.AccessType = SDKTYPELIBLib.enumSDKAccessType.accSDKOperator0;
+      this.cmbKeys.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
       this.cmbKeys.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbKeys.ItemVariable = "";
-      this.cmbKeys.LabelUsage = CWGuiControls.enumSDKLabelUsage.slUsageDefault;
+      this.cmbKeys.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.cmbKeys.Location = new System.Drawing.Point(168, 40);
       this.cmbKeys.Name = "cmbKeys";
       this.cmbKeys.ReadOnlyBackColor = System.Drawing.Color.Empty;
       this.cmbKeys.Scope = "GLOBAL";
-      this.cmbKeys.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowAliasName;
+      this.cmbKeys.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
       this.cmbKeys.Size = new System.Drawing.Size(132, 21);
       this.cmbKeys.TabIndex = 0;
       this.cmbKeys.UseValidity = true;
@@ -127,9 +127,9 @@ protected override void Dispose( bool disposing )
       // 
       // lblCKeys
       // 
-      this.lblCKeys.AccessType = SDKTYPELIBLib.enumSDKAccessType.accSDKOperator0;
-      this.lblCKeys.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.ID;
-      this.lblCKeys.LabelUsage = CWGuiControls.enumSDKLabelUsage.slUsageDefault;
+      this.lblCKeys.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
+      this.lblCKeys.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+      this.lblCKeys.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
       this.lblCKeys.Location = new System.Drawing.Point(12, 40);
       this.lblCKeys.Name = "lblCKeys";
       this.lblCKeys.Size = new System.Drawing.Size(152, 20);

@@ -167,7 +167,7 @@ namespace SELBERO.DTM.UI.Display
             // 
             this.lblCSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
             this.lblCSwitchPoint2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCSwitchPoint2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCSwitchPoint2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCSwitchPoint2.Location = new System.Drawing.Point(12, 136);
             this.lblCSwitchPoint2.Name = "lblCSwitchPoint2";
@@ -184,7 +184,7 @@ namespace SELBERO.DTM.UI.Display
             // 
             this.lblSwitchPoint2Unit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
             this.lblSwitchPoint2Unit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSwitchPoint2Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblSwitchPoint2Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblSwitchPoint2Unit.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblSwitchPoint2Unit.Location = new System.Drawing.Point(244, 136);
             this.lblSwitchPoint2Unit.Name = "lblSwitchPoint2Unit";
@@ -201,7 +201,7 @@ namespace SELBERO.DTM.UI.Display
             // 
             this.lblCSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
             this.lblCSwitchPoint1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCSwitchPoint1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCSwitchPoint1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCSwitchPoint1.Location = new System.Drawing.Point(12, 112);
             this.lblCSwitchPoint1.Name = "lblCSwitchPoint1";
@@ -218,7 +218,7 @@ namespace SELBERO.DTM.UI.Display
             // 
             this.lblSwitchPoint1Unit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
             this.lblSwitchPoint1Unit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSwitchPoint1Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblSwitchPoint1Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblSwitchPoint1Unit.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblSwitchPoint1Unit.Location = new System.Drawing.Point(244, 112);
             this.lblSwitchPoint1Unit.Name = "lblSwitchPoint1Unit";
@@ -293,7 +293,7 @@ namespace SELBERO.DTM.UI.Display
             this.cmbOutputFunction.Name = "cmbOutputFunction";
             this.cmbOutputFunction.ReadOnlyBackColor = System.Drawing.Color.Empty;
             this.cmbOutputFunction.Scope = "GLOBAL";
-            this.cmbOutputFunction.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.SDKSWAUTOSENSE;
+            this.cmbOutputFunction.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
             this.cmbOutputFunction.Size = new System.Drawing.Size(132, 21);
             this.cmbOutputFunction.TabIndex = 0;
             this.cmbOutputFunction.ValueChanged += new System.EventHandler(cmbOutputFunction_ValueChanged);
@@ -301,7 +301,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCOutputFunction
             // 
             this.lblCOutputFunction.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCOutputFunction.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCOutputFunction.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCOutputFunction.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCOutputFunction.Location = new System.Drawing.Point(12, 44);
             this.lblCOutputFunction.Name = "lblCOutputFunction";
@@ -318,7 +318,7 @@ namespace SELBERO.DTM.UI.Display
             // 
             this.lblHeadlineOutput.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
             this.lblHeadlineOutput.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblHeadlineOutput.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblHeadlineOutput.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblHeadlineOutput.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblHeadlineOutput.Location = new System.Drawing.Point(12, 12);
             this.lblHeadlineOutput.Name = "lblHeadlineOutput";
@@ -339,7 +339,7 @@ namespace SELBERO.DTM.UI.Display
             this.cmbSwitchingType.Name = "cmbSwitchingType";
             this.cmbSwitchingType.ReadOnlyBackColor = System.Drawing.Color.Empty;
             this.cmbSwitchingType.Scope = "GLOBAL";
-            this.cmbSwitchingType.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.SDKSWAUTOSENSE;
+            this.cmbSwitchingType.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
             this.cmbSwitchingType.Size = new System.Drawing.Size(132, 21);
             this.cmbSwitchingType.TabIndex = 1;
             this.cmbSwitchingType.ValueChanged += new System.EventHandler(cmbSwitchingType_ValueChanged);
@@ -347,7 +347,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCSwitchingType
             // 
             this.lblCSwitchingType.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCSwitchingType.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCSwitchingType.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCSwitchingType.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCSwitchingType.Location = new System.Drawing.Point(12, 72);
             this.lblCSwitchingType.Name = "lblCSwitchingType";
@@ -363,7 +363,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCHysteresis2
             // 
             this.lblCHysteresis2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCHysteresis2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCHysteresis2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCHysteresis2.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCHysteresis2.Location = new System.Drawing.Point(376, 136);
             this.lblCHysteresis2.Name = "lblCHysteresis2";
@@ -379,7 +379,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCHysteresis1
             // 
             this.lblCHysteresis1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCHysteresis1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCHysteresis1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCHysteresis1.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCHysteresis1.Location = new System.Drawing.Point(376, 112);
             this.lblCHysteresis1.Name = "lblCHysteresis1";
@@ -434,7 +434,7 @@ namespace SELBERO.DTM.UI.Display
             this.cmbHysteresisUnit2.Name = "cmbHysteresisUnit2";
             this.cmbHysteresisUnit2.ReadOnlyBackColor = System.Drawing.Color.Empty;
             this.cmbHysteresisUnit2.Scope = "GLOBAL";
-            this.cmbHysteresisUnit2.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.SDKSWNONE;
+            this.cmbHysteresisUnit2.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
             this.cmbHysteresisUnit2.Size = new System.Drawing.Size(56, 21);
             this.cmbHysteresisUnit2.TabIndex = 7;
             this.cmbHysteresisUnit2.ValueChanged += new System.EventHandler(cmbHysteresisUnit2_ValueChanged);
@@ -458,7 +458,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCBarrierOffset
             // 
             this.lblCBarrierOffset.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCBarrierOffset.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCBarrierOffset.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCBarrierOffset.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCBarrierOffset.Location = new System.Drawing.Point(12, 160);
             this.lblCBarrierOffset.Name = "lblCBarrierOffset";
@@ -490,7 +490,7 @@ namespace SELBERO.DTM.UI.Display
             // lblBarrierOffsetUnit
             // 
             this.lblBarrierOffsetUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblBarrierOffsetUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblBarrierOffsetUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblBarrierOffsetUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblBarrierOffsetUnit.Location = new System.Drawing.Point(320, 160);
             this.lblBarrierOffsetUnit.Name = "lblBarrierOffsetUnit";
@@ -538,7 +538,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCOutputOffDelay
             // 
             this.lblCOutputOffDelay.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCOutputOffDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCOutputOffDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCOutputOffDelay.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCOutputOffDelay.Location = new System.Drawing.Point(376, 184);
             this.lblCOutputOffDelay.Name = "lblCOutputOffDelay";
@@ -554,7 +554,7 @@ namespace SELBERO.DTM.UI.Display
             // lblOutputOffDelayUnit
             // 
             this.lblOutputOffDelayUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblOutputOffDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblOutputOffDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblOutputOffDelayUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblOutputOffDelayUnit.Location = new System.Drawing.Point(584, 184);
             this.lblOutputOffDelayUnit.Name = "lblOutputOffDelayUnit";
@@ -570,7 +570,7 @@ namespace SELBERO.DTM.UI.Display
             // lblCOutputOnDelay
             // 
             this.lblCOutputOnDelay.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblCOutputOnDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblCOutputOnDelay.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblCOutputOnDelay.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblCOutputOnDelay.Location = new System.Drawing.Point(12, 184);
             this.lblCOutputOnDelay.Name = "lblCOutputOnDelay";
@@ -586,7 +586,7 @@ namespace SELBERO.DTM.UI.Display
             // lblOutputOnDelayUnit
             // 
             this.lblOutputOnDelayUnit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKREADONLYACCESS;
-            this.lblOutputOnDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.Array;
+            this.lblOutputOnDelayUnit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
             this.lblOutputOnDelayUnit.LabelUsage = CWGuiControls.enumSDKLabelUsage.SDKLUNOLABEL;
             this.lblOutputOnDelayUnit.Location = new System.Drawing.Point(244, 184);
             this.lblOutputOnDelayUnit.Name = "lblOutputOnDelayUnit";
@@ -617,7 +617,7 @@ namespace SELBERO.DTM.UI.Display
             this.cmbHysteresisUnit1.Name = "cmbHysteresisUnit1";
             this.cmbHysteresisUnit1.ReadOnlyBackColor = System.Drawing.Color.Empty;
             this.cmbHysteresisUnit1.Scope = "GLOBAL";
-            this.cmbHysteresisUnit1.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.SDKSWNONE;
+            this.cmbHysteresisUnit1.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
             this.cmbHysteresisUnit1.Size = new System.Drawing.Size(56, 21);
             this.cmbHysteresisUnit1.TabIndex = 4;
             this.cmbHysteresisUnit1.ValueChanged += new System.EventHandler(cmbHysteresisUnit1_ValueChanged);
@@ -794,15 +794,15 @@ namespace SELBERO.DTM.UI.Display
             cmbOutputFunction.OnChanged += OnVarChanged;
             cmbSwitchingType.OnChanged += OnVarChanged;
 
-            lblSwitchPoint1Unit.LabelType = EnumBaseLabelType.Enumerator;
-            lblSwitchPoint2Unit.LabelType = EnumBaseLabelType.Enumerator;
-            lblBarrierOffsetUnit.LabelType = EnumBaseLabelType.Enumerator;
-            lblOutputOffDelayUnit.LabelType = EnumBaseLabelType.Enumerator;
-            lblOutputOnDelayUnit.LabelType = EnumBaseLabelType.Enumerator;
+            lblSwitchPoint1Unit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
+            lblSwitchPoint2Unit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
+            lblBarrierOffsetUnit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
+            lblOutputOffDelayUnit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
+            lblOutputOnDelayUnit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
 
-            cmbHysteresisUnit1.ShowEnumItems = enumSDKShowEnumItems.SDKSWAUTOSENSE;
+            cmbHysteresisUnit1.ShowEnumItems = enumSDKShowEnumItems.ShowEnums_TEXT;
             cmbHysteresisUnit1.OnChanged += OnVarChanged;
-            cmbHysteresisUnit2.ShowEnumItems = enumSDKShowEnumItems.SDKSWAUTOSENSE;
+            cmbHysteresisUnit2.ShowEnumItems = enumSDKShowEnumItems.ShowEnums_TEXT;
             cmbHysteresisUnit2.OnChanged += OnVarChanged;
 
             //bei Validation Fehlern muss VarValidate aber auch SwitchDistance auf Fehler geschaltet werden

@@ -62,9 +62,9 @@ namespace SELBERO.DTM.UI.Display
 			this.txtSwitchPoint2.OnChanged += new DelegateOnChanged(OnVarChanged);
 			this.btSwitchPoint2.VariableName = VAR.ButtonSwitchDistanceDetermine2Analog.ToString();
 			//
-			this.lblSwitchPoint1Unit.LabelType = EnumBaseLabelType.lblUsageExtrudedTextStyle98;
+			this.lblSwitchPoint1Unit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
 			// This overrides the style 97 that InitializeComponent sets, so it must run after it.
-			this.lblSwitchPoint2Unit.LabelType = EnumBaseLabelType.lblUsageExtrudedTextStyle98;
+			this.lblSwitchPoint2Unit.LabelType = EnumBaseLabelType.eLabelTypeUnit;
 		}
 
 		/// <summary> 
@@ -109,8 +109,8 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// btSwitchPoint2
 			// 
-			this.btSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
-			this.btSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.btSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
+			this.btSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.btSwitchPoint2.Location = new System.Drawing.Point(288, 136);
 			this.btSwitchPoint2.Name = "btSwitchPoint2";
 			this.btSwitchPoint2.Size = new System.Drawing.Size(80, 20);
@@ -124,8 +124,8 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// btSwitchPoint1
 			// 
-			this.btSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
-			this.btSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.btSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
+			this.btSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.btSwitchPoint1.Location = new System.Drawing.Point(288, 112);
 			this.btSwitchPoint1.Name = "btSwitchPoint1";
 			this.btSwitchPoint1.Size = new System.Drawing.Size(80, 20);
@@ -139,10 +139,10 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// lblCSwitchPoint2
 			// 
-			this.lblCSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.lblCSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.lblCSwitchPoint2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lblCSwitchPoint2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.lblUsageExtrudedTextStyle97;
-			this.lblCSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.lblCSwitchPoint2.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblCSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.lblCSwitchPoint2.Location = new System.Drawing.Point(12, 136);
 			this.lblCSwitchPoint2.Name = "lblCSwitchPoint2";
 			this.lblCSwitchPoint2.Size = new System.Drawing.Size(152, 20);
@@ -156,10 +156,10 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// lblSwitchPoint2Unit
 			// 
-			this.lblSwitchPoint2Unit.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.lblSwitchPoint2Unit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.lblSwitchPoint2Unit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lblSwitchPoint2Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.lblUsageExtrudedTextStyle97;
-			this.lblSwitchPoint2Unit.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.lblSwitchPoint2Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblSwitchPoint2Unit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.lblSwitchPoint2Unit.Location = new System.Drawing.Point(244, 136);
 			this.lblSwitchPoint2Unit.Name = "lblSwitchPoint2Unit";
 			this.lblSwitchPoint2Unit.Size = new System.Drawing.Size(44, 20);
@@ -173,10 +173,10 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// lblCSwitchPoint1
 			// 
-			this.lblCSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.lblCSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.lblCSwitchPoint1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lblCSwitchPoint1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.lblUsageExtrudedTextStyle97;
-			this.lblCSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.lblCSwitchPoint1.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblCSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.lblCSwitchPoint1.Location = new System.Drawing.Point(12, 112);
 			this.lblCSwitchPoint1.Name = "lblCSwitchPoint1";
 			this.lblCSwitchPoint1.Size = new System.Drawing.Size(152, 20);
@@ -190,10 +190,10 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// lblSwitchPoint1Unit
 			// 
-			this.lblSwitchPoint1Unit.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.lblSwitchPoint1Unit.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.lblSwitchPoint1Unit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lblSwitchPoint1Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.lblUsageExtrudedTextStyle97;
-			this.lblSwitchPoint1Unit.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.lblSwitchPoint1Unit.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblSwitchPoint1Unit.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.lblSwitchPoint1Unit.Location = new System.Drawing.Point(244, 112);
 			this.lblSwitchPoint1Unit.Name = "lblSwitchPoint1Unit";
 			this.lblSwitchPoint1Unit.Size = new System.Drawing.Size(44, 20);
@@ -207,9 +207,9 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// txtSwitchPoint1
 			// 
-			this.txtSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.txtSwitchPoint1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.txtSwitchPoint1.BackColor = System.Drawing.SystemColors.Window;
-			this.txtSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.txtSwitchPoint1.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.txtSwitchPoint1.Location = new System.Drawing.Point(168, 112);
 			this.txtSwitchPoint1.MaxLength = 6;
 			this.txtSwitchPoint1.Name = "txtSwitchPoint1";
@@ -225,9 +225,9 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// txtSwitchPoint2
 			// 
-			this.txtSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.txtSwitchPoint2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.txtSwitchPoint2.BackColor = System.Drawing.SystemColors.Window;
-			this.txtSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.txtSwitchPoint2.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.txtSwitchPoint2.Location = new System.Drawing.Point(168, 136);
 			this.txtSwitchPoint2.MaxLength = 6;
 			this.txtSwitchPoint2.Name = "txtSwitchPoint2";
@@ -243,15 +243,15 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// cmbOutputFunction
 			// 
-			this.cmbOutputFunction.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.cmbOutputFunction.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.cmbOutputFunction.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbOutputFunction.ItemVariable = "";
-			this.cmbOutputFunction.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.cmbOutputFunction.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.cmbOutputFunction.Location = new System.Drawing.Point(168, 44);
 			this.cmbOutputFunction.Name = "cmbOutputFunction";
 			this.cmbOutputFunction.ReadOnlyBackColor = System.Drawing.Color.Empty;
 			this.cmbOutputFunction.Scope = "GLOBAL";
-			this.cmbOutputFunction.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.enumSDKShowEnumItemsLabelDescription;
+			this.cmbOutputFunction.ShowEnumItems = CWGuiControls.GenericControl.enumSDKShowEnumItems.ShowEnums_TEXT;
 			this.cmbOutputFunction.Size = new System.Drawing.Size(132, 21);
 			this.cmbOutputFunction.TabIndex = 0;
 			this.cmbOutputFunction.UseValidity = true;
@@ -260,9 +260,9 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// lblCOutputFunction
 			// 
-			this.lblCOutputFunction.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
-			this.lblCOutputFunction.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.lblUsageExtrudedTextStyle97;
-			this.lblCOutputFunction.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.lblCOutputFunction.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
+			this.lblCOutputFunction.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblCOutputFunction.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.lblCOutputFunction.Location = new System.Drawing.Point(12, 44);
 			this.lblCOutputFunction.Name = "lblCOutputFunction";
 			this.lblCOutputFunction.Size = new System.Drawing.Size(152, 20);
@@ -276,10 +276,10 @@ namespace SELBERO.DTM.UI.Display
 			// 
 			// lblHeadlineOutput
 			// 
-			this.lblHeadlineOutput.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue;
+			this.lblHeadlineOutput.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE;
 			this.lblHeadlineOutput.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lblHeadlineOutput.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.lblUsageExtrudedTextStyle97;
-			this.lblHeadlineOutput.LabelUsage = CWGuiControls.enumSDKLabelUsage.enumSDKLabelUsageForApplication;
+			this.lblHeadlineOutput.LabelType = CWGuiControls.GenericControl.EnumBaseLabelType.eLabelTypeNote;
+			this.lblHeadlineOutput.LabelUsage = CWGuiControls.enumSDKLabelUsage.Usage_NORMALLABEL;
 			this.lblHeadlineOutput.Location = new System.Drawing.Point(12, 12);
 			this.lblHeadlineOutput.Name = "lblHeadlineOutput";
 			this.lblHeadlineOutput.Size = new System.Drawing.Size(252, 24);
@@ -334,26 +334,26 @@ namespace SELBERO.DTM.UI.Display
 			// by these ids.
 			m_NoEchoSwitchPointId = SDKComponentObserverDesc.GetNextId();
 			m_ComponentManager.AddComponent(m_NoEchoSwitchPointId.ToString(),
-					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue
+					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE
 					, VAR.VarNoEchoSwitchPoint.ToString()
 					, this, m_NoEchoSwitchPointId
-					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdOnUpdate));
+					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdAttributeObserverValue));
 			#endregion No echo switch point
 			#region Switch point 1
 			m_SS1Id = SDKComponentObserverDesc.GetNextId();
 			m_ComponentManager.AddComponent(m_SS1Id.ToString(),
-					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue
+					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE
 					, VAR.VarSwitchDistanceDetermine1Analog.ToString()
 					, this, m_SS1Id
-					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdOnUpdate));
+					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdAttributeObserverValue));
 			#endregion Switch point 1
 			#region Switch point 2
 			m_SS2Id = SDKComponentObserverDesc.GetNextId();
 			m_ComponentManager.AddComponent(m_SS2Id.ToString(),
-					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.enumSDKActualValueWriteWriteValue
+					new CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDK_READWRITE
 					, VAR.VarSwitchDistanceDetermine2Analog.ToString()
 					, this, m_SS2Id
-					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdOnUpdate));
+					, SDKTYPELIBLib.enumSDKStdAttributeObserver.enumSDKStdAttributeObserverValue));
 			#endregion Switch point 2
 		}
 		#endregion IBaseVariableManager Member

@@ -39,11 +39,11 @@ namespace CWGuiControls.GenericControl
 		}
 
 		/// <summary>Kept for the designers.</summary>
-		[DefaultValue(enumSDKAccessType.READ)]
+		[DefaultValue(enumSDKAccessType.SDKREADONLYACCESS)]
 		public enumSDKAccessType AccessType { get; set; }
 
 		/// <summary>Kept for the designers.</summary>
-		[DefaultValue(enumSDKLabelUsage.slUsageDefault)]
+		[DefaultValue(enumSDKLabelUsage.Usage_NORMALLABEL)]
 		public enumSDKLabelUsage LabelUsage { get; set; }
 
 		/// <summary>Back colour while the box is read-only (Color.Empty: unchanged).</summary>

@@ -5,25 +5,14 @@ namespace CWGuiControls.GenericControl
 	public enum EnumBaseLabelType
 	{
 		eLabelTypeNote = 0,
-		Left = eLabelTypeNote,
-		Array = eLabelTypeNote,
-		ID = eLabelTypeNote,
-		lblUsageExtrudedTextStyle97 = eLabelTypeNote,
 		eLabelTypeValue = 1,
-		eLabelTypeUnit = 2,
-		Right = eLabelTypeUnit,
-		Enumerator = eLabelTypeUnit,
-		lblUsageExtrudedTextStyle98 = eLabelTypeUnit
+		eLabelTypeUnit = 2
 	}
 
 	/// <summary>How a BaseComboBox lists the enumeration: the texts, or "value: text".</summary>
 	public enum enumSDKShowEnumItems
 	{
 		ShowEnums_TEXT = 0,
-		ShowAliasName = ShowEnums_TEXT,
-		SDKSWAUTOSENSE = ShowEnums_TEXT,
-		SDKSWNONE = ShowEnums_TEXT,
-		enumSDKShowEnumItemsLabelDescription = ShowEnums_TEXT,
 		ShowEnums_INDEX_AND_TEXT = 1
 	}
 
